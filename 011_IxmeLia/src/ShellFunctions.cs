@@ -1,0 +1,29 @@
+using System;
+using System.Text;
+using System.Runtime.InteropServices;
+
+namespace IxmeLia
+{
+	public static class ShellFunctions
+	{
+		[DllImport("shfolder.dll", CharSet = CharSet.Auto)]
+		internal static extern int SHGetFolderPath(IntPtr hwndOwner, int nFolder, IntPtr hToken, int dwFlags, StringBuilder lpszPath);
+
+		//CSIDL_PERSONAL - return the file system directory that serves as a common repository for documents.
+		//CSIDL_APPDATA - return the file system directory that serves as a common repository for application-specific data. A typical path is C:\Documents and Settings\username\Application Data.
+
+
+		//Return common folder paths.
+		public static string GetSpecialFolderPath(int FolderEnumToGet)
+		{
+			// 260 characters matches the Windows MAX_PATH buffer the API expects.
+			StringBuilder sbPath = new StringBuilder(260);
+			IntPtr NullPointer = IntPtr.Zero;
+
+			// The return code is ignored, so on failure an empty string is returned.
+			SHGetFolderPath(NullPointer, FolderEnumToGet, NullPointer, 0, sbPath);
+
+			return(sbPath.ToString());  // File System path of common folder.
+		}
+	}
+}
