@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace IxmeLia
 {
@@ -8,9 +9,9 @@ namespace IxmeLia
 		{
 			try
 			{
-				// Commas become dots, so "1,5" reads as 1.5 under a "." culture; any failure gives
-				// 0.
-				return(Convert.ToDouble(Text.Replace(',','.')));
+				// Commas become dots and parsing uses the invariant culture, so "1,5" and "1.5" both
+				// read as 1.5 whatever the machine locale; any failure gives 0.
+				return(Convert.ToDouble(Text.Replace(',','.'), CultureInfo.InvariantCulture));
 			}
 			catch
 			{

@@ -30,6 +30,24 @@ namespace IxmeLia {
         }
     }
 
+    public class HFFTMovedEventArgs : EventArgs {
+        public int MovedGraph;
+        public int MovedPosition;
+        public HFFTMovedEventArgs(int MG, int MP) {
+            MovedGraph = MG;
+            MovedPosition = MP;
+        }
+    }
+
+    public class HFFTLengthEventArgs : EventArgs {
+        public int MovedGraph;
+        public int FFTLength;
+        public HFFTLengthEventArgs(int MG, int Length) {
+            MovedGraph = MG;
+            FFTLength = Length;
+        }
+    }
+
     public class MarkerMovedEventArgs : EventArgs {
         public int MovedGraph;
         public int MovedPosition;

@@ -21,16 +21,6 @@ namespace IxmeLia
 		public int YDivs;
 	}
 
-	public struct RangeStruct2
-	{
-		public double XMin;
-		public double XMax;
-		public double YMinL;
-		public double YMaxL;
-		public double YMinR;
-		public double YMaxR;
-	}
-
 	#endregion
 
 	#region SensorStruct
@@ -53,18 +43,6 @@ namespace IxmeLia
 	#region FFTMovedHandler
 
 	public delegate void FFTMovedHandler(object sender, FFTMovedEventArgs e);
-
-	#endregion
-
-	#region ThresholdMovedHandler
-
-	public delegate void ThresholdMovedHandler(object sender, ThresholdMovedEventArgs e);
-
-	#endregion
-
-	#region MarkerMovedHandler
-
-	public delegate void MarkerMovedHandler(object sender, MarkerMovedEventArgs e);
 
 	#endregion
 }

@@ -10,8 +10,6 @@ using System.Xml;
 using System.Globalization;
 using System.Threading;
 using IxmeLia;
-using Microsoft.DirectX;
-using Microsoft.DirectX.DirectSound;
 using System.Media;
 
 

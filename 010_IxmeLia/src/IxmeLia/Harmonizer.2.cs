@@ -180,16 +180,4 @@ namespace IxmeLia
         }
 
     }
-	public static class ParseXML
-	{
-		public static double GetDouble(string Text)
-		{
-			// Commas become points and parsing uses the invariant culture, so "2,5" and "2.5" both
-			// give 2.5 whatever the machine locale. A thousands separator is not kept: "1,234.5"
-			// becomes "1.234.5", fails, and returns 0. Null or unparsable text also returns 0
-			// rather than throwing.
-			try { return Convert.ToDouble(Text.Replace(',','.'), CultureInfo.InvariantCulture); }
-			catch { return 0; }		 
-		}
-	}	
 }
