@@ -35,8 +35,22 @@ namespace IxmeLia
         public int FFTSize;
         public double StepOver;
         public int StopOnChatter;
-        public double ChannelScalingA;
-        public double ChannelScalingB;
+        /// <summary>
+        /// Scaling of the four sound channels; A and B are the first two under their first names.
+        /// </summary>
+        public double[] ChannelScaling;
+        public double ChannelScalingA { get { return ChannelScaling[0]; } set { ChannelScaling[0] = value; } }
+        public double ChannelScalingB { get { return ChannelScaling[1]; } set { ChannelScaling[1] = value; } }
+        /// <summary>
+        /// The chatter thresholds that replace the single Threshold. FileRead sets OldThreshold
+        /// when a file holds only the single one; callers then make it the only entry.
+        /// </summary>
+        public double[] ThresholdValues;
+        public int OldThreshold;
+        public double ResonanceRatio { get { return ResonanceFactor; } set { ResonanceFactor = value; } }
+        public double ResonanceValue;
+        public double ResonanceLobeWidth;
+        public double ResonanceSOH;
         public int ChannelCombineTime;
         public double ChannelBDelay;
         public int ChannelUnitsA;
@@ -54,6 +68,14 @@ namespace IxmeLia
 
         public ChatterParams()
         {
+            ChannelScaling = new double[4];
+            ChannelScaling[2] = 10000;
+            ChannelScaling[3] = 10000;
+            ThresholdValues = new double[1] { 100.0 };
+            OldThreshold = -1;
+            ResonanceValue = 0.0;
+            ResonanceLobeWidth = 0.0;
+            ResonanceSOH = 0.0;
             RegulationStrategy = 2;
             ChatterStatus = 0;
             ResonanceFactor = 2.5;
@@ -134,6 +156,12 @@ namespace IxmeLia
             ChannelIntegrateB = cp.ChannelIntegrateB;
             ChannelModifyA = cp.ChannelModifyA;
             ChannelModifyB = cp.ChannelModifyB;
+            ChannelScaling = (double[])cp.ChannelScaling.Clone();
+            ThresholdValues = (double[])cp.ThresholdValues.Clone();
+            OldThreshold = cp.OldThreshold;
+            ResonanceValue = cp.ResonanceValue;
+            ResonanceLobeWidth = cp.ResonanceLobeWidth;
+            ResonanceSOH = cp.ResonanceSOH;
             // Throws if either array on the source is shorter than five.
             for (int i = 0; i < 5; i++)
             {
@@ -162,6 +190,11 @@ namespace IxmeLia
             w.WriteElementString("RegulationStrategy", RegulationStrategy.ToString());
             w.WriteElementString("ChatterStatus", ChatterStatus.ToString());
             w.WriteElementString("Threshold", Threshold.ToString());
+            // After Threshold: reading the list clears the OldThreshold mark again.
+            string[] Values = new string[ThresholdValues.Length];
+            for (int i = 0; i < ThresholdValues.Length; i++)
+                Values[i] = ThresholdValues[i].ToString("F3");
+            w.WriteElementString("ThresholdValues", string.Join(" ", Values));
             w.WriteElementString("DynamicThreshold", DynamicThreshold.ToString());
             w.WriteElementString("EstimationFactor", EstimationFactor.ToString("F6"));
             w.WriteElementString("ChatterMax_Hz", ChatterMax.ToString());
@@ -169,6 +202,9 @@ namespace IxmeLia
             w.WriteElementString("ResonanceFactor", ResonanceFactor.ToString("F6"));
             w.WriteElementString("ResonanceHarmonics", ResonanceHarmonics.ToString());
             w.WriteElementString("ResonanceDir", ResonanceDir.ToString());
+            w.WriteElementString("ResonanceValue", ResonanceValue.ToString("F6"));
+            w.WriteElementString("ResonanceLobeWidth", ResonanceLobeWidth.ToString("F6"));
+            w.WriteElementString("ResonanceSOH", ResonanceSOH.ToString("F6"));
             w.WriteElementString("PDSpeedFactor", PDSpeedFactor.ToString("F6"));
             w.WriteElementString("MaxLobe", MaxLobe.ToString());
             w.WriteElementString("LobeSizeMax", LobeSizeMax.ToString("F6"));
@@ -187,6 +223,8 @@ namespace IxmeLia
             w.WriteElementString("ChannelUnitsB", ChannelUnitsB.ToString());
             w.WriteElementString("ChannelScalingA", ChannelScalingA.ToString("F6"));
             w.WriteElementString("ChannelScalingB", ChannelScalingB.ToString("F6"));
+            w.WriteElementString("ChannelScalingC", ChannelScaling[2].ToString("F6"));
+            w.WriteElementString("ChannelScalingD", ChannelScaling[3].ToString("F6"));
             w.WriteElementString("ChannelModifyA", ChannelModifyA.ToString());
             w.WriteElementString("ChannelModifyB", ChannelModifyB.ToString());
             w.WriteElementString("ChannelIntegrateA", ChannelIntegrateA.ToString());
@@ -245,7 +283,22 @@ namespace IxmeLia
                             case "HarmonizerSpeed_rpm": HarmonizerSpeed = System.Convert.ToInt32(X.InnerXml); break;
                             case "RegulationStrategy": RegulationStrategy = System.Convert.ToInt32(X.InnerXml); break;
                             case "ChatterStatus": ChatterStatus = System.Convert.ToInt32(X.InnerXml); break;
-                            case "Threshold": Threshold = System.Convert.ToInt32(X.InnerXml); break;
+                            case "Threshold": Threshold = System.Convert.ToInt32(X.InnerXml); OldThreshold = Threshold; break;
+                            case "ThresholdValues":
+                                ss = X.InnerXml.Split(new char[] {' '}, System.StringSplitOptions.RemoveEmptyEntries);
+                                if (ss.Length > 0)
+                                {
+                                    ThresholdValues = new double[ss.Length];
+                                    for (int i = 0; i < ss.Length; i++)
+                                        ThresholdValues[i] = ParseXML.GetDouble(ss[i]);
+                                    OldThreshold = -1;
+                                }
+                                break;
+                            case "ResonanceValue": ResonanceValue = ParseXML.GetDouble(X.InnerXml); break;
+                            case "ResonanceLobeWidth": ResonanceLobeWidth = ParseXML.GetDouble(X.InnerXml); break;
+                            case "ResonanceSOH": ResonanceSOH = ParseXML.GetDouble(X.InnerXml); break;
+                            case "ChannelScalingC": ChannelScaling[2] = ParseXML.GetDouble(X.InnerXml); break;
+                            case "ChannelScalingD": ChannelScaling[3] = ParseXML.GetDouble(X.InnerXml); break;
                             case "DynamicThreshold": DynamicThreshold = System.Convert.ToInt32(X.InnerXml); break;
                             case "EstimationFactor": EstimationFactor = ParseXML.GetDouble(X.InnerXml); break;
                             case "ChatterMax_Hz": ChatterMax = System.Convert.ToInt32(X.InnerXml); break;

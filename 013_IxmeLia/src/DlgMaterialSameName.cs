@@ -33,6 +33,11 @@ namespace IxmeLia
 		/// for Rename and 3 for Switch.
 		/// </summary>
 		public int Result = -1;
+
+		// Result values: add the new one as well, overwrite the stored one, or keep the stored one.
+		public const int OK_RENAME_NEW = 1;
+		public const int OK_MODIFY_OLD = 2;
+		public const int OK_CANCEL = 3;
 		
 		public DlgMaterialSameName()
 		{
@@ -149,7 +154,7 @@ namespace IxmeLia
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
-			this.Name = "DlgMachineSameName";
+			this.Name = "DlgMaterialSameName";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "Warning:  An identical material already exists in the database.";
 			this.Load += new System.EventHandler(this.DlgSameName_Load);

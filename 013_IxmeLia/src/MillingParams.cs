@@ -17,6 +17,9 @@ namespace IxmeLia
 		public double DepthOfCut;               // Size of tool pass out of page, axial cutting depth, [m]
 		public double WidthOfCut;               // Width of the tool pass within the page (radial), [m]
 		public double ChipLoad;                 // Uniform feed (once rotational speed stabalized)
+		public int TunedSpeed;                  // Spindle speed chosen against chatter [rev/min]
+		public int MaxSpeed;                    // Spindle speed limits of the machine [rev/min]
+		public int MinSpeed;
 
 		public MillingParams()
 		{
@@ -26,6 +29,9 @@ namespace IxmeLia
             this.DepthOfCut = 0.001;
             this.WidthOfCut = 0.025;
             this.ChipLoad = 0.0001;
+            this.TunedSpeed = 10000;
+            this.MaxSpeed = 30000;
+            this.MinSpeed = 1000;
 		}
 
 		public void Copy(MillingParams mp)
@@ -36,6 +42,9 @@ namespace IxmeLia
 			this.DepthOfCut = mp.DepthOfCut;
 			this.WidthOfCut = mp.WidthOfCut;
 			this.ChipLoad = mp.ChipLoad;
+			this.TunedSpeed = mp.TunedSpeed;
+			this.MaxSpeed = mp.MaxSpeed;
+			this.MinSpeed = mp.MinSpeed;
 		}
 
 		/// <summary>
@@ -58,6 +67,9 @@ namespace IxmeLia
 			w.WriteElementString("DepthOfCut_m", this.DepthOfCut.ToString("F6"));
 			w.WriteElementString("WidthOfCut_m", this.WidthOfCut.ToString("F6"));
 			w.WriteElementString("ChipLoad_m", this.ChipLoad.ToString("F6"));
+			w.WriteElementString("TunedSpeed_rpm", this.TunedSpeed.ToString());
+			w.WriteElementString("MaxSpeed_rpm", this.MaxSpeed.ToString());
+			w.WriteElementString("MinSpeed_rpm", this.MinSpeed.ToString());
 			w.WriteEndElement();
 
 			Thread.CurrentThread.CurrentCulture = OldCulture;
@@ -76,7 +88,7 @@ namespace IxmeLia
 			bw.Write(WidthOfCut);
 			bw.Write(ChipLoad);
 
-			bw.Write(Tool.Diameter);
+			bw.Write(Tool.CutDiameter);
 			bw.Write(Tool.Flutes);
 
 			bw.Write(Mat.Ks);
@@ -129,6 +141,15 @@ namespace IxmeLia
 							case "ChipLoad_m":
 								this.ChipLoad = ParseXML.GetDouble(Node.InnerXml);
 								break;
+							case "TunedSpeed_rpm":
+								this.TunedSpeed = Convert.ToInt32(Node.InnerXml);
+								break;
+							case "MaxSpeed_rpm":
+								this.MaxSpeed = Convert.ToInt32(Node.InnerXml);
+								break;
+							case "MinSpeed_rpm":
+								this.MinSpeed = Convert.ToInt32(Node.InnerXml);
+								break;
 						}
 					}
 					catch
@@ -179,7 +200,7 @@ namespace IxmeLia
 			this.CutDirection = Math.Min(Math.Max(this.CutDirection, -360), 360);
 			this.DepthOfCut = Math.Min(Math.Max(this.DepthOfCut, 0), 1);
 			this.ChipLoad = Math.Min(Math.Max(this.ChipLoad, 0), 1);
-			this.WidthOfCut = Math.Min(Math.Max(this.WidthOfCut, 0), Tool.Diameter);
+			this.WidthOfCut = Math.Min(Math.Max(this.WidthOfCut, 0), Tool.CutDiameter);
 		}
 	}
 }

@@ -1,25 +1,27 @@
 namespace IxmeLia
 {
 	/// <summary>
-	/// Unit names, base units and factors to base units share one index, 0 to 20.
+	/// Unit names, base units and factors to base units share one index, 0 to 27.
 	/// </summary>
 	public class SensorInfo
 	{
-		public static string[] Units = new string[21]{"mV", "V", "N", "lb", "oz", "mm", "cm", "m", "in", "ft", 
+		public static string[] Units = new string[28]{"mV", "V", "N", "lb", "oz", "mm", "cm", "m", "in", "ft", 
 													  "mm/s", "cm/s", "m/s", "in/s", "ft/s", "mm/s²", "cm/s²", "m/s²", "in/s²", "ft/s²",
-													  "G"};
-		public static string[] BaseUnits = new string[21]{"Invalid Calibration", "Invalid Calibration", "Newtons", "Newtons", "Newtons",
+													  "G", "Pa", "kPa", "psi", "°C", "°F", "kW", "hp"};
+		public static string[] BaseUnits = new string[28]{"Invalid Calibration", "Invalid Calibration", "Newtons", "Newtons", "Newtons",
 														  "m", "m", "m", "m", "m",
 														  "m/s", "m/s", "m/s", "m/s", "m/s",
-														  "m/s²", "m/s²", "m/s²", "m/s²", "m/s²", "m/s²"};
+														  "m/s²", "m/s²", "m/s²", "m/s²", "m/s²", "m/s²",
+														  "Pa", "Pa", "Pa", "°C", "°C", "W", "W"};
 		/// <summary>
 		/// Each entry is the factor from that unit to its base unit; for example inch is 0.0254 m
-		/// and G is 9.81 m/s².
+		/// and G is 9.81 m/s². Temperatures convert their steps only (1 °F step = 5/9 °C).
 		/// </summary>
-		public static double[] Conversion = new double[21]{0.001, 1, 1, 4.448222, 0.2780139,
+		public static double[] Conversion = new double[28]{0.001, 1, 1, 4.448222, 0.2780139,
 														   0.001, 0.01, 1, 0.0254, 0.3048,
 														   0.001, 0.01, 1, 0.0254, 0.3048,
-														   0.001, 0.01, 1, 0.0254, 0.3048, 9.81};
+														   0.001, 0.01, 1, 0.0254, 0.3048, 9.81,
+														   1, 1000, 6894.757, 1, 5.0/9.0, 1000, 745.6999};
 																		  
 		public SensorInfo()
 		{

@@ -15,6 +15,69 @@ namespace IxmeLia
 		public string FileName;
 		public ToolParams[] DB;
 
+		// Field, display name, XML name, format, (unused), listed by "Common" in the export.
+		// A field name ending in a digit is an entry of an array field.
+		public static string[,] Mapping = new string[,] {
+			{"Name", "Name", "Name", "", "", "Y"},
+			{"CustName", "Customer Name", "CustName", "", "", "Y"},
+			{"Manufacturer", "Manufacturer", "Manufacturer", "", "", "Y"},
+			{"CutterNo", "Cutter Number", "CutterNo", "", "", "Y"},
+			{"InsertGrade", "Insert Grade", "InsertGrade", "", "", ""},
+			{"Barcode", "Barcode", "Barcode", "", "", ""},
+			{"ToolSeries", "Tool Series", "ToolSeries", "", "", ""},
+			{"ToolType", "Tool Type", "ToolType", "", "", "Y"},
+			{"BodyMaterialCode", "Body Material", "BodyMaterialCode", "", "", ""},
+			{"ManufacturerInserts", "Insert Manufacturer", "ManufacturerInserts", "", "", ""},
+			{"ToolStyleCode", "Tool Style", "ToolStyleCode", "", "", ""},
+			{"CCMS", "Connection Machine Side", "CCMS", "", "", ""},
+			{"FormTypeMS", "Form Type", "FormTypeMS", "", "", ""},
+			{"Flutes", "Flutes", "Flutes", "", "", "Y"},
+			{"CutDiameter", "Cutting Diameter (m)", "Diameter_m", "F6", "", "Y"},
+			{"CutDiameterMin", "Minimum Cutting Diameter (m)", "CutDiameterMin_m", "F6", "", ""},
+			{"CutDiameterMax", "Maximum Cutting Diameter (m)", "CutDiameterMax_m", "F6", "", ""},
+			{"CutLength", "Cutting Length (m)", "CutLength_m", "F6", "", "Y"},
+			{"ConnectionDiameter", "Connection Diameter (m)", "ConnectionDiameter_m", "F6", "", ""},
+			{"Stickout", "Stickout (m)", "Stickout_m", "F6", "", "Y"},
+			{"LengthOverall", "Overall Length (m)", "LengthOverall_m", "F6", "", ""},
+			{"ShankLength", "Shank Length (m)", "ShankLength_m", "F6", "", ""},
+			{"ShankDiameter", "Shank Diameter (m)", "ShankDiameter_m", "F6", "", ""},
+			{"LengthBelowShank", "Length Below Shank (m)", "LengthBelowShank_m", "F6", "", ""},
+			{"HeadLength", "Head Length (m)", "HeadLength_m", "F6", "", ""},
+			{"NeckDiameter", "Neck Diameter (m)", "NeckDiameter_m", "F6", "", ""},
+			{"ClampingLength", "Clamping Length (m)", "ClampingLength_m", "F6", "", ""},
+			{"NoseRadius", "Nose Radius (m)", "NoseRadius_m", "F6", "", ""},
+			{"HelixAngle", "Helix Angle (deg)", "HelixAngle_deg", "F3", "", ""},
+			{"LeadAngle", "Lead Angle (deg)", "LeadAngle_deg", "F3", "", ""},
+			{"ReliefAngle", "Relief Angle (deg)", "ReliefAngle_deg", "F3", "", ""},
+			{"RakeAngle", "Rake Angle (deg)", "RakeAngle_deg", "F3", "", ""},
+			{"RampAngleMax", "Maximum Ramp Angle (deg)", "RampAngleMax_deg", "F3", "", ""},
+			{"PlungeDepthMax", "Maximum Plunge Depth (m)", "PlungeDepthMax_m", "F6", "", ""},
+			{"SpeedMax", "Maximum Speed (rpm)", "SpeedMax_rpm", "", "", ""},
+			{"Weight", "Weight (kg)", "Weight_kg", "F6", "", ""},
+			{"Quantity", "Quantity", "Quantity", "F0", "", ""},
+			{"IntegralShank", "Integral Shank", "IntegralShank", "I", "", ""},
+			{"BallNose", "Ball Nose", "BallNose", "I", "", ""},
+			{"Chamfer", "Chamfer", "Chamfer", "I", "", ""},
+			{"VariablePitch", "Variable Pitch", "VariablePitch", "I", "", ""},
+			{"VariableHelix", "Variable Helix", "VariableHelix", "I", "", ""},
+			{"VariableEdge", "Variable Edge", "VariableEdge", "I", "", ""},
+			{"Indexable", "Indexable", "Indexable", "I", "", ""},
+			{"Damping", "Damping", "Damping", "I", "", ""},
+			{"Tapered", "Tapered", "Tapered", "I", "", ""},
+			{"Rougher", "Rougher", "Rougher", "I", "", ""},
+			{"Complete", "Complete", "Complete", "I", "", ""},
+			{"BodyDiameter0", "Body Diameter 1 (m)", "BodyDiameter1_m", "F6", "", ""},
+			{"BodyLength0", "Body Length 1 (m)", "BodyLength1_m", "F6", "", ""},
+			{"BodyDiameter1", "Body Diameter 2 (m)", "BodyDiameter2_m", "F6", "", ""},
+			{"BodyLength1", "Body Length 2 (m)", "BodyLength2_m", "F6", "", ""},
+			{"BodyDiameter2", "Body Diameter 3 (m)", "BodyDiameter3_m", "F6", "", ""},
+			{"BodyLength2", "Body Length 3 (m)", "BodyLength3_m", "F6", "", ""},
+			{"UUID", "UUID", "UUID", "", "", ""},
+			{"CadModel", "CAD Model", "CadModel", "", "", ""},
+			{"Photo1File", "Photo 1", "Photo1File", "", "", ""},
+			{"Photo2File", "Photo 2", "Photo2File", "", "", ""}
+		};
+
 		// Search the database for the entry that best matches the given tool.
 		public int Compare(ToolParams Cmp, out int Entry)
 		{
@@ -33,6 +96,65 @@ namespace IxmeLia
 			}
 
 			return MaxMatch;
+		}
+
+		// The number of entries that match the search record.
+		public int CompareSearch(ToolParams Search)
+		{
+			int Count = 0;
+
+			if (DB != null)
+				for (int i = 0; i < DB.Length; i++)
+					if (Search.CompareSearch(DB[i]) == 3)
+						Count++;
+
+			return Count;
+		}
+
+		// The database index of the Row-th entry that matches the search record, or -1.
+		public int IndexFromSearch(ToolParams Search, int Row)
+		{
+			if (DB != null && Row >= 0)
+				for (int i = 0; i < DB.Length; i++)
+					if (Search.CompareSearch(DB[i]) == 3)
+					{
+						if (Row == 0)
+							return i;
+						Row--;
+					}
+
+			return -1;
+		}
+
+		// Let the user pick fields and write the database as text or XML.
+		public void Export()
+		{
+			DatabaseExport Dlg = new DatabaseExport();
+			Dlg.DB = (DB == null) ? new object[0] : DB;
+			Dlg.Mapping = Mapping;
+			Dlg.DBType = "Tool";
+			Dlg.Folder = Path.GetDirectoryName(FileName);
+			Dlg.ShowDialog();
+			Dlg.Dispose();
+		}
+
+		// Add the tools of a tab-delimited table (see DatabaseFunctions.ReadTabDelimited).
+		// Returns 0, or -1 when the file can't be read.
+		public int ImportTabDelimited(string File, string Manufacturer, Control Status, TextBox Log)
+		{
+			object[] Items = DatabaseFunctions.ReadTabDelimited(File, Manufacturer, typeof(ToolParams), Mapping, Status, Log);
+			if (Items == null)
+				return -1;
+
+			for (int i = 0; i < Items.Length; i++)
+			{
+				ToolParams T = (ToolParams)Items[i];
+				// A Flutes column resizes the flutes, evenly spaced.
+				T.SetFlutes(T.Flutes);
+				Add(T);
+			}
+			Sort();
+			return 0;
 		}
 
 		// Add a tool to the tool database.

@@ -32,6 +32,19 @@ namespace IxmeLia
 		public int[] TorqueSpeed;		// Speeds corresponding to Torque limits
 		public double[] TorqueValue;	// Torque vs. Speed values (Nm)
 
+		public string Model { get { return Name; } set { Name = value; } }	// The machine name, as the newer code calls it
+		public string Manufacturer;
+		public string CustName;			// The customer's name for the machine
+		public string SerialNumber;
+		public string Vintage;
+		public string MachType;
+		public string RateUnits;
+		public double Rate;				// Machine rate, in RateUnits
+		public double Power;			// Spindle power (W)
+		public double TorqueMax;		// Spindle torque limit (Nm)
+		public double Bandwidth;		// Spindle speed bandwidth (Hz)
+		public double Inertia;			// Spindle inertia (kg m^2)
+
 		public MachineParams()
 		{
 			Name = "Default Machine";
@@ -48,7 +61,122 @@ namespace IxmeLia
 			Interface = "";
 			TorqueSpeed = null;
 			TorqueValue = null;
-
+			Manufacturer = "";
+			CustName = "";
+			SerialNumber = "";
+			Vintage = "";
+			MachType = "";
+			RateUnits = "";
+			Rate = 0.0;
+			Power = 0.0;
+			TorqueMax = 0.0;
+			Bandwidth = 0.0;
+			Inertia = 0.0;
+		}
+		public void Clear()
+		{
+			Copy( new MachineParams());
+		}
+		/// <summary>
+		/// Empties every field, so that the record matches any machine in CompareSearch. Empty
+		/// text and negative numbers are not part of the search.
+		/// </summary>
+		public void ClearForSearch()
+		{
+			Copy( new MachineParams());
+			Name = "";
+			Type = MinSpeed = MaxSpeed = -1;
+			MaxLinFeed = MaxLinAccel = MaxRotFeed = MaxRotAccel = -1.0;
+			FrontBearing = BearingSpan = MaxMoment = -1.0;
+			Rate = Power = TorqueMax = Bandwidth = Inertia = -1.0;
+		}
+		public void ClearNegativeValues()
+		{
+			Type = Math.Max( Type, 0);
+			MinSpeed = Math.Max( MinSpeed, 0);
+			MaxSpeed = Math.Max( MaxSpeed, 0);
+			MaxLinFeed = Math.Max( MaxLinFeed, 0.0);
+			MaxLinAccel = Math.Max( MaxLinAccel, 0.0);
+			MaxRotFeed = Math.Max( MaxRotFeed, 0.0);
+			MaxRotAccel = Math.Max( MaxRotAccel, 0.0);
+			FrontBearing = Math.Max( FrontBearing, 0.0);
+			BearingSpan = Math.Max( BearingSpan, 0.0);
+			MaxMoment = Math.Max( MaxMoment, 0.0);
+			Rate = Math.Max( Rate, 0.0);
+			Power = Math.Max( Power, 0.0);
+			TorqueMax = Math.Max( TorqueMax, 0.0);
+			Bandwidth = Math.Max( Bandwidth, 0.0);
+			Inertia = Math.Max( Inertia, 0.0);
+		}
+		/// <summary>
+		/// This record is the search: 3 when every field that is set here matches obj, else 0.
+		/// </summary>
+		public int CompareSearch( Object obj)
+		{
+			MachineParams M = (MachineParams) obj;
+			if( !DatabaseFunctions.SearchText( Name, M.Name) || !DatabaseFunctions.SearchText( Manufacturer, M.Manufacturer) ||
+				!DatabaseFunctions.SearchText( CustName, M.CustName) || !DatabaseFunctions.SearchText( SerialNumber, M.SerialNumber) ||
+				!DatabaseFunctions.SearchText( Vintage, M.Vintage) || !DatabaseFunctions.SearchText( MachType, M.MachType) ||
+				!DatabaseFunctions.SearchText( Interface, M.Interface) || !DatabaseFunctions.SearchText( RateUnits, M.RateUnits))
+				return 0;
+			if( Type >= 0 && Type != M.Type)
+				return 0;
+			double[] Values = { MinSpeed, MaxSpeed, MaxLinFeed, MaxLinAccel, MaxRotFeed, MaxRotAccel, FrontBearing, BearingSpan, MaxMoment, Rate, Power, TorqueMax, Bandwidth, Inertia};
+			double[] ValuesCmp = { M.MinSpeed, M.MaxSpeed, M.MaxLinFeed, M.MaxLinAccel, M.MaxRotFeed, M.MaxRotAccel, M.FrontBearing, M.BearingSpan, M.MaxMoment, M.Rate, M.Power, M.TorqueMax, M.Bandwidth, M.Inertia};
+			for( int I=0; I<Values.Length; I++)
+				if( !DatabaseFunctions.SearchNumber( Values[I], ValuesCmp[I]))
+					return 0;
+			return 3;
+		}
+		// The model first, so that the short list name (Model) begins the long one.
+		public string LongName()
+		{
+			string Long = Model;
+			if( Manufacturer.Length > 0 && !Long.StartsWith( Manufacturer))
+				Long = Manufacturer + " " + Long;
+			if( CustName.Length > 0)
+				Long += " [" + CustName + "]";
+			return Long;
+		}
+		/// <summary>
+		/// Spindle torque (Nm) available at Speed (rpm): the torque table interpolated between its
+		/// points (rows with a zero speed are unused) and held flat beyond its ends, else
+		/// TorqueMax, and no more than Power allows at that speed. 0 when nothing is known.
+		/// </summary>
+		public double CalculateTorque( double Speed)
+		{
+			int I;
+			double Torque = TorqueMax;
+			double LoSpeed = -1.0, LoTorque = 0.0, HiSpeed = -1.0, HiTorque = 0.0;
+			if( TorqueSpeed != null && TorqueValue != null)
+				for( I=0; I<TorqueSpeed.Length && I<TorqueValue.Length; I++)
+				{
+					if( TorqueSpeed[I] <= 0)
+						continue;
+					if( TorqueSpeed[I] <= Speed && TorqueSpeed[I] > LoSpeed)
+					{
+						LoSpeed = TorqueSpeed[I];
+						LoTorque = TorqueValue[I];
+					}
+					if( TorqueSpeed[I] >= Speed && (HiSpeed < 0.0 || TorqueSpeed[I] < HiSpeed))
+					{
+						HiSpeed = TorqueSpeed[I];
+						HiTorque = TorqueValue[I];
+					}
+				}
+			if( LoSpeed >= 0.0 && HiSpeed >= 0.0)
+				Torque = (HiSpeed == LoSpeed) ? LoTorque : LoTorque + (HiTorque - LoTorque) * (Speed - LoSpeed) / (HiSpeed - LoSpeed);
+			else if( LoSpeed >= 0.0)
+				Torque = LoTorque;
+			else if( HiSpeed >= 0.0)
+				Torque = HiTorque;
+			if( Power > 0.0 && Speed > 0.0)
+			{
+				double PowerTorque = Power / (Speed * 2.0 * Math.PI / 60.0);
+				if( Torque <= 0.0 || PowerTorque < Torque)
+					Torque = PowerTorque;
+			}
+			return Torque;
 		}
 		/// <summary>
 		/// Arrays are copied element by element so the two objects never share torque data.
@@ -67,6 +195,17 @@ namespace IxmeLia
 			BearingSpan = M.BearingSpan;
 			MaxMoment = M.MaxMoment;
 			Interface = M.Interface;
+			Manufacturer = M.Manufacturer;
+			CustName = M.CustName;
+			SerialNumber = M.SerialNumber;
+			Vintage = M.Vintage;
+			MachType = M.MachType;
+			RateUnits = M.RateUnits;
+			Rate = M.Rate;
+			Power = M.Power;
+			TorqueMax = M.TorqueMax;
+			Bandwidth = M.Bandwidth;
+			Inertia = M.Inertia;
 			// Copy the speed vs. torque arrays
 			if( M.TorqueSpeed == null)
 				TorqueSpeed = null;
@@ -135,6 +274,19 @@ namespace IxmeLia
 			if( Other.MaxMoment < MaxMoment * Less || Other.MaxMoment > MaxMoment * Greater)
 				MatchRest = 0;
 			if( Other.Interface != Interface)
+				MatchRest = 0;
+			if( Other.Manufacturer != Manufacturer || Other.CustName != CustName || Other.SerialNumber != SerialNumber ||
+				Other.Vintage != Vintage || Other.MachType != MachType || Other.RateUnits != RateUnits)
+				MatchRest = 0;
+			if( Other.Rate < Rate * Less || Other.Rate > Rate * Greater)
+				MatchRest = 0;
+			if( Other.Power < Power * Less || Other.Power > Power * Greater)
+				MatchRest = 0;
+			if( Other.TorqueMax < TorqueMax * Less || Other.TorqueMax > TorqueMax * Greater)
+				MatchRest = 0;
+			if( Other.Bandwidth < Bandwidth * Less || Other.Bandwidth > Bandwidth * Greater)
+				MatchRest = 0;
+			if( Other.Inertia < Inertia * Less || Other.Inertia > Inertia * Greater)
 				MatchRest = 0;
 			if( Other.TorqueSpeed == null)
 			{
@@ -233,6 +385,39 @@ namespace IxmeLia
 						case "Interface":
 							Interface = XmlN.InnerText;
 							break;
+						case "Manufacturer":
+							Manufacturer = XmlN.InnerText;
+							break;
+						case "CustName":
+							CustName = XmlN.InnerText;
+							break;
+						case "SerialNumber":
+							SerialNumber = XmlN.InnerText;
+							break;
+						case "Vintage":
+							Vintage = XmlN.InnerText;
+							break;
+						case "MachType":
+							MachType = XmlN.InnerText;
+							break;
+						case "Rate":
+							Rate = Convert.ToDouble( XmlN.InnerXml);
+							break;
+						case "RateUnits":
+							RateUnits = XmlN.InnerText;
+							break;
+						case "Power_W":
+							Power = Convert.ToDouble( XmlN.InnerXml);
+							break;
+						case "TorqueMax_N-m":
+							TorqueMax = Convert.ToDouble( XmlN.InnerXml);
+							break;
+						case "Bandwidth_Hz":
+							Bandwidth = Convert.ToDouble( XmlN.InnerXml);
+							break;
+						case "Inertia_kg-m2":
+							Inertia = Convert.ToDouble( XmlN.InnerXml);
+							break;
 						case "TorqueLimits":
 							if( XmlN.ChildNodes == null)
 							{
@@ -295,6 +480,17 @@ namespace IxmeLia
 			w.WriteElementString( "BearingSpan_m", BearingSpan.ToString("F8"));
 			w.WriteElementString( "MaxMoment_N-m", MaxMoment.ToString("F8"));
 			w.WriteElementString( "Interface", Interface);
+			w.WriteElementString( "Manufacturer", Manufacturer);
+			w.WriteElementString( "CustName", CustName);
+			w.WriteElementString( "SerialNumber", SerialNumber);
+			w.WriteElementString( "Vintage", Vintage);
+			w.WriteElementString( "MachType", MachType);
+			w.WriteElementString( "Rate", Rate.ToString("F6"));
+			w.WriteElementString( "RateUnits", RateUnits);
+			w.WriteElementString( "Power_W", Power.ToString("F3"));
+			w.WriteElementString( "TorqueMax_N-m", TorqueMax.ToString("F6"));
+			w.WriteElementString( "Bandwidth_Hz", Bandwidth.ToString("F6"));
+			w.WriteElementString( "Inertia_kg-m2", Inertia.ToString("F8"));
 			// With null torque arrays no TorqueLimits element is written, and FileRead then leaves
 			// them null.
 			if( TorqueSpeed != null)
@@ -313,6 +509,77 @@ namespace IxmeLia
 	{
 		public string FileName;
 		public MachineParams[] DB;
+
+		// Compare results, as the callers name them: UNIQUE no match, SAME_NAME_SAME_STR the
+		// same name with other values, SAME_NAME_DIFF_STR the same values under another name,
+		// IDENTICAL both.
+		public const int UNIQUE = 0;
+		public const int SAME_NAME_SAME_STR = 1;
+		public const int SAME_NAME_DIFF_STR = 2;
+		public const int IDENTICAL = 3;
+
+		// Field, display name, XML name, format, (unused), listed by "Common" in the export.
+		public static string[,] Mapping = new string[,] {
+			{ "Name", "Model", "Name", "", "", "Y"},
+			{ "Manufacturer", "Manufacturer", "Manufacturer", "", "", "Y"},
+			{ "CustName", "Customer Name", "CustName", "", "", "Y"},
+			{ "SerialNumber", "Serial Number", "SerialNumber", "", "", ""},
+			{ "Vintage", "Vintage", "Vintage", "", "", ""},
+			{ "MachType", "Machine Type", "MachType", "", "", "Y"},
+			{ "Interface", "Spindle Interface", "Interface", "", "", "Y"},
+			{ "Type", "Type", "Type", "", "", ""},
+			{ "MinSpeed", "Minimum Speed (rpm)", "SpeedMin_rpm", "", "", "Y"},
+			{ "MaxSpeed", "Maximum Speed (rpm)", "SpeedMax_rpm", "", "", "Y"},
+			{ "Power", "Power (W)", "Power_W", "F3", "", "Y"},
+			{ "TorqueMax", "Maximum Torque (Nm)", "TorqueMax_N-m", "F6", "", "Y"},
+			{ "Bandwidth", "Speed Bandwidth (Hz)", "Bandwidth_Hz", "F6", "", ""},
+			{ "Inertia", "Spindle Inertia (kg m2)", "Inertia_kg-m2", "F8", "", ""},
+			{ "Rate", "Rate", "Rate", "F6", "", ""},
+			{ "RateUnits", "Rate Units", "RateUnits", "", "", ""},
+			{ "MaxLinFeed", "Maximum Linear Feed (m/s)", "MaxLinFeed_mpers", "F6", "", ""},
+			{ "MaxLinAccel", "Maximum Linear Acceleration (m/s2)", "MaxLinAccel_mpers2", "F6", "", ""},
+			{ "MaxRotFeed", "Maximum Rotary Feed (deg/s)", "MaxRotFeed_degpers", "F6", "", ""},
+			{ "MaxRotAccel", "Maximum Rotary Acceleration (deg/s2)", "MaxRotAccel_degpers2", "F6", "", ""},
+			{ "FrontBearing", "Front Bearing (m)", "FrontBearing_m", "F8", "", ""},
+			{ "BearingSpan", "Bearing Span (m)", "BearingSpan_m", "F8", "", ""},
+			{ "MaxMoment", "Maximum Moment (Nm)", "MaxMoment_N-m", "F8", "", ""}
+		};
+
+		// The number of entries that match the search record.
+		public int CompareSearch( MachineParams Search)
+		{
+			int Count = 0;
+			if( DB != null)
+				for( int I=0; I<DB.Length; I++)
+					if( Search.CompareSearch( DB[I]) == 3)
+						Count++;
+			return Count;
+		}
+		// The database index of the Row-th entry that matches the search record, or -1.
+		public int IndexFromSearch( MachineParams Search, int Row)
+		{
+			if( DB != null && Row >= 0)
+				for( int I=0; I<DB.Length; I++)
+					if( Search.CompareSearch( DB[I]) == 3)
+					{
+						if( Row == 0)
+							return I;
+						Row--;
+					}
+			return -1;
+		}
+		// Add the machines of a tab-delimited table (see DatabaseFunctions.ReadTabDelimited).
+		// Returns 0, or -1 when the file can't be read.
+		public int ImportTabDelimited( string File, string Manufacturer, Control Status)
+		{
+			object[] Items = DatabaseFunctions.ReadTabDelimited( File, Manufacturer, typeof( MachineParams), Mapping, Status, null);
+			if( Items == null)
+				return -1;
+			for( int I=0; I<Items.Length; I++)
+				Add( (MachineParams) Items[I]);
+			Sort();
+			return 0;
+		}
 
 		/// <summary>
 		/// Returns the highest code over all entries, with Entry set to the first entry that
@@ -487,6 +754,11 @@ namespace IxmeLia
 	/// </summary>
 	public class DlgMachineSameName : System.Windows.Forms.Form
 	{
+		// Result values: add the new one as well, overwrite the stored one, or keep the stored one.
+		public const int OK_RENAME_NEW = 1;
+		public const int OK_MODIFY_OLD = 2;
+		public const int OK_CANCEL = 3;
+
 		public string OldName;
 		public string NewName;
 		public MachineDatabase MachineDB;

@@ -22,6 +22,8 @@ namespace IxmeLia
         public int          IncludePD;
         public double       ThermalConduct;
         public double       SpecificHeat;
+		public string		Group;			// The material group, the short name in the lists
+		public string		CustName;		// The customer's name for the material
 
 		public MaterialParams()
 		{
@@ -34,6 +36,55 @@ namespace IxmeLia
 			IncludePD = 0;
 			ThermalConduct = 0;
 			SpecificHeat = 0;
+			Group = "";
+			CustName = "";
+		}
+
+		public void Clear()
+		{
+			Copy(new MaterialParams());
+		}
+
+		/// <summary>
+		/// Empties every field, so that the record matches any material in CompareSearch. Empty
+		/// text and negative numbers are not part of the search.
+		/// </summary>
+		public void ClearForSearch()
+		{
+			Name = "";
+			ToolName = "";
+			Group = "";
+			CustName = "";
+			Ks = SurfaceSpeed = PDcoeff = PDlambda = ThermalConduct = SpecificHeat = -1;
+			IncludePD = -1;
+		}
+
+		public void ClearNegativeValues()
+		{
+			Ks = Math.Max(Ks, 0);
+			SurfaceSpeed = Math.Max(SurfaceSpeed, 0);
+			PDcoeff = Math.Max(PDcoeff, 0);
+			PDlambda = Math.Max(PDlambda, 0);
+			ThermalConduct = Math.Max(ThermalConduct, 0);
+			SpecificHeat = Math.Max(SpecificHeat, 0);
+			IncludePD = Math.Max(IncludePD, 0);
+		}
+
+		/// <summary>
+		/// This record is the search: 3 when every field that is set here matches obj, else 0.
+		/// </summary>
+		public int CompareSearch(object obj)
+		{
+			MaterialParams M = (MaterialParams) obj;
+
+			if (!DatabaseFunctions.SearchText(Name, M.Name) || !DatabaseFunctions.SearchText(ToolName, M.ToolName) ||
+				!DatabaseFunctions.SearchText(Group, M.Group) || !DatabaseFunctions.SearchText(CustName, M.CustName)) return 0;
+			if (IncludePD >= 0 && IncludePD != M.IncludePD) return 0;
+			if (!DatabaseFunctions.SearchNumber(Ks, M.Ks) || !DatabaseFunctions.SearchNumber(SurfaceSpeed, M.SurfaceSpeed) ||
+				!DatabaseFunctions.SearchNumber(PDcoeff, M.PDcoeff) || !DatabaseFunctions.SearchNumber(PDlambda, M.PDlambda) ||
+				!DatabaseFunctions.SearchNumber(ThermalConduct, M.ThermalConduct) ||
+				!DatabaseFunctions.SearchNumber(SpecificHeat, M.SpecificHeat)) return 0;
+			return 3;
 		}
 
 		public void Copy(MaterialParams Mat)
@@ -47,6 +98,8 @@ namespace IxmeLia
 			IncludePD = Mat.IncludePD;
 			ThermalConduct = Mat.ThermalConduct;
 			SpecificHeat = Mat.SpecificHeat;
+			Group = Mat.Group;
+			CustName = Mat.CustName;
 		}
 
 		// When overriding Equals, need to override GetHashCode
@@ -98,6 +151,7 @@ namespace IxmeLia
 			else if (obj1.SpecificHeat < SpecificHeat * LowPCT ||
 					obj1.SpecificHeat > SpecificHeat * HighPCT) ParmMatch = 0;
 			else if (obj1.IncludePD != IncludePD) ParmMatch = 0;
+			else if (obj1.Group != Group || obj1.CustName != CustName) ParmMatch = 0;
 			
 			if (NameMatch == 1 && ParmMatch == 1) return 3;
 			else if (NameMatch == 0 && ParmMatch == 1) return 2;
@@ -110,6 +164,15 @@ namespace IxmeLia
 			// A null or empty tool name gives just Name, with no separator.
 			if (ToolName == null || ToolName.Length < 1) return Name;
 			else return Name + " : " + ToolName;
+		}
+
+		/// <summary>
+		/// The name used in the lists: FullName, which the material controls split again at its
+		/// last colon.
+		/// </summary>
+		public string LongName()
+		{
+			return FullName();
 		}
 
 		/// <summary>
@@ -164,6 +227,12 @@ namespace IxmeLia
 						case "SpecificHeat_Jperm3K":
 							SpecificHeat = Convert.ToDouble(Tnode.InnerXml);
 							break;
+						case "Group":
+							Group = Tnode.InnerText;
+							break;
+						case "CustName":
+							CustName = Tnode.InnerText;
+							break;
 						default:	// Ignore unknown tags.
 							break;
 					}
@@ -200,6 +269,8 @@ namespace IxmeLia
 			w.WriteElementString("EnableProcessDamping",IncludePD.ToString());
 			w.WriteElementString("ThermalConductivity_WpermK",ThermalConduct.ToString("F6"));
 			w.WriteElementString("SpecificHeat_Jperm3K",SpecificHeat.ToString("F6"));
+			w.WriteElementString("Group",Group);
+			w.WriteElementString("CustName",CustName);
 			w.WriteEndElement();
 			
 			Thread.CurrentThread.CurrentCulture = OldInfo;
@@ -214,6 +285,29 @@ namespace IxmeLia
 	{
 		public string				FileName;
 		public MaterialParams[]		DB;
+
+		// Compare results, as the callers name them: UNIQUE no match, SAME_NAME_SAME_STR the
+		// same name with other values, SAME_NAME_DIFF_STR the same values under another name,
+		// IDENTICAL both.
+		public const int UNIQUE = 0;
+		public const int SAME_NAME_SAME_STR = 1;
+		public const int SAME_NAME_DIFF_STR = 2;
+		public const int IDENTICAL = 3;
+
+		// Field, display name, XML name, format, (unused), listed by "Common" in the export.
+		public static string[,] Mapping = new string[,] {
+			{"Name", "Name", "Name", "", "", "Y"},
+			{"ToolName", "Tool Material", "ToolName", "", "", "Y"},
+			{"Group", "Group", "Group", "", "", "Y"},
+			{"CustName", "Customer Name", "CustName", "", "", "Y"},
+			{"Ks", "Cutting Stiffness (N/m2)", "CuttingStiffness_Nperm2", "F6", "", "Y"},
+			{"SurfaceSpeed", "Maximum Surface Speed (m/s)", "MaxSurfaceSpeed_mpers", "F6", "", "Y"},
+			{"PDcoeff", "Process Damping Coefficient", "ProcessDampingCoeff", "F6", "", ""},
+			{"PDlambda", "Process Damping Wavelength (m)", "ProcessDampingWavelength_m", "F6", "", ""},
+			{"IncludePD", "Enable Process Damping", "EnableProcessDamping", "I", "", ""},
+			{"ThermalConduct", "Thermal Conductivity (W/m K)", "ThermalConductivity_WpermK", "F6", "", ""},
+			{"SpecificHeat", "Specific Heat (J/m3 K)", "SpecificHeat_Jperm3K", "F6", "", ""}
+		};
 
 		public MaterialDatabase()
 		{
@@ -245,6 +339,46 @@ namespace IxmeLia
 			}
 
 			return Match;
+		}
+
+		/// <summary>
+		/// The number of entries that match the search record.
+		/// </summary>
+		public int CompareSearch(MaterialParams Search)
+		{
+			int Count = 0;
+			if (DB != null)
+				for (int i = 0; i < DB.Length; i++)
+					if (Search.CompareSearch(DB[i]) == 3) Count++;
+			return Count;
+		}
+
+		/// <summary>
+		/// The database index of the Row-th entry that matches the search record, or -1.
+		/// </summary>
+		public int IndexFromSearch(MaterialParams Search, int Row)
+		{
+			if (DB != null && Row >= 0)
+				for (int i = 0; i < DB.Length; i++)
+					if (Search.CompareSearch(DB[i]) == 3)
+					{
+						if (Row == 0) return i;
+						Row--;
+					}
+			return -1;
+		}
+
+		/// <summary>
+		/// Adds the materials of a tab-delimited table (see DatabaseFunctions.ReadTabDelimited).
+		/// Returns 0, or -1 when the file can't be read.
+		/// </summary>
+		public int ImportTabDelimited(string File, string Manufacturer, System.Windows.Forms.Control Status)
+		{
+			object[] Items = DatabaseFunctions.ReadTabDelimited(File, Manufacturer, typeof(MaterialParams), Mapping, Status, null);
+			if (Items == null) return -1;
+			for (int i = 0; i < Items.Length; i++) Add((MaterialParams) Items[i]);
+			Sort();
+			return 0;
 		}
 
 		/// <summary>
