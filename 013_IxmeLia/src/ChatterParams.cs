@@ -392,6 +392,8 @@ namespace IxmeLia
             LobeSizeMin = br.ReadDouble();
             PDSpeedFactor = br.ReadDouble();
             Threshold = br.ReadInt32();
+            // The binary files hold the single threshold only, which becomes the whole list.
+            ThresholdValues = new double[1] { Threshold };
             EstimationFactor = br.ReadDouble();
             Mach.MaxSpeed = br.ReadInt32();
             Mach.MinSpeed = br.ReadInt32();
