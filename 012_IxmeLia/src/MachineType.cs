@@ -12,6 +12,10 @@ namespace IxmeLia
         SmallTool,
         Helical,
         PlungeMilling,
+        /// <summary>
+        /// The name the cutting-module switch uses for PlungeMilling (6).
+        /// </summary>
+        Plunge = PlungeMilling,
         Trochoidal,
         Facing,
         ThinWall,

@@ -50,18 +50,31 @@ namespace IxmeLia
 		Play3,
 		Play4,
 		Play5,
-		Complete
-	}
-
-	public enum MachineType
-	{
-		Milling,
-		Turning,
-		Boring,
-		RCSA,
-		SmallTool,
-        TEST,
-        PlungeMilling
+		Complete,
+		/// <summary>
+		/// The DRAVEVEX wizard's steps. Its progress bar runs 0 to 20 and Next/Prev step by one,
+		/// so they are numbered to end just before Complete: InsertCard is Complete - 20.
+		/// </summary>
+		InsertCard = Complete - 20,
+		ConnectDataCable,
+		ConnectPowerCable,
+		ConnectHammer,
+		ConnectAccel,
+		Overview,
+		Calibrate,
+		Setup,
+		SetupMachine,
+		SetupTool,
+		SetupMaterial,
+		SetupSensors,
+		SetupMeasurements,
+		SetupPlots,
+		SetupClose,
+		Practice,
+		MeasureX,
+		MeasureY,
+		Save,
+		FTP
 	}
 
 	public enum DravevexPlot 
