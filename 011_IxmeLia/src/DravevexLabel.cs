@@ -1,0 +1,98 @@
+using System;
+
+namespace IxmeLia
+{
+	/// <summary>
+	/// Titles of the DRAVEVEX plots (menus, graph titles) and names of the plot series, by plot
+	/// or series number (DravevexPlot). The six measurement channels are X and Y of the tool, the
+	/// workpiece and the cross measurement.
+	/// </summary>
+	public static class DravevexLabel
+	{
+		private static readonly string[] Channel = {
+			"X-Direction Tool", "Y-Direction Tool", "X-Direction Workpiece",
+			"Y-Direction Workpiece", "X-Direction Cross", "Y-Direction Cross" };
+
+		/// <summary>
+		/// The plot's name as the menus show it.
+		/// </summary>
+		public static string PlotTitle(int MachineType, int Plot)
+		{
+			return(PlotTitle(MachineType, Plot, 0));
+		}
+
+		/// <summary>
+		/// Pane 0 is the plot's name; 1 and 2 are the titles of its upper and lower graphs. The
+		/// upper title of the relative FRFs (12-17) starts with "FRF: ", which the magnitude view
+		/// drops.
+		/// </summary>
+		public static string PlotTitle(int MachineType, int Plot, int Pane)
+		{
+			string[] kind = null;		// plot name, upper graph, lower graph
+			string ch = "";
+			if (Plot >= 0 && Plot <= 5) { ch = Channel[Plot]; kind = new string[] { "Real/Imag", "Flexibility", "Flexibility" }; }
+			else if (Plot >= 6 && Plot <= 11) { ch = Channel[Plot - 6]; kind = new string[] { "Coherence/Flexibility", "Coherence", "Flexibility" }; }
+			else if (Plot >= 12 && Plot <= 17) { ch = (Plot - 11).ToString(); kind = new string[] { "Relative FRF", "FRF: Relative", "Relative" }; }
+			else if (Plot >= 31 && Plot <= 36) { ch = Channel[Plot - 31]; kind = new string[] { "Flexibility / Phase", "Flexibility", "Phase" }; }
+			else if (Plot >= 37 && Plot <= 42) { ch = Channel[Plot - 37]; kind = new string[] { "Mag. / Phase", "Magnitude", "Phase" }; }
+			else if (Plot >= 43 && Plot <= 48) { ch = Channel[Plot - 43]; kind = new string[] { "Mag. / Phase / Coherence", "Magnitude", "Phase" }; }
+			else if (Plot >= 49 && Plot <= 54) { ch = Channel[Plot - 49]; kind = new string[] { "Flexibility / Phase / Coherence", "Flexibility", "Phase" }; }
+			else if (Plot >= 74 && Plot <= 79) { ch = Channel[Plot - 74]; kind = new string[] { "Real / Imag / Coherence", "Real/Imag", "Coherence" }; }
+			if (kind != null) return(kind[Math.Max(0, Math.Min(2, Pane))] + " " + ch);
+
+			switch (Plot)
+			{
+				case 18: return("Oriented FRF");
+				case 25: return("Real/Imag All");
+				case 26: return("Coherence/Flexibility All");
+				case 27: return("Relative FRF All");
+				case 28: return("Stability: Depth of Cut");
+				case 29: return("Stability: Power");
+				case 30: return("Stability: Metal Removal Rate");
+				case 57: return("Trend: Frequency");
+				case 58: return("Trend: Stiffness");
+				case 59: return("Trend: Damping");
+				case 60: return("Stability: Cross Sectional Area");
+				case 61: return("Stability: Axial Feedrate");
+				case 62: return("RCSA Tool-Tip Real/Imag X-Direction");
+				case 63: return("RCSA Tool-Tip Real/Imag Y-Direction");
+				case 64: return("RCSA Tool-Tip Real/Imag All");
+				case 65: return("RCSA Tool-Tip Flex./Phase X-Direction");
+				case 66: return("RCSA Tool-Tip Flex./Phase Y-Direction");
+				case 67: return("RCSA Tool-Tip Flex./Phase All");
+				case 68: return("Trend: Magnitude");
+				case 69: return("Axial Stability: Depth of Cut");
+				case 70: return("Axial Stability: Metal Removal Rate");
+				case 71: return("Axial Stability: Power");
+				case 72: return("Heat Map: Frequency");
+				case 73: return("Heat Map: Magnitude");
+			}
+			return("Plot " + Plot.ToString());
+		}
+
+		/// <summary>
+		/// The name of a plot series. Series 0-11 are the real and imaginary parts of the six
+		/// channels, 12-23 their coherence and flexibility, 24-35 the relative FRFs and 36-37
+		/// the oriented FRF; real parts start with "Real ", which the magnitude view drops.
+		/// </summary>
+		public static string DataSeries(int MachineType, int Series)
+		{
+			if (Series >= 0 && Series <= 11)
+				return((Series % 2 == 0 ? "Real " : "Imag ") + Channel[Series / 2]);
+			if (Series >= 12 && Series <= 23)
+				return((Series % 2 == 0 ? "Coherence " : "Flexibility ") + Channel[(Series - 12) / 2]);
+			if (Series >= 24 && Series <= 35)
+				return((Series % 2 == 0 ? "Real " : "Imag ") + "Relative FRF " + ((Series - 24) / 2 + 1).ToString());
+			switch (Series)
+			{
+				case 36: return("Real Oriented FRF");
+				case 37: return("Imag Oriented FRF");
+				case 48: return("Impact Window");
+				case 49: return("Response Window");
+				case 76: return("Real Modal Fit");
+				case 77: return("Imag Modal Fit");
+			}
+			return("Series " + Series.ToString());
+		}
+	}
+}
