@@ -44,7 +44,7 @@ namespace IxmeLia
         public void FileWrite()
         {
             string filename = "";
-            // Per-user file under the folder for special folder id 0x2e; FileRead must build the
+            // Shared file under Common Documents (special folder id 0x2e); FileRead must build the
             // same path.
             filename = ShellFunctions.GetSpecialFolderPath(0x2e) + "\\IxmeLia" + "\\DB" + "\\DBPrefs.xml";
             try
