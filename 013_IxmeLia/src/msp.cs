@@ -141,10 +141,10 @@ namespace IxmeLia
             double[] im = new double[N];
             for (int k = 0; k < Half; k++) {
                 if (Mode == 2) {
-                    re[k] = Data[2 * k];
-                    im[k] = Data[2 * k + 1];
+                    re[k] = Data[2 * k] * Half;
+                    im[k] = Data[2 * k + 1] * Half;
                 } else {
-                    double m = Math.Sqrt(Math.Max(Data[k], 0));
+                    double m = Math.Sqrt(Math.Max(Data[k], 0)) * Half;
                     re[k] = m * Math.Cos(Data[k + Half]);
                     im[k] = m * Math.Sin(Data[k + Half]);
                 }
