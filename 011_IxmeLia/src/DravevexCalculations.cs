@@ -303,9 +303,20 @@ namespace IxmeLia
 			out double A, out double B, out double C, out double D)
 		{
 			double Start, Exit;
-			Cut.GetCutAngles(Tool.CutDiameter, out Start, out Exit);
+			ToothAngles(Cut, Tool, out Start, out Exit);
 			double Direction = Cut.CutDirection + (Alternate != 0 ? 90.0 : 0.0);
 			OrientationFactors(Start, Exit, Direction, out A, out B, out C, out D);
+		}
+
+		/// <summary>
+		/// The cut's engaged tooth angles in degrees from the up-milling entry (a slot runs from 0
+		/// to 180); Cut.GetCutAngles measures them from the feed direction's normal (-90 to 90).
+		/// </summary>
+		public static void ToothAngles(CutParams Cut, ToolParams Tool, out double Start, out double Exit)
+		{
+			Cut.GetCutAngles(Tool.CutDiameter, out Start, out Exit);
+			Start += 90;
+			Exit += 90;
 		}
 
 		/// <summary>Orientation factors for tooth angles Start..Exit and feed direction (degrees).</summary>
@@ -494,7 +505,7 @@ namespace IxmeLia
 			double FreqRes, ModalParams Modes, double Step, out double[] Depth, out double[] Chatter)
 		{
 			double Start, Exit;
-			Cut.GetCutAngles(Tool.CutDiameter, out Start, out Exit);
+			ToothAngles(Cut, Tool, out Start, out Exit);
 			double A, B, C, D;
 			OrientationFactors(Start, Exit, Cut.CutDirection, out A, out B, out C, out D);
 			int N = Math.Max(1, Tool.Flutes);
@@ -623,6 +634,7 @@ namespace IxmeLia
 
 		/// <summary>
 		/// Surface location error (m, positive = undercut) over Curve.Length speeds up to MaxSpeed
+		/// for the cut angles of Cut.GetCutAngles
 		/// (point i at (i+1) MaxSpeed / Length): the tooth-period cutting force (Ks b h, h = fz
 		/// sin phi over the engaged angles) is expanded in tooth-passing harmonics, each driven
 		/// through the oriented FRF, and the displacement is read when a tooth passes the angle
@@ -635,6 +647,8 @@ namespace IxmeLia
 			if (Curve == null || Curve.Length == 0) Curve = new double[500];
 			if (Real == null || Imag == null) return;
 			int N = Math.Max(1, Flutes);
+			StartAngle += 90;
+			ExitAngle += 90;
 			double Surface = (StartAngle <= 0.1 && ExitAngle < 179.9) ? StartAngle : ExitAngle;
 			double[] F = new double[Harmonics];
 			for (int s = 0; s < Harmonics; s++)
@@ -663,6 +677,8 @@ namespace IxmeLia
 			if (Curve == null || Curve.Length == 0) Curve = new double[500];
 			if (XReal == null || XImag == null || YReal == null || YImag == null) return;
 			int N = Math.Max(1, Flutes);
+			StartAngle += 90;
+			ExitAngle += 90;
 			double[] Fx = new double[Harmonics];
 			double[] Fy = new double[Harmonics];
 			for (int s = 0; s < Harmonics; s++)
@@ -852,7 +868,7 @@ namespace IxmeLia
 			S[65].YData = S[66].YData = S[67].YData = null;
 			double Lever = Tool.Stickout + Holder.GageLength;
 			double Start, Exit;
-			Cut.GetCutAngles(Tool.CutDiameter, out Start, out Exit);
+			ToothAngles(Cut, Tool, out Start, out Exit);
 			int N = Math.Max(1, Tool.Flutes);
 			// Mean force per unit depth: Ks fz N (cos start - cos exit) / (2 pi).
 			double FperDepth = Material.Ks * Cut.ChipLoad * N * (Math.Cos(Start * Math.PI / 180) - Math.Cos(Exit * Math.PI / 180)) / (2 * Math.PI);
