@@ -9,7 +9,8 @@ namespace IxmeLia
 	/// and uncertainty bands. Series are MaxPlotSeries: channel c's FRF is S[2c] (real) and S[2c+1]
 	/// (imaginary), its coherence and magnitude S[2c+12] and S[2c+13], its relative FRF S[2c+24]
 	/// and S[2c+25], the oriented FRF S[36] and S[37], the lobes S[50] to S[55], all shifted by
-	/// the caller's offset for compare data. Lengths are in metres, forces in newtons.
+	/// the caller's offset for compare data. The channels are X and Y of the tool, of the
+	/// workpiece and of the cross measurement. Lengths are in metres, forces in newtons.
 	/// </summary>
 	public class DravevexCalculations
 	{
@@ -296,8 +297,8 @@ namespace IxmeLia
 		/// <summary>
 		/// Directional orientation factors of the cut, averaged over the tooth angles in the cut
 		/// (Cut.GetCutAngles, degrees) with the force at ForceAngle from the surface normal and
-		/// the feed turned by Cut.CutDirection (plus 90 degrees for the alternate orientation).
-		/// The oriented FRF is XX*A + YY*B + XY*C + YX*D.
+		/// the feed turned by Cut.CutDirection (plus 90 degrees for the alternate orientation),
+		/// for the oriented FRF XX*A + YY*B + XY*C + YX*D.
 		/// </summary>
 		public static void CalcOrientationFactor(DravevexParams P, CutParams Cut, ToolParams Tool, int Alternate,
 			out double A, out double B, out double C, out double D)
@@ -348,32 +349,56 @@ namespace IxmeLia
 		}
 
 		/// <summary>
-		/// The oriented FRF from the relative FRFs XX (S[Offset+24]), YY (26), XY (30) and
-		/// YX (32).
+		/// The oriented FRF from the relative FRFs: XX*A + YY*B + XY*C + YX*D, where XX is the
+		/// sum of the X tool and X workpiece relative FRFs (S[Offset+24] and 28), YY that of Y
+		/// (26 and 30), and XY and YX the cross channels (32 and 34).
 		/// </summary>
 		public static void CalcOrientedFRF(StabilityParams Stability, double FreqRes, double A, double B, double C, double D,
 			MaxPlotSeries[] S, int Offset, MaxPlotSeries Real, MaxPlotSeries Imag)
 		{
-			int[] Series = { 24, 26, 30, 32 };
+			double[][] R, I;
+			int n = DirectionFrfs(S, Offset, out R, out I);
 			double[] Factor = { A, B, C, D };
-			int n = 0;
-			for (int k = 0; k < 4; k++)
-				if (S[Offset + Series[k]].YData != null) n = Math.Max(n, S[Offset + Series[k]].YData.Length);
 			Real.YData = new double[n];
 			Imag.YData = new double[n];
 			SetScale(Real, FreqRes);
 			SetScale(Imag, FreqRes);
 			for (int k = 0; k < 4; k++)
-			{
-				double[] R = S[Offset + Series[k]].YData;
-				double[] I = S[Offset + Series[k] + 1].YData;
-				if (R == null || I == null || Factor[k] == 0) continue;
-				for (int i = 0; i < n && i < R.Length && i < I.Length; i++)
+				for (int i = 0; i < n; i++)
 				{
-					Real.YData[i] += Factor[k] * R[i];
-					Imag.YData[i] += Factor[k] * I[i];
+					Real.YData[i] += Factor[k] * R[k][i];
+					Imag.YData[i] += Factor[k] * I[k][i];
+				}
+		}
+
+		/// <summary>
+		/// The XX, YY, XY and YX relative FRFs (tool plus workpiece for XX and YY) from the
+		/// relative FRF series at Offset; returns their length.
+		/// </summary>
+		static int DirectionFrfs(MaxPlotSeries[] S, int Offset, out double[][] R, out double[][] I)
+		{
+			int[][] Parts = { new int[] { 24, 28 }, new int[] { 26, 30 }, new int[] { 32 }, new int[] { 34 } };
+			int n = 0;
+			for (int k = 24; k <= 34; k += 2)
+				if (S[Offset + k].YData != null) n = Math.Max(n, S[Offset + k].YData.Length);
+			R = new double[4][];
+			I = new double[4][];
+			for (int k = 0; k < 4; k++)
+			{
+				R[k] = new double[n];
+				I[k] = new double[n];
+				foreach (int p in Parts[k])
+				{
+					double[] r = S[Offset + p].YData, m = S[Offset + p + 1].YData;
+					if (r == null || m == null) continue;
+					for (int i = 0; i < n && i < r.Length && i < m.Length; i++)
+					{
+						R[k][i] += r[i];
+						I[k][i] += m[i];
+					}
 				}
 			}
+			return n;
 		}
 
 		/// <summary>The oriented FRF from the fitted X and Y modes (with their residuals).</summary>
@@ -913,21 +938,12 @@ namespace IxmeLia
 			int N = Math.Max(1, Tool.Flutes);
 
 			// Relative FRFs XX, YY, XY, YX and the band where any holds data.
-			int[] Series = { 24, 26, 30, 32 };
-			double[][] R = new double[4][], I = new double[4][];
-			int n = 0;
-			for (int k = 0; k < 4; k++)
-			{
-				R[k] = S[Offset + Series[k]].YData;
-				I[k] = S[Offset + Series[k] + 1].YData;
-				if (R[k] == null || I[k] == null) { R[k] = I[k] = null; continue; }
-				n = Math.Max(n, Math.Min(R[k].Length, I[k].Length));
-			}
+			double[][] R, I;
+			int n = DirectionFrfs(S, Offset, out R, out I);
 			int First = n, Last = 0;
 			for (int k = 0; k < 4; k++)
-				if (R[k] != null)
-					for (int i = 1; i < Math.Min(R[k].Length, I[k].Length); i++)
-						if (R[k][i] != 0 || I[k][i] != 0) { First = Math.Min(First, i); Last = Math.Max(Last, i); }
+				for (int i = 1; i < n; i++)
+					if (R[k][i] != 0 || I[k][i] != 0) { First = Math.Min(First, i); Last = Math.Max(Last, i); }
 			double[] GR = new double[n], GI = new double[n];
 
 			for (int ud = 0; ud < 2; ud++)
@@ -943,11 +959,10 @@ namespace IxmeLia
 						{
 							GR[i] = GI[i] = 0;
 							for (int k = 0; k < 4; k++)
-								if (R[k] != null && i < R[k].Length && i < I[k].Length)
-								{
-									GR[i] += F[k] * R[k][i];
-									GI[i] += F[k] * I[k][i];
-								}
+							{
+								GR[i] += F[k] * R[k][i];
+								GI[i] += F[k] * I[k][i];
+							}
 						}
 						double KsNt = Material.Ks * N * (Exit - Start) / 360.0;
 						for (int sp = 0; sp < NS; sp++)
