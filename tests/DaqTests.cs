@@ -1,0 +1,68 @@
+using System;
+using System.Threading;
+using IxmeLia;
+using Microsoft.Win32;
+using Xunit;
+
+namespace IxmeLia.Tests
+{
+    public class DaqTests
+    {
+        static DaqTests()
+        {
+            // What the NI-DAQmx installer leaves in the registry; the NI drivers check it.
+            Registry.LocalMachine.CreateSubKey(@"Software\National Instruments\NI-DAQmx\CurrentVersion")
+                .SetValue("SoftwareName", "NI-DAQmx 17.6");
+        }
+
+        /// <summary>
+        /// Connects, sets up channels 0 and 1 as DRAVEVEX does, starts and waits for the run to end.
+        /// </summary>
+        static void Acquire(DaqBase Daq, string Device, double Frequency, uint Samples, int TrigUsed, double TrigLevel)
+        {
+            string Message;
+            Assert.Equal(0, Daq.Connect(Device, out Message));
+            Assert.True(Daq.IsConnected, Message);
+            Daq.ChanEnable[0] = true;
+            Daq.ChanEnable[1] = true;
+            Daq.ChanEnable[2] = false;
+            Daq.ChanEnable[3] = false;
+            Daq.Frequency = Frequency;
+            Daq.Samples = Samples;
+            Daq.Looping = 0;
+            Daq.TrigUsed = TrigUsed;
+            Daq.TrigLevel = TrigLevel;
+            Daq.TrigPreSamples = 100;
+            Daq.ChanRange[0] = Daq.GetLargestRange();
+            Daq.ChanRange[1] = Daq.GetLargestRange();
+            Assert.Equal(0, Daq.ConfigureSimModule(false, false));
+            Assert.Equal(0, Daq.Setup());
+            Assert.Equal(0, Daq.Start());
+            for (int i = 0; i < 100 && Daq.Sampling != 2; i++)
+                Thread.Sleep(50);
+        }
+
+        [Fact]
+        public void NationalInstrumentsDriversRecordTheSimulatedTap()
+        {
+            foreach (DaqBase Daq in new DaqBase[] { new DaqNI6062E(), new DaqNI4431(), new DaqNI9234() })
+            {
+                Acquire(Daq, "Dev1", 10000, 4000, 1, 0.5);
+                Assert.Equal(2, Daq.Sampling);
+                double[] Force, Response;
+                Daq.GetChannelData(0, out Force);
+                Daq.GetChannelData(1, out Response);
+                Assert.Equal(4000, Force.Length);
+                Assert.True(Array.IndexOf(Force, Max(Force)) > 0);
+                Assert.True(Max(Response) > 0.5);
+            }
+        }
+
+        static double Max(double[] X)
+        {
+            double M = double.MinValue;
+            foreach (double V in X) M = Math.Max(M, V);
+            return M;
+        }
+    }
+}
