@@ -1,5 +1,6 @@
 using System;
 using System.Threading;
+using System.Windows.Forms;
 using IxmeLia;
 using Microsoft.Win32;
 using Xunit;
@@ -39,7 +40,10 @@ namespace IxmeLia.Tests
             Assert.Equal(0, Daq.Setup());
             Assert.Equal(0, Daq.Start());
             for (int i = 0; i < 100 && Daq.Sampling != 2; i++)
+            {
                 Thread.Sleep(50);
+                Application.DoEvents();
+            }
         }
 
         [Fact]
@@ -48,14 +52,45 @@ namespace IxmeLia.Tests
             foreach (DaqBase Daq in new DaqBase[] { new DaqNI6062E(), new DaqNI4431(), new DaqNI9234() })
             {
                 Acquire(Daq, "Dev1", 10000, 4000, 1, 0.5);
-                Assert.Equal(2, Daq.Sampling);
-                double[] Force, Response;
-                Daq.GetChannelData(0, out Force);
-                Daq.GetChannelData(1, out Response);
-                Assert.Equal(4000, Force.Length);
-                Assert.True(Array.IndexOf(Force, Max(Force)) > 0);
-                Assert.True(Max(Response) > 0.5);
+                AssertTapRecorded(Daq);
             }
+        }
+
+        /// <summary>
+        /// The record holds the tap after the pre-trigger samples, and the response to it.
+        /// </summary>
+        static void AssertTapRecorded(DaqBase Daq)
+        {
+            Assert.Equal(2, Daq.Sampling);
+            double[] Force, Response;
+            Daq.GetChannelData(0, out Force);
+            Daq.GetChannelData(1, out Response);
+            Assert.Equal((int)Daq.Samples, Force.Length);
+            Assert.True(Array.IndexOf(Force, Max(Force)) > 0);
+            Assert.True(Max(Force) > 1.5);
+            Assert.True(Max(Response) > 0.5);
+        }
+
+        [Fact]
+        public void DataTranslationDriverRecordsTheSimulatedTap()
+        {
+            using (Form Window = new Form())
+            {
+                IntPtr Handle = Window.Handle;
+                DaqDT9837B Daq = new DaqDT9837B();
+                Daq.Parent = Window;
+                Acquire(Daq, "0", 10000, 4000, 1, 0.5);
+                AssertTapRecorded(Daq);
+            }
+        }
+
+        [Fact]
+        public void QuattroDriverRecordsTheSimulatedTap()
+        {
+            DaqQuattro Daq = new DaqQuattro();
+            Acquire(Daq, "0", 51200, 40000, 1, 0.5);
+            AssertTapRecorded(Daq);
+            Daq.Disconnect();
         }
 
         static double Max(double[] X)
