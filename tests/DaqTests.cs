@@ -93,6 +93,33 @@ namespace IxmeLia.Tests
             Daq.Disconnect();
         }
 
+        [Fact]
+        public void KistlerDriverRecordsTheSimulatedTapOverHttp()
+        {
+            System.Net.Sockets.TcpListener Free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            Free.Start();
+            string Address = "127.0.0.1:" + ((System.Net.IPEndPoint)Free.LocalEndpoint).Port;
+            Free.Stop();
+            KistlerCoupler.CouplerServer Coupler = new KistlerCoupler.CouplerServer("http://" + Address + "/");
+            Coupler.Start();
+            try
+            {
+                using (Form Window = new Form())
+                {
+                    IntPtr Handle = Window.Handle;
+                    DaqKistler5165A4 Daq = new DaqKistler5165A4();
+                    Daq.Parent = Window;
+                    Daq.DacOffsetEvent += delegate { };
+                    Acquire(Daq, Address, 10000, 4000, 1, 0.5);
+                    AssertTapRecorded(Daq);
+                }
+            }
+            finally
+            {
+                Coupler.Stop();
+            }
+        }
+
         static double Max(double[] X)
         {
             double M = double.MinValue;
