@@ -47,12 +47,37 @@ namespace IxmeLia.Tests
         }
 
         [Fact]
-        public void NationalInstrumentsDriversRecordTheSimulatedTap()
+        public void EachDriverRecordsTheSimulatedTapThroughItsStandIn()
         {
-            foreach (DaqBase Daq in new DaqBase[] { new DaqNI6062E(), new DaqNI4431(), new DaqNI9234() })
+            System.Net.Sockets.TcpListener Free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            Free.Start();
+            string Coupler = "127.0.0.1:" + ((System.Net.IPEndPoint)Free.LocalEndpoint).Port;
+            Free.Stop();
+            KistlerCoupler.CouplerServer Server = new KistlerCoupler.CouplerServer("http://" + Coupler + "/");
+            Server.Start();
+            try
             {
-                Acquire(Daq, "Dev1", 10000, 4000, 1, 0.5);
-                AssertTapRecorded(Daq);
+                using (Form Window = new Form())
+                {
+                    IntPtr Handle = Window.Handle;
+                    DaqBase[] Drivers = { new DaqNI6062E(), new DaqNI9234(), new DaqNI4431(), new DaqPhotonPlus(), new DaqDT9837B(), new DaqQuattro(), new DaqKistler5165A4() };
+                    string[] Devices = { "Dev1", "cDAQ1Mod1", "Dev2", "0", "0", "0", Coupler };
+                    for (int i = 0; i < Drivers.Length; i++)
+                    {
+                        Drivers[i].Parent = Window;
+                        Drivers[i].DacOffsetEvent += delegate { };
+                        Drivers[i].DacUpdatedEvent += delegate { };
+                        // The Quattro does not shorten its blocks to the record, so its record
+                        // must hold a whole block.
+                        Acquire(Drivers[i], Devices[i], Drivers[i] is DaqQuattro ? 51200 : 10000, Drivers[i] is DaqQuattro ? 40000u : 4000u, 1, 0.5);
+                        AssertTapRecorded(Drivers[i]);
+                        Drivers[i].Disconnect();
+                    }
+                }
+            }
+            finally
+            {
+                Server.Stop();
             }
         }
 
@@ -69,55 +94,6 @@ namespace IxmeLia.Tests
             Assert.True(Array.IndexOf(Force, Max(Force)) > 0);
             Assert.True(Max(Force) > 1.5);
             Assert.True(Max(Response) > 0.5);
-        }
-
-        [Fact]
-        public void DataTranslationDriverRecordsTheSimulatedTap()
-        {
-            using (Form Window = new Form())
-            {
-                IntPtr Handle = Window.Handle;
-                DaqDT9837B Daq = new DaqDT9837B();
-                Daq.Parent = Window;
-                Acquire(Daq, "0", 10000, 4000, 1, 0.5);
-                AssertTapRecorded(Daq);
-            }
-        }
-
-        [Fact]
-        public void QuattroDriverRecordsTheSimulatedTap()
-        {
-            DaqQuattro Daq = new DaqQuattro();
-            Acquire(Daq, "0", 51200, 40000, 1, 0.5);
-            AssertTapRecorded(Daq);
-            Daq.Disconnect();
-        }
-
-        [Fact]
-        public void KistlerDriverRecordsTheSimulatedTapOverHttp()
-        {
-            System.Net.Sockets.TcpListener Free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            Free.Start();
-            string Address = "127.0.0.1:" + ((System.Net.IPEndPoint)Free.LocalEndpoint).Port;
-            Free.Stop();
-            KistlerCoupler.CouplerServer Coupler = new KistlerCoupler.CouplerServer("http://" + Address + "/");
-            Coupler.Start();
-            try
-            {
-                using (Form Window = new Form())
-                {
-                    IntPtr Handle = Window.Handle;
-                    DaqKistler5165A4 Daq = new DaqKistler5165A4();
-                    Daq.Parent = Window;
-                    Daq.DacOffsetEvent += delegate { };
-                    Acquire(Daq, Address, 10000, 4000, 1, 0.5);
-                    AssertTapRecorded(Daq);
-                }
-            }
-            finally
-            {
-                Coupler.Stop();
-            }
         }
 
         static double Max(double[] X)

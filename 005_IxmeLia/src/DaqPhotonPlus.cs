@@ -129,6 +129,32 @@ namespace IxmeLia
 
         #region Module Access
 
+        /// <summary>
+        /// Opens the measurement engine and subscribes to its events.
+        /// </summary>
+        public override int Connect2(string DeviceNumber, out string ConnectMessage)
+        {
+            IsConnected = false;
+            ConnectMessage = "Photon+ - Connected";
+            Device = DeviceNumber;
+            try
+            {
+                Dev = new MeasEngineClass();
+                Dev.Open();
+                Dev._IMeasEngineEvents_Event_DataAvailable += new _IMeasEngineEvents_DataAvailableEventHandler(Dev__IMeasEngineEvents_Event_DataAvailable);
+                Dev.MeasEnded += new _IMeasEngineEvents_MeasEndedEventHandler(Dev_MeasEnded);
+                Dev.RecordDone += new _IMeasEngineEvents_RecordDoneEventHandler(Dev_RecordDone);
+                IsConnected = true;
+            }
+            catch (Exception)
+            {
+                Dev = null;
+                ConnectMessage = "Photon+ - Check Connection";
+                return -1;
+            }
+            return 0;
+        }
+
         public override int Disconnect()
         {
             // Close is only called while connected, so repeated calls are harmless. The method

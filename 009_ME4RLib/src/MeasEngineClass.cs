@@ -89,5 +89,12 @@ namespace ME4RLib
 		[DispId(39)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void ReadDone();
+
+		public virtual extern event _IMeasEngineEvents_DataAvailableEventHandler DataAvailable;
+		public virtual extern event _IMeasEngineEvents_MeasEndedEventHandler MeasEnded;
+		public virtual extern event _IMeasEngineEvents_ErrorEventHandler Error;
+		public virtual extern event _IMeasEngineEvents_HardwareCommandEventHandler HardwareCommand;
+		public virtual extern event _IMeasEngineEvents_SystemReadyEventHandler SystemReady;
+		public virtual extern event _IMeasEngineEvents_RecordDoneEventHandler RecordDone;
 	}
 }

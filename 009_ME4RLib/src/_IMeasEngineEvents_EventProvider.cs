@@ -325,9 +325,30 @@ namespace ME4RLib
             m_ConnectionPointContainer = (IConnectionPointContainer)container; 
         }
 
+        /// <summary>
+        /// Unadvises every sink and releases the connection point.
+        /// </summary>
+        private void Release()
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint == null) return;
+                foreach (_IMeasEngineEvents_SinkHelper tmpSinkHelper in m_aEventSinkHelpers)
+                    m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
+                Marshal.ReleaseComObject(m_ConnectionPoint);
+                m_ConnectionPoint = null;
+                m_aEventSinkHelpers = null;
+            }
+        }
+
+        ~_IMeasEngineEvents_EventProvider()
+        {
+            Release();
+        }
+
         public void Dispose()
         {
-            Finalize();
+            Release();
             GC.SuppressFinalize(this);
         }
     }
