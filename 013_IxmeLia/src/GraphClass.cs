@@ -53,6 +53,22 @@ public class GraphClass {
      public int ToolFlutes;
      public double Threshold;
 
+     public double[] ThresholdValues;
+     public int MaxHarmonics = 20;
+     public double MaxFreq;
+     public int ResHarmonics;
+     public double ResFactor;
+     public double ResValue;
+     public double ResLobeWidth;
+
+     public int XScaleVaries; // 0 = fixed X units; 1 = Hz, 2 = RPM, 3 = harmonic number (ButtonHScale steps through them)
+     public int YLogarithmic; // 1 = logarithmic left Y axis
+     public string CursorFmtString = "{0:F2}, {1:F2}"; // tooltip text: {0} = X, {1} = Y under the mouse
+     public Button ButtonHScale;
+     public ToolTip toolTip1;
+     private float PaintMag = 1.0F; // drawing scale and black and white flag of the five-argument AxisPaint
+     private int PaintBW = 0;
+
      public int ChatterMode = -1; // -1 = no mode
      public int HarmonicFilters = 1; // 1 = harmonic filters, 0 = octavacious screening
      public int MaxFreqIndex = -1;
@@ -145,6 +161,17 @@ public class GraphClass {
 	  AxisBox.Paint += AxisBox_Paint;
 	  AxisBox.Controls.AddRange (new Control [] {GraphBox});
 
+	  ButtonHScale = new Button ();
+	  ButtonHScale.BackColor = Color.Silver;
+	  ButtonHScale.FlatStyle = FlatStyle.Flat;
+	  ButtonHScale.Size = new Size (200, 22);
+	  ButtonHScale.Click += ButtonHScale_Click;
+	  AxisBox.Controls.Add (ButtonHScale);
+
+	  toolTip1 = new ToolTip ();
+	  toolTip1.InitialDelay = 0;
+	  toolTip1.ReshowDelay = 0;
+
 	  MenuPrev = new MenuItem ("Zoom Previous", MenuPrev_Click);
 	  MenuExtents = new MenuItem ("Zoom Extents", MenuExtents_Click);
 	  MenuSeparator = new MenuItem ("-");
@@ -155,6 +182,68 @@ public class GraphClass {
 	  GraphMenu = new ContextMenu (new MenuItem [] { MenuPrev, MenuExtents, MenuSeparator, MenuGrid, MenuSeparator2, MenuExport });
 
 	  GraphBox.ContextMenu = GraphMenu;
+     }
+
+
+     private void ButtonHScale_Click (object sender, EventArgs e) {
+
+	  // steps the frequency axis through Hz, RPM and harmonic number; a pane with fixed units ignores the click
+
+	  if (XScaleVaries <= 0) {
+	       return;
+	  }
+	  XScaleVaries = XScaleVaries % 3 + 1;
+	  switch (XScaleVaries) {
+	  case 1: ButtonHScale.Text = "Frequency (Hz)"; break;
+	  case 2: ButtonHScale.Text = "Frequency (RPM)"; break;
+	  default: ButtonHScale.Text = "Harmonic Number"; break;
+	  }
+	  XTitle = ButtonHScale.Text;
+	  Parent.OnXScaleChanged (this, EventArgs.Empty);
+	  AxisBox.Invalidate ();
+	  GraphBox.Invalidate ();
+     }
+
+
+     private double XUnitsFromHz (double Hz) {
+	  if (XScaleVaries == 2) {
+	       return Hz * 60.0;
+	  }
+	  if (XScaleVaries == 3 && ToolFlutes > 0) {
+	       return Hz * 60.0 / ToolFlutes;
+	  }
+	  return Hz;
+     }
+
+
+     // maps a left-axis value onto the axis scale: itself, or its base-10 logarithm when YLogarithmic is 1
+
+     private double YAxisValue (double Y) {
+	  if (YLogarithmic == 1) {
+	       return Math.Log10 (Math.Max (Y, 1e-30));
+	  }
+	  return Y;
+     }
+
+
+     // the value under a point of GraphBox, read from the first shown series
+
+     public string CursorText (int PixelX, int PixelY) {
+
+	  double X = RangeCurrent.XMin + (double) PixelX / Math.Max (1, GraphBox.Width) * (RangeCurrent.XMax - RangeCurrent.XMin);
+	  double Y = RangeCurrent.YMaxL - (double) PixelY / Math.Max (1, GraphBox.Height) * (RangeCurrent.YMaxL - RangeCurrent.YMinL);
+
+	  for (int k = 0; k < 100; k++) {
+	       int m = Series [k];
+	       if (Parent.IsValidSeries (m) == 1) {
+		    int i = (int) Math.Round ((X - Parent.Data [m].XOffset) / Parent.Data [m].XScale);
+		    i = Math.Max (0, Math.Min (Parent.Data [m].YData.Length - 1, i));
+		    X = Parent.Data [m].GetXValue (i);
+		    Y = Parent.Data [m].GetYValue (i);
+		    break;
+	       }
+	  }
+	  return string.Format (CursorFmtString, X, Y);
      }
 
 
@@ -200,23 +289,24 @@ public class GraphClass {
 
      public void Export () {
 
-	  // exports each (valid) series in the current X-axis range as columns in the selected file
-
-	  int k, m, n, p, q, r, s;
-	  double X, Y;
-	  bool exportall;
-
 	  GraphExport DataExport = new GraphExport ();
 
 	  if (DataExport.ShowDialog () != DialogResult.OK) {
 	       return;
 	  }
 
-	  if (DataExport.radioButton3.Checked) {
-	       exportall = true;
-	  } else {
-	       exportall = false;
-	  }
+	  Export (DataExport.radioButton3.Checked ? 0 : 1);
+     }
+
+
+     public void Export (int Compressed) {
+
+	  // exports each (valid) series in the current X-axis range as columns in the selected file;
+	  // Compressed 0 writes all data points, otherwise only those in the visible window
+
+	  int k, m, n, p, q, r, s;
+	  double X, Y;
+	  bool exportall = Compressed == 0;
 
 	  // find the index ranges of data for each series and the maximum number of elements
 
@@ -355,6 +445,14 @@ public class GraphClass {
      }
 
 
+     public void SetAxisRange (double X1, double X2, int XD, double Y1, double Y2, int YD, int YLog, double YR1, double YR2) {
+	  YLogarithmic = YLog;
+	  SetAxisRange (X1, X2, XD, Y1, Y2, YD, YR1, YR2);
+	  AxisBox.Invalidate ();
+	  GraphBox.Invalidate ();
+     }
+
+
      private void AxisBox_Resize (object sender, EventArgs e) {
 
 	  // These offsets and margins must match GraphRect in AxisPaint (100 left, 25 top, 125 total
@@ -362,6 +460,7 @@ public class GraphClass {
 	  GraphBox.Location = new Point (100, 25);
 	  GraphBox.Height = AxisBox.Height - 75;
 	  GraphBox.Width = AxisBox.Width - 125;
+	  ButtonHScale.Location = new Point (100 + (GraphBox.Width - ButtonHScale.Width) / 2, AxisBox.Height - 26);
 
 	  AxisBox.Invalidate ();
      }
@@ -508,7 +607,7 @@ public class GraphClass {
 		    if (FFTStart + FFTLength - 1 > Parent.Data[FFTSeries].YData.Length) {
 			 FFTStart = Parent.Data[FFTSeries].YData.Length - FFTLength;
 		    }
-		    Parent.OnFFTMoved (this, new FFTMovedEventArgs (0, FFTStart));
+		    Parent.OnFFTMoved (this, new HFFTMovedEventArgs (0, FFTStart));
 	       }
 
 	       if (MouseCaptured == 3) {
@@ -534,6 +633,9 @@ public class GraphClass {
 
 		    if (Threshold < 0) {
 			 Threshold = 0;
+		    }
+		    if (ThresholdValues != null && ThresholdValues.Length > 0) {
+			 ThresholdValues [0] = Threshold;
 		    }
 		    Parent.OnThresholdMoved (this, new ThresholdMovedEventArgs (1, Threshold));
 	       }
@@ -574,6 +676,10 @@ public class GraphClass {
 		    if (Math.Sqrt ((e.X - mx) * (e.X - mx) + (e.Y - my) * (e.Y - my)) < 20) {
 			 mousemode = 3;
 		    }
+	       }
+
+	       if (toolTip1.Active && CursorFmtString != null) {
+		    toolTip1.SetToolTip (GraphBox, CursorText (e.X, e.Y));
 	       }
 
 	       switch (mousemode) {
@@ -741,6 +847,21 @@ public class GraphClass {
      }
 
 
+     public void AxisPaint (Rectangle Rect, Graphics G, int Printing, float Mag, int BW) {
+
+	  // Mag scales the whole drawing (for a bitmap larger than the screen); BW 1 draws in black on white
+
+	  System.Drawing.Drawing2D.GraphicsState State = G.Save ();
+	  G.ScaleTransform (Mag, Mag);
+	  PaintMag = Mag;
+	  PaintBW = BW;
+	  AxisPaint (new Rectangle ((int) (Rect.X / Mag), (int) (Rect.Y / Mag), (int) (Rect.Width / Mag), (int) (Rect.Height / Mag)), G, Printing);
+	  PaintMag = 1.0F;
+	  PaintBW = 0;
+	  G.Restore (State);
+     }
+
+
      public void AxisPaint (Rectangle Rect, Graphics G, int Printing) {
 
 	  // shows the axis
@@ -761,7 +882,7 @@ public class GraphClass {
 	  AxRect.Y = Rect.Y;
 	  AxRect.Height = Rect.Height - 1;
 
-	  G.FillRectangle (Brushes.Silver, AxRect);
+	  G.FillRectangle (PaintBW == 1 ? Brushes.White : Brushes.Silver, AxRect);
 	  // A thicker border shows when the control has keyboard focus. Printed output always uses the
 	  // thin border.
 	  if (Printing == 0 && AxisBox.ContainsFocus) {
@@ -820,6 +941,9 @@ public class GraphClass {
 	       TextRect.Height = 20;
 	       // Y labels run from the top down, so k = 0 is YMaxL.
 	       Y = (float) (RangeCurrent.YMaxL - k * (RangeCurrent.YMaxL - RangeCurrent.YMinL) / YRangeDivs);
+	       if (YLogarithmic == 1) {
+		    Y = (float) Math.Pow (10.0, YAxisValue (RangeCurrent.YMaxL) - k * (YAxisValue (RangeCurrent.YMaxL) - YAxisValue (RangeCurrent.YMinL)) / YRangeDivs);
+	       }
 	       Buf = ((float) Y).ToString (YFormatL);
 	       G.DrawString (Buf, F, Brushes.Black, TextRect, TextFormat);
 	  }
@@ -833,10 +957,11 @@ public class GraphClass {
 	  MyPoint = new PointF (TextRect.X + TextRect.Width * 0.5f, TextRect.Y + TextRect.Height * 0.5f);
 	  // The left axis title is drawn rotated 270 degrees about the center of its strip, so it
 	  // reads bottom to top.
+	  System.Drawing.Drawing2D.GraphicsState TitleState = G.Save ();
 	  G.TranslateTransform (MyPoint.X, MyPoint.Y);
 	  G.RotateTransform (270);
 	  G.DrawString (YTitleL, F, Brushes.Black, 0, 0, TextFormat);
-	  G.ResetTransform ();
+	  G.Restore (TitleState);
 
 	  F.Dispose ();
 	  TextFormat.Dispose ();
@@ -933,9 +1058,9 @@ public class GraphClass {
 			 }
 
 			 DX = R1.Width / (RangeCurrent.XMax - RangeCurrent.XMin);
-			 DY = R1.Height / (RangeCurrent.YMaxL - RangeCurrent.YMinL);
+			 DY = R1.Height / (YAxisValue (RangeCurrent.YMaxL) - YAxisValue (RangeCurrent.YMinL));
 
-			 P = new Pen(Parent.Data[I1].LineColor, (float) Parent.Data[I1].LineThickness);
+			 P = new Pen(PaintBW == 1 ? Color.Black : Parent.Data[I1].LineColor, (float) Parent.Data[I1].LineThickness);
 
 			 // use the max and min techinque to draw lines when there are too many data points
 
@@ -944,7 +1069,7 @@ public class GraphClass {
 			      // plot max/min segments and line segments connecting them
 
 			      T = (int) ((Parent.Data [I1].GetXValue (Yidx) - RangeCurrent.XMin) * DX);
-			      Y1 = R1.Bottom - (int) ((Parent.Data [I1].GetYValue (Yidx) - RangeCurrent.YMinL) * DY);
+			      Y1 = R1.Bottom - (int) ((YAxisValue (Parent.Data [I1].GetYValue (Yidx)) - YAxisValue (RangeCurrent.YMinL)) * DY);
 
 			      Yaux = Y1;
 			      double SY = Parent.Data [I1].YScale;
@@ -968,7 +1093,7 @@ public class GraphClass {
 					// stroke instead of one segment per sample.
 					T = (int) ((Yidx * SX + OX - RangeCurrent.XMin) * DX);
 					Yaux = Y1;
-					Y1 = R1.Bottom - (int) ((Parent.Data [I1].YData [Yidx] * SY + OY - RangeCurrent.YMinL) * DY);
+					Y1 = R1.Bottom - (int) ((YAxisValue (Parent.Data [I1].YData [Yidx] * SY + OY) - YAxisValue (RangeCurrent.YMinL)) * DY);
 
 					if (Y1 < Yidxmin) {
 					     Yidxmin = Y1;
@@ -993,7 +1118,7 @@ public class GraphClass {
 			      for (i = Yidx; i <= Yidxmax; i++) {
 
 				   X1 = (int) (R1.X + (int) ((Parent.Data[I1].GetXValue (i) - RangeCurrent.XMin) * DX));
-				   Y1 = (int) (R1.Bottom - (int) ((Parent.Data[I1].GetYValue (i) - RangeCurrent.YMinL) * DY));
+				   Y1 = (int) (R1.Bottom - (int) ((YAxisValue (Parent.Data[I1].GetYValue (i)) - YAxisValue (RangeCurrent.YMinL)) * DY));
 				   if (i > Yidx) {
 					G.DrawLine (P, X1, Y1, Fx, Fy);
 				   }
@@ -1020,7 +1145,7 @@ public class GraphClass {
 				   } else {
 					P = new Pen (Color.LimeGreen, 3.0F);
 				   }
-				   Y1 = (int) (R1.Bottom - (int) ((Yraster - RangeCurrent.YMinL) * DY));
+				   Y1 = (int) (R1.Bottom - (int) ((YAxisValue (Yraster) - YAxisValue (RangeCurrent.YMinL)) * DY));
 				   G.DrawEllipse (P, X1 - 6, Y1 - 6, 12, 12);
 				   G.DrawEllipse (P, X1 - 10, Y1 - 10, 20, 20);
 				   G.DrawEllipse (P, X1 - 15, Y1 - 15, 30, 30);
@@ -1035,7 +1160,7 @@ public class GraphClass {
 				   // gives 100 Hz, which with XOffset 0 and XScale 0.5 is bin 200.
 				   i = (int) (0.5 + (SpindleSpeed / 60.0 - Parent.Data[I1].XOffset) / Parent.Data[I1].XScale);
 				   X1 = (int) (R1.X + (int) ((Parent.Data [I1].GetXValue (i) - RangeCurrent.XMin) * DX));
-				   Y1 = (int) (R1.Bottom - (int) ((Parent.Data [I1].GetYValue (i) - RangeCurrent.YMinL) * DY));
+				   Y1 = (int) (R1.Bottom - (int) ((YAxisValue (Parent.Data [I1].GetYValue (i)) - YAxisValue (RangeCurrent.YMinL)) * DY));
 				   P = new Pen (Color.LimeGreen, 3.0F);
 				   G.DrawLine (P, X1 - 10, Y1, X1 + 10, Y1);
 				   G.DrawLine (P, X1, Y1 - 10, X1, Y1 + 10);
@@ -1045,7 +1170,7 @@ public class GraphClass {
 
 				   i = (int) (0.5 + (SpindleSpeed * ToolFlutes / 60.0 - Parent.Data[I1].XOffset) / Parent.Data[I1].XScale);
 				   X1 = (int) (R1.X + (int) ((Parent.Data [I1].GetXValue (i) - RangeCurrent.XMin) * DX));
-				   Y1 = (int) (R1.Bottom - (int) ((Parent.Data [I1].GetYValue (i) - RangeCurrent.YMinL) * DY));
+				   Y1 = (int) (R1.Bottom - (int) ((YAxisValue (Parent.Data [I1].GetYValue (i)) - YAxisValue (RangeCurrent.YMinL)) * DY));
 				   G.DrawEllipse (P, X1 - 6, Y1 - 6, 12, 12);
 				   G.DrawEllipse (P, X1 - 10, Y1 - 10, 20, 20);
 
@@ -1054,10 +1179,10 @@ public class GraphClass {
 				   if (HarmonicFilters == 0) {
 					// The 2nd through 20th spindle harmonics are marked only in the mode without
 					// harmonic filters.
-					for (int hi = 2; hi <= 20; hi++) {
+					for (int hi = 2; hi <= MaxHarmonics; hi++) {
 					     i = (int) (0.5 + (SpindleSpeed * hi / 60.0 - Parent.Data[I1].XOffset) / Parent.Data[I1].XScale);
 					     X1 = (int) (R1.X + (int) ((Parent.Data [I1].GetXValue (i) - RangeCurrent.XMin) * DX));
-					     Y1 = (int) (R1.Bottom - (int) ((Parent.Data [I1].GetYValue (i) - RangeCurrent.YMinL) * DY));
+					     Y1 = (int) (R1.Bottom - (int) ((YAxisValue (Parent.Data [I1].GetYValue (i)) - YAxisValue (RangeCurrent.YMinL)) * DY));
 
 					     G.DrawLine (P, X1 - 10, Y1, X1 + 10, Y1);
 					     G.DrawLine (P, X1, Y1 - 10, X1, Y1 + 10);
@@ -1078,14 +1203,22 @@ public class GraphClass {
 
 	  // draw the threshold
 
+	  if (ThresholdValues != null && ThresholdValues.Length > 0) {
+	       Threshold = ThresholdValues [0];
+	  }
 	  if (HarmonicFilters == 1 && Threshold >= 0) {
 	       // DY is recomputed because R1 was shrunk by one pixel for the border. The threshold is
 	       // drawn as a red-white-red triple line so it stays visible over any trace.
-	       DY = R1.Height / (RangeCurrent.YMaxL - RangeCurrent.YMinL);
-	       Yaux = R1.Bottom - (int) ((Threshold - RangeCurrent.YMinL) * DY);
-	       G.DrawLine (Pens.Red, R1.X, Yaux - 1, R1.X + R1.Width, Yaux - 1);
-	       G.DrawLine (Pens.White, R1.X, Yaux, R1.X + R1.Width, Yaux);
-	       G.DrawLine (Pens.Red, R1.X, Yaux + 1, R1.X + R1.Width, Yaux + 1);
+	       DY = R1.Height / (YAxisValue (RangeCurrent.YMaxL) - YAxisValue (RangeCurrent.YMinL));
+	       Yaux = R1.Bottom - (int) ((YAxisValue (Threshold) - YAxisValue (RangeCurrent.YMinL)) * DY);
+	       // on a frequency pane the line ends at MaxFreq, the top of the chatter search band
+	       int XEnd = R1.X + R1.Width;
+	       if (MaxFreq > 0 && XScaleVaries > 0) {
+		    XEnd = Math.Min (XEnd, R1.X + (int) ((XUnitsFromHz (MaxFreq) - RangeCurrent.XMin) * R1.Width / (RangeCurrent.XMax - RangeCurrent.XMin)));
+	       }
+	       G.DrawLine (Pens.Red, R1.X, Yaux - 1, XEnd, Yaux - 1);
+	       G.DrawLine (Pens.White, R1.X, Yaux, XEnd, Yaux);
+	       G.DrawLine (Pens.Red, R1.X, Yaux + 1, XEnd, Yaux + 1);
 	  }
 
 	  if (FFTSeries >= 0 && Parent.Data[FFTSeries].YData.Length > FFTLength) {
