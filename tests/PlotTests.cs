@@ -1,4 +1,6 @@
 using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
 using IxmeLia;
 using Xunit;
 
@@ -40,6 +42,85 @@ namespace IxmeLia.Tests
                 for (int y = 36; y <= 46; y++) peak |= IsColor(bmp, 120, y, Color.Blue);
                 Assert.True(floor && peak);
             }
+        }
+
+        static IxmeLiaPlot PlotOfSquares()
+        {
+            var plot = new IxmeLiaPlot();
+            plot.Size = new Size(900, 600);
+            plot.SetGraphCount(1);
+            double[] y = new double[50];
+            for (int i = 0; i < y.Length; i++) y[i] = i * i;
+            plot.SetSeriesName(3, "Squares");
+            plot.SetSeriesData(3, null, y, 0, 0, 1, 1);
+            plot.SetSeriesLook(3, 0, Color.Blue, 1, Color.Black);
+            plot.GraphAddSeries(0, 3, true, 0);
+            return plot;
+        }
+
+        [Fact]
+        public void PaneSeriesIsRangedAndDrawnInsideItsAxisBox()
+        {
+            var plot = PlotOfSquares();
+            RangeStruct r;
+            plot.GraphComputeRange(0, out r);
+            Assert.Equal(0, r.XMin);
+            Assert.Equal(49, r.XMax);
+            Assert.Equal(2401, r.YMax);
+            plot.GraphComputeRange(0, out r, 10, 20);
+            Assert.Equal(100, r.YMin);
+            Assert.Equal(400, r.YMax);
+            plot.GraphSetRange(0, 0, r);
+
+            using (var bmp = new Bitmap(600, 400))
+            using (var g = Graphics.FromImage(bmp))
+            {
+                plot.PrintGraph(0, new Rectangle(0, 0, 600, 400), g, 8, 0);
+                Rectangle box = plot.G[0].PlotBox;
+                int inside = 0, outside = 0;
+                for (int x = 0; x < bmp.Width; x++)
+                    for (int yy = 0; yy < bmp.Height; yy++)
+                        if (IsColor(bmp, x, yy, Color.Blue))
+                        {
+                            if (box.Contains(x, yy)) inside++; else outside++;
+                        }
+                Assert.True(inside > box.Width / 2);
+                Assert.Equal(0, outside);
+            }
+        }
+
+        [Fact]
+        public void CursorReadsTheValueUnderTheMouse()
+        {
+            var plot = PlotOfSquares();
+            RangeStruct r;
+            plot.GraphComputeRange(0, out r);
+            plot.GraphSetRange(0, 0, r);
+            var pane = plot.G[0];
+            using (var bmp = new Bitmap(pane.GraphBox.Width, pane.GraphBox.Height))
+            using (var g = Graphics.FromImage(bmp))
+            {
+                pane.GraphBox_Paint(pane.GraphBox, new PaintEventArgs(g, pane.GraphBox.ClientRectangle));
+            }
+            int px = (int)System.Math.Round(pane.XToPixel(30));
+            pane.GraphBox_MouseDown(pane.GraphBox, new MouseEventArgs(MouseButtons.Left, 1, px, pane.PlotBox.Top + 5, 0));
+            pane.GraphBox_MouseUp(pane.GraphBox, new MouseEventArgs(MouseButtons.Left, 1, px, pane.PlotBox.Top + 5, 0));
+            Assert.Equal(30, pane.CursorXValue);
+            Assert.Equal(900, pane.CursorYValue);
+        }
+
+        [Fact]
+        public void ExportAsTextWritesTheShownSeriesValues()
+        {
+            var plot = PlotOfSquares();
+            plot.G[0].XTitle = "X";
+            var ms = new MemoryStream();
+            var w = new StreamWriter(ms);
+            plot.ExportAsText(-1, w, ",");
+            string[] lines = System.Text.Encoding.UTF8.GetString(ms.ToArray()).Split('\n');
+            Assert.Equal("X,Squares", lines[1].Trim());
+            Assert.Equal("7,49", lines[9].Trim());
+            Assert.Equal("49,2401", lines[51].Trim());
         }
     }
 }

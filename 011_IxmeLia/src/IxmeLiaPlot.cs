@@ -1,10 +1,27 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
+using System.IO;
 using System.Windows.Forms;
+using System.Xml;
 
 namespace IxmeLia
 {
+    public delegate void FFTLengthHandler(object sender, FFTLengthEventArgs e);
+
+    public class FFTLengthEventArgs : EventArgs
+    {
+        public int Pane;
+        public int FFTLength;
+        public FFTLengthEventArgs(int P, int Length)
+        {
+            Pane = P;
+            FFTLength = Length;
+        }
+    }
+
 	public partial class IxmeLiaPlot : System.Windows.Forms.UserControl
 	{
 
@@ -304,8 +321,8 @@ namespace IxmeLia
         private TrackBar trackLobeMillingDir;
         private Button bnHideTraces;
         private Button bnShowTraces;
-        public TextBox tbAskBlueSwarf;
-        public Button bnAskBlueSwarf;
+        public TextBox tbAskIxroTra;
+        public Button bnAskIxroTra;
         public Button bnMain10;
         private TextBox tbLobeWidthOfCut;
         public TextBox tbLobeDepthOfCut;
@@ -408,6 +425,1386 @@ namespace IxmeLia
             base.Dispose( disposing );
 		}
 
+        // ---------- state of the plot's own controls ----------------------------------------------
 
+        public const int MAXGRAPHS = 4;
+        public int FFTLength = 1024;
+        public int FilterEnabled = 1;
+        public double FilterWidth;
+        private List<int> LegendSlots = new List<int>();
+        private List<int> CursorSeriesList = new List<int>();
+        private List<int> SigPropSeriesList = new List<int>();
+        private Dictionary<TextBox, string> Written = new Dictionary<TextBox, string>();
+
+        // ---------- panes and series --------------------------------------------------------------
+
+        /// <summary>
+        /// Makes the plot show N panes (1 to MAXGRAPHS) stacked top to bottom. Panes that stay
+        /// keep their series and ranges.
+        /// </summary>
+        public void SetGraphCount(int N)
+        {
+            N = Math.Max(1, Math.Min(MAXGRAPHS, N));
+            if (G != null && G.Length == N) return;
+            IxmeLiaPlotPane[] NewG = new IxmeLiaPlotPane[N];
+            for (int i = 0; i < N; i++)
+            {
+                if (G != null && i < G.Length) NewG[i] = G[i];
+                else
+                {
+                    NewG[i] = new IxmeLiaPlotPane(this, i);
+                    Controls.Add(NewG[i].GraphBox);
+                }
+            }
+            if (G != null)
+            {
+                for (int i = N; i < G.Length; i++)
+                {
+                    Controls.Remove(G[i].GraphBox);
+                    G[i].GraphBox.Dispose();
+                }
+            }
+            G = NewG;
+            if (ActivePane >= N) ActivePane = 0;
+            LayoutPanes();
+        }
+
+        /// <summary>
+        /// Gives the panes the area left of the splitter, in equal bands.
+        /// </summary>
+        public void LayoutPanes()
+        {
+            if (G == null) return;
+            int right = ClientSize.Width;
+            if (splitter1.Visible && splitter1.Parent == this) right = splitter1.Left;
+            else if (tabControl1.Visible && tabControl1.Parent == this) right = tabControl1.Left;
+            int h = ClientSize.Height / G.Length;
+            for (int i = 0; i < G.Length; i++)
+            {
+                G[i].GraphBox.Bounds = new Rectangle(0, i * h, Math.Max(1, right), Math.Max(1, h - 2));
+                G[i].GraphBox.Invalidate();
+            }
+        }
+
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            LayoutPanes();
+        }
+
+        public void GraphAddSeries(int Pane, int Series, bool Enable, int YAxis)
+        {
+            if (G == null || Pane < 0 || Pane >= G.Length || Series < 0 || Series >= S.Length) return;
+            G[Pane].AddSeries(Series, Enable, YAxis);
+        }
+
+        public void SetSeriesName(int Series, string Name)
+        {
+            S[Series].Name = Name;
+        }
+
+        public void SetSeriesLook(int Series, int LineType, Color LineColor, int LineThickness, Color FillColor)
+        {
+            S[Series].LineType = LineType;
+            S[Series].LineColor = LineColor;
+            S[Series].LineThickness = LineThickness;
+            S[Series].FillColor = FillColor;
+        }
+
+        /// <summary>
+        /// XData null means evenly spaced samples (X = XOffset + index * XScale); the arrays are
+        /// kept, not copied.
+        /// </summary>
+        public void SetSeriesData(int Series, double[] XData, double[] YData, double XOffset, double YOffset, double XScale, double YScale)
+        {
+            S[Series].XData = XData;
+            S[Series].YData = YData;
+            S[Series].XOffset = XOffset;
+            S[Series].YOffset = YOffset;
+            S[Series].XScale = XScale;
+            S[Series].YScale = YScale;
+        }
+
+        public int SeriesToIndex(int Pane, int Series)
+        {
+            if (G == null || Pane < 0 || Pane >= G.Length) return -1;
+            return G[Pane].SeriesToIndex(Series);
+        }
+
+        public void ClearAllSeries()
+        {
+            if (G == null) return;
+            for (int i = 0; i < G.Length; i++) G[i].ClearAllSeries();
+        }
+
+        public void GraphComputeRange(int Pane, out RangeStruct R)
+        {
+            GraphComputeRange(Pane, out R, double.MinValue, double.MaxValue);
+        }
+
+        /// <summary>
+        /// The range of the pane's shown series over the points whose X lies in XLow..XHigh: X and
+        /// left-axis Y over the series on axis 0, YR over those on axis 1. A flat or empty range
+        /// is widened so it can be drawn. The divisions are the pane's current ones.
+        /// </summary>
+        public void GraphComputeRange(int Pane, out RangeStruct R, double XLow, double XHigh)
+        {
+            R = new RangeStruct();
+            R.XMin = R.YMin = R.YRMin = double.MaxValue;
+            R.XMax = R.YMax = R.YRMax = double.MinValue;
+            R.XDivs = 10;
+            R.YDivs = 5;
+            if (G == null || Pane < 0 || Pane >= G.Length) return;
+            IxmeLiaPlotPane P = G[Pane];
+            R.XDivs = P.AxisRange.XDivs;
+            R.YDivs = P.AxisRange.YDivs;
+            for (int k = 0; k < IxmeLiaPlotPane.MAXSLOTS; k++)
+            {
+                if (P.Ser[k] < 0 || !P.Ena[k]) continue;
+                MaxPlotSeries M = S[P.Ser[k]];
+                if (M.YData == null) continue;
+                for (int i = 0; i < M.YData.Length; i++)
+                {
+                    double x = M.XValue(i), y = M.YValue(i);
+                    if (x < XLow || x > XHigh || double.IsNaN(y) || double.IsInfinity(y)) continue;
+                    R.XMin = Math.Min(R.XMin, x);
+                    R.XMax = Math.Max(R.XMax, x);
+                    if (P.Axis[k] == 1)
+                    {
+                        R.YRMin = Math.Min(R.YRMin, y);
+                        R.YRMax = Math.Max(R.YRMax, y);
+                    }
+                    else
+                    {
+                        R.YMin = Math.Min(R.YMin, y);
+                        R.YMax = Math.Max(R.YMax, y);
+                    }
+                }
+            }
+            Widen(ref R.XMin, ref R.XMax);
+            Widen(ref R.YMin, ref R.YMax);
+            Widen(ref R.YRMin, ref R.YRMax);
+        }
+
+        private static void Widen(ref double Min, ref double Max)
+        {
+            if (Min > Max)
+            {
+                Min = 0;
+                Max = 1;
+            }
+            else if (Min == Max)
+            {
+                double d = Min == 0 ? 1 : Math.Abs(Min) * 0.1;
+                Min -= d;
+                Max += d;
+            }
+        }
+
+        /// <summary>
+        /// Mode 0 sets the pane's range and makes it its full extent (Zoom Extents, history
+        /// cleared); mode 1 zooms, keeping the old range for Zoom Previous. With the X axes
+        /// linked the other panes take the same X range.
+        /// </summary>
+        public void GraphSetRange(int Pane, int Mode, RangeStruct R)
+        {
+            if (G == null || Pane < 0 || Pane >= G.Length) return;
+            for (int i = 0; i < G.Length; i++)
+            {
+                if (i != Pane && linkXAxes == 0) continue;
+                RangeStruct r = i == Pane ? R : G[i].AxisRange;
+                r.XMin = R.XMin;
+                r.XMax = R.XMax;
+                if (Mode == 0)
+                {
+                    G[i].RangeExtents = r;
+                    G[i].RangePrevious.Clear();
+                }
+                else
+                {
+                    G[i].RangePrevious.Push(G[i].AxisRange);
+                }
+                G[i].AxisRange = r;
+                G[i].GraphBox.Invalidate();
+            }
+            if (Pane == ActivePane) bnGetRange_Click(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Repaints every pane; Full also marks each pane for a full redraw and refreshes the
+        /// side tabs (legend, cursor and signal series lists, range, modes).
+        /// </summary>
+        public void RedrawAll(bool Full)
+        {
+            if (G == null) return;
+            if (Full)
+            {
+                for (int i = 0; i < G.Length; i++) G[i].RedrawAll = true;
+                UpdateTabs();
+            }
+            else
+            {
+                UpdateCursorBoxes();
+            }
+            for (int i = 0; i < G.Length; i++) G[i].GraphBox.Invalidate();
+        }
+
+        public void SetBackgroundColor(Color C)
+        {
+            BackColor = C;
+            RedrawAll(false);
+        }
+
+        /// <summary>
+        /// Picks the number of decimals by size: 1234 gives "1234", 12.345 gives "12.35",
+        /// 0.012345 gives "0.01235", 1.5E-06 gives "1.50E-006".
+        /// </summary>
+        public string PrintBestFormat(double V)
+        {
+            double a = Math.Abs(V);
+            if (a == 0) return "0";
+            if (a >= 1000) return V.ToString("F0");
+            if (a >= 100) return V.ToString("F1");
+            if (a >= 1) return V.ToString("F2");
+            if (a >= 0.001) return V.ToString("F" + (3 + (int)Math.Floor(-Math.Log10(a))));
+            return V.ToString("E2");
+        }
+
+        // ---------- print and export --------------------------------------------------------------
+
+        public void PrintGraph(int Pane, Rectangle R, Graphics Gr, int FontSize, int BW)
+        {
+            if (G == null || Pane < 0 || Pane >= G.Length) return;
+            G[Pane].Draw(Gr, R, FontSize, BW == 1);
+        }
+
+        public void PrintAllGraphs(Rectangle R, Graphics Gr)
+        {
+            PrintAllGraphs(R, Gr, 8, 0);
+        }
+
+        /// <summary>
+        /// Draws every pane into R, in equal bands from top to bottom.
+        /// </summary>
+        public void PrintAllGraphs(Rectangle R, Graphics Gr, int FontSize, int BW)
+        {
+            if (G == null) return;
+            int h = R.Height / G.Length;
+            for (int i = 0; i < G.Length; i++)
+            {
+                PrintGraph(i, new Rectangle(R.X, R.Y + i * h, R.Width, h), Gr, FontSize, BW);
+            }
+        }
+
+        /// <summary>
+        /// Prints the right-hand panel of a pane: the names of its shown series in their colours
+        /// and its cursor reading.
+        /// </summary>
+        public void PrintRHP(int Pane, Rectangle R, Graphics Gr, int FontSize)
+        {
+            if (G == null || Pane < 0 || Pane >= G.Length) return;
+            IxmeLiaPlotPane P = G[Pane];
+            using (Font F = new Font("Arial", FontSize))
+            {
+                float y = R.Y, th = F.GetHeight(Gr) + 2;
+                Gr.DrawString(P.Title, F, Brushes.Black, R.X, y);
+                y += th * 1.5f;
+                for (int k = 0; k < IxmeLiaPlotPane.MAXSLOTS && y < R.Bottom; k++)
+                {
+                    if (P.Ser[k] < 0 || !P.Ena[k]) continue;
+                    using (SolidBrush B = new SolidBrush(S[P.Ser[k]].LineColor))
+                    {
+                        Gr.FillRectangle(B, R.X, y + th / 2 - 2, 14, 4);
+                    }
+                    Gr.DrawString(S[P.Ser[k]].Name, F, Brushes.Black, R.X + 18, y);
+                    y += th;
+                }
+                if (P.CursorIndex >= 0 && y < R.Bottom)
+                {
+                    Gr.DrawString("Cursor: " + PrintBestFormat(P.CursorXValue) + ", " + PrintBestFormat(P.CursorYValue), F, Brushes.Black, R.X, y + th / 2);
+                }
+            }
+        }
+
+        public void PrintAllRHPs(Rectangle R, Graphics Gr)
+        {
+            if (G == null) return;
+            int h = R.Height / G.Length;
+            for (int i = 0; i < G.Length; i++)
+            {
+                PrintRHP(i, new Rectangle(R.X, R.Y + i * h, R.Width, h), Gr, 8);
+            }
+        }
+
+        private int[] PanesFor(int Pane)
+        {
+            if (G == null) return new int[0];
+            if (Pane >= 0) return Pane < G.Length ? new int[] { Pane } : new int[0];
+            int[] all = new int[G.Length];
+            for (int i = 0; i < all.Length; i++) all[i] = i;
+            return all;
+        }
+
+        private List<int> ShownSeries(int Pane)
+        {
+            List<int> l = new List<int>();
+            for (int k = 0; k < IxmeLiaPlotPane.MAXSLOTS; k++)
+            {
+                int s = G[Pane].Ser[k];
+                if (s >= 0 && G[Pane].Ena[k] && S[s].YData != null) l.Add(s);
+            }
+            return l;
+        }
+
+        /// <summary>
+        /// Writes the shown series of one pane (Pane -1: all panes) as columns: a title line, a
+        /// header of X title and series name per column pair, then one row per sample index,
+        /// blank where a series is shorter.
+        /// </summary>
+        public void ExportAsText(int Pane, StreamWriter W, string Delim)
+        {
+            CultureInfo C = CultureInfo.InvariantCulture;
+            foreach (int p in PanesFor(Pane))
+            {
+                List<int> ser = ShownSeries(p);
+                W.WriteLine(G[p].Title);
+                int rows = 0;
+                List<string> head = new List<string>();
+                foreach (int s in ser)
+                {
+                    head.Add(G[p].XTitle);
+                    head.Add(S[s].Name);
+                    rows = Math.Max(rows, S[s].YData.Length);
+                }
+                W.WriteLine(string.Join(Delim, head.ToArray()));
+                for (int i = 0; i < rows; i++)
+                {
+                    List<string> row = new List<string>();
+                    foreach (int s in ser)
+                    {
+                        bool has = i < S[s].YData.Length;
+                        row.Add(has ? S[s].XValue(i).ToString("G8", C) : "");
+                        row.Add(has ? S[s].YValue(i).ToString("G8", C) : "");
+                    }
+                    W.WriteLine(string.Join(Delim, row.ToArray()));
+                }
+                W.WriteLine("");
+            }
+            W.Flush();
+        }
+
+        /// <summary>
+        /// Writes the shown series of one pane (Pane -1: all panes) as a PlotData element: Graph
+        /// elements with their titles, Series elements with their name, and Point X/Y values.
+        /// </summary>
+        public void ExportAsXML(int Pane, XmlWriter W)
+        {
+            CultureInfo C = CultureInfo.InvariantCulture;
+            W.WriteStartElement("PlotData");
+            foreach (int p in PanesFor(Pane))
+            {
+                W.WriteStartElement("Graph");
+                W.WriteAttributeString("Title", G[p].Title);
+                W.WriteAttributeString("XTitle", G[p].XTitle);
+                W.WriteAttributeString("YTitle", G[p].YTitle);
+                foreach (int s in ShownSeries(p))
+                {
+                    W.WriteStartElement("Series");
+                    W.WriteAttributeString("Name", S[s].Name);
+                    for (int i = 0; i < S[s].YData.Length; i++)
+                    {
+                        W.WriteStartElement("Point");
+                        W.WriteAttributeString("X", S[s].XValue(i).ToString("G8", C));
+                        W.WriteAttributeString("Y", S[s].YValue(i).ToString("G8", C));
+                        W.WriteEndElement();
+                    }
+                    W.WriteEndElement();
+                }
+                W.WriteEndElement();
+            }
+            W.WriteEndElement();
+        }
+
+        // ---------- active pane, layout, keys -----------------------------------------------------
+
+        /// <summary>
+        /// Makes the pane that was clicked (sender: the pane or its GraphBox) the active one.
+        /// </summary>
+        public void MaxPlotClass_SetActivePlotPane(object sender, EventArgs e)
+        {
+            if (G == null) return;
+            for (int i = 0; i < G.Length; i++)
+            {
+                if (sender == G[i] || sender == G[i].GraphBox)
+                {
+                    if (ActivePane != i)
+                    {
+                        int old = ActivePane;
+                        ActivePane = i;
+                        if (old < G.Length) G[old].GraphBox.Invalidate();
+                        G[i].GraphBox.Invalidate();
+                        UpdateTabs();
+                        if (ActivePaneChanged != null) ActivePaneChanged(this, EventArgs.Empty);
+                    }
+                    return;
+                }
+            }
+        }
+
+        public void splitter1_SplitterMoved(object sender, SplitterEventArgs e)
+        {
+            LayoutPanes();
+        }
+
+        private void MaxPlotClass_Paint(object sender, PaintEventArgs e)
+        {
+            if (G == null) return;
+            for (int i = 0; i < G.Length; i++)
+            {
+                if (G[i].RedrawAll) G[i].GraphBox.Invalidate();
+            }
+        }
+
+        /// <summary>
+        /// F2, F3, F4, F9, F10 and F11 open the tab named after them (when it is shown); every
+        /// function key is also passed on through FunctionKey.
+        /// </summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData >= Keys.F1 && keyData <= Keys.F12)
+            {
+                string prefix = keyData.ToString() + " -";
+                foreach (TabPage t in tabControl1.TabPages)
+                {
+                    if (t.Text.StartsWith(prefix)) tabControl1.SelectedTab = t;
+                }
+                if (FunctionKey != null) FunctionKey(this, new KeyEventArgs(keyData));
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        private void tabControl1_DrawItem(object sender, DrawItemEventArgs e)
+        {
+            TabPage t = tabControl1.TabPages[e.Index];
+            bool sel = e.Index == tabControl1.SelectedIndex;
+            e.Graphics.FillRectangle(sel ? Brushes.White : SystemBrushes.Control, e.Bounds);
+            StringFormat sf = new StringFormat(StringFormatFlags.DirectionVertical);
+            sf.Alignment = StringAlignment.Center;
+            sf.LineAlignment = StringAlignment.Center;
+            e.Graphics.DrawString(t.Text, e.Font, sel ? Brushes.Blue : Brushes.Black, e.Bounds, sf);
+            sf.Dispose();
+        }
+
+        private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            UpdateTabs();
+            RedrawAll(false);
+        }
+
+        private string PaneLabel()
+        {
+            if (G == null || ActivePane >= G.Length) return "";
+            return "(" + G[ActivePane].Title + ")";
+        }
+
+        /// <summary>
+        /// Fills the side tabs from the active pane.
+        /// </summary>
+        private void UpdateTabs()
+        {
+            if (G == null || ActivePane >= G.Length) return;
+            IxmeLiaPlotPane P = G[ActivePane];
+            string label = PaneLabel();
+            lbLegendPlot.Text = lbCursorPlot.Text = lbRangePlot.Text = lbSigPropPlot.Text = lbFftPlot.Text = lbModalPlot.Text = label;
+
+            LegendSlots.Clear();
+            lbLegend.Items.Clear();
+            for (int k = 0; k < IxmeLiaPlotPane.MAXSLOTS; k++)
+            {
+                if (P.Ser[k] < 0) continue;
+                LegendSlots.Add(k);
+                lbLegend.Items.Add(S[P.Ser[k]].Name);
+            }
+
+            FillSeriesCombo(cbCursorSeries, CursorSeriesList, P.CursorSeriesNumber());
+            FillSeriesCombo(cbSigPropSeries, SigPropSeriesList, SigPropSeriesList.Count > 0 && cbSigPropSeries.SelectedIndex >= 0 ? SigPropSeriesList[cbSigPropSeries.SelectedIndex] : -1);
+            cbYRangeLog.Checked = P.YLog;
+            cbXRangeLog.Checked = P.XLog;
+            bnGetRange_Click(this, EventArgs.Empty);
+            UpdateCursorBoxes();
+            UpdateModes();
+            ComputeSigProp();
+        }
+
+        private void FillSeriesCombo(ComboBox Cb, List<int> List, int Select)
+        {
+            Cb.Items.Clear();
+            List.Clear();
+            foreach (int s in ShownSeries(ActivePane))
+            {
+                List.Add(s);
+                Cb.Items.Add(S[s].Name);
+            }
+            int i = List.IndexOf(Select);
+            Cb.SelectedIndex = i >= 0 ? i : (List.Count > 0 ? 0 : -1);
+        }
+
+        // ---------- legend ------------------------------------------------------------------------
+
+        private void lbLegend_MeasureItem(object sender, MeasureItemEventArgs e)
+        {
+            e.ItemHeight = (int)e.Graphics.MeasureString("Xg", lbLegend.Font).Height + 4;
+        }
+
+        private void lbLegend_DrawItem(object sender, DrawItemEventArgs e)
+        {
+            if (e.Index < 0 || e.Index >= LegendSlots.Count || G == null) return;
+            int slot = LegendSlots[e.Index];
+            MaxPlotSeries M = S[G[ActivePane].Ser[slot]];
+            bool on = G[ActivePane].Ena[slot];
+            e.Graphics.FillRectangle(Brushes.White, e.Bounds);
+            using (SolidBrush B = new SolidBrush(on ? M.LineColor : Color.LightGray))
+            {
+                e.Graphics.FillRectangle(B, e.Bounds.X + 2, e.Bounds.Y + e.Bounds.Height / 2 - 2, 20, 4);
+            }
+            e.Graphics.DrawString(M.Name, e.Font, on ? Brushes.Black : Brushes.Gray, e.Bounds.X + 26, e.Bounds.Y + 2);
+        }
+
+        /// <summary>
+        /// A click on a legend line shows or hides that series.
+        /// </summary>
+        private void lbLegend_MouseDown(object sender, MouseEventArgs e)
+        {
+            int i = lbLegend.IndexFromPoint(e.Location);
+            if (i < 0 || i >= LegendSlots.Count || G == null) return;
+            int slot = LegendSlots[i];
+            G[ActivePane].Ena[slot] = !G[ActivePane].Ena[slot];
+            lbLegend.Invalidate();
+            if (SeriesEnableUpdate != null) SeriesEnableUpdate(this, EventArgs.Empty);
+            RedrawAll(false);
+        }
+
+        private void checkBoxLegend1_Click(object sender, EventArgs e)
+        {
+            RedrawAll(false);
+        }
+
+        private void ShowTraces(bool Show)
+        {
+            if (G == null) return;
+            for (int k = 0; k < IxmeLiaPlotPane.MAXSLOTS; k++)
+            {
+                if (G[ActivePane].Ser[k] >= 0) G[ActivePane].Ena[k] = Show;
+            }
+            lbLegend.Invalidate();
+            if (SeriesEnableUpdate != null) SeriesEnableUpdate(this, EventArgs.Empty);
+            RedrawAll(false);
+        }
+
+        private void bnHideTraces_Click(object sender, EventArgs e)
+        {
+            ShowTraces(false);
+        }
+
+        private void bnShowTraces_Click(object sender, EventArgs e)
+        {
+            ShowTraces(true);
+        }
+
+        // ---------- cursors -----------------------------------------------------------------------
+
+        /// <summary>
+        /// Called when a pane's cursor moved: with the X axes linked the other panes' cursors go
+        /// to the same X; the cursor boxes follow.
+        /// </summary>
+        public void CursorMoved(IxmeLiaPlotPane P)
+        {
+            if (linkXAxes != 0)
+            {
+                foreach (IxmeLiaPlotPane Q in G)
+                {
+                    if (Q != P && P.CursorIndex >= 0) Q.SetCursorX(P.CursorXValue);
+                }
+            }
+            UpdateCursorBoxes();
+            RedrawAll(false);
+        }
+
+        private void UpdateCursorBoxes()
+        {
+            TextBox[] X = { tbCursorX, tbCursorX2, tbCursorX3 };
+            TextBox[] Y = { tbCursorY, tbCursorY2, tbCursorY3 };
+            for (int i = 0; i < 3; i++)
+            {
+                bool has = G != null && i < G.Length && G[i].CursorIndex >= 0;
+                X[i].Text = has ? PrintBestFormat(G[i].CursorXValue) : "-";
+                Y[i].Text = has ? PrintBestFormat(G[i].CursorYValue) : "-";
+            }
+        }
+
+        private void tbCursorX_Leave(object sender, EventArgs e)
+        {
+            int p = sender == tbCursorX2 ? 1 : (sender == tbCursorX3 ? 2 : 0);
+            double x;
+            if (G == null || p >= G.Length || !double.TryParse(((TextBox)sender).Text, out x)) return;
+            G[p].SetCursorX(x);
+            CursorMoved(G[p]);
+        }
+
+        private void cbCursorSeries_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            if (G == null || cbCursorSeries.SelectedIndex < 0) return;
+            IxmeLiaPlotPane P = G[ActivePane];
+            double x = P.CursorXValue;
+            bool had = P.CursorIndex >= 0;
+            P.CursorSeries = CursorSeriesList[cbCursorSeries.SelectedIndex];
+            if (had) P.SetCursorX(x);
+            else P.SetCursorIndex(0);
+            CursorMoved(P);
+        }
+
+        /// <summary>
+        /// The cursor buttons: one sample left or right, ten samples, or the smallest or largest
+        /// value within the visible X range.
+        /// </summary>
+        private void bnCursor(object sender, EventArgs e)
+        {
+            if (G == null) return;
+            IxmeLiaPlotPane P = G[ActivePane];
+            int s = P.CursorSeriesNumber();
+            if (s < 0) return;
+            int i = Math.Max(0, P.CursorIndex);
+            if (sender == bnCursorL) i -= 1;
+            if (sender == bnCursorR) i += 1;
+            if (sender == bnCursorLL) i -= 10;
+            if (sender == bnCursorRR) i += 10;
+            if (sender == bnCursorMin || sender == bnCursorMax)
+            {
+                MaxPlotSeries M = S[s];
+                int best = -1;
+                for (int k = 0; k < M.YData.Length; k++)
+                {
+                    double x = M.XValue(k);
+                    if (x < P.AxisRange.XMin || x > P.AxisRange.XMax) continue;
+                    if (best < 0 || (sender == bnCursorMax ? M.YValue(k) > M.YValue(best) : M.YValue(k) < M.YValue(best))) best = k;
+                }
+                if (best < 0) return;
+                i = best;
+            }
+            P.SetCursorIndex(i);
+            CursorMoved(P);
+        }
+
+        /// <summary>
+        /// Moves the cursor to the next (or previous) peak: a sample larger than both neighbours.
+        /// </summary>
+        private void MoveToPeak(int Step)
+        {
+            if (G == null) return;
+            IxmeLiaPlotPane P = G[ActivePane];
+            int s = P.CursorSeriesNumber();
+            if (s < 0) return;
+            MaxPlotSeries M = S[s];
+            for (int k = P.CursorIndex + Step; k > 0 && k < M.YData.Length - 1; k += Step)
+            {
+                if (M.YValue(k) > M.YValue(k - 1) && M.YValue(k) >= M.YValue(k + 1))
+                {
+                    P.SetCursorIndex(k);
+                    CursorMoved(P);
+                    return;
+                }
+            }
+        }
+
+        private void bnCursorNext_Click(object sender, EventArgs e)
+        {
+            MoveToPeak(1);
+        }
+
+        private void bnCursorPrev_Click(object sender, EventArgs e)
+        {
+            MoveToPeak(-1);
+        }
+
+        private void tbCursorHarmonics_Leave(object sender, EventArgs e)
+        {
+            int n;
+            if (G == null) return;
+            if (!int.TryParse(tbCursorHarmonics.Text, out n) || n < 2) n = 0;
+            G[ActivePane].CursorHarmonics = n;
+            tbCursorHarmonics.Text = n == 0 ? "-" : n.ToString();
+            RedrawAll(false);
+        }
+
+        private void ckLinkAxes_Click(object sender, EventArgs e)
+        {
+            linkXAxes = ckLinkAxes.Checked ? 1 : 0;
+            if (linkXAxes != 0 && G != null) GraphSetRange(ActivePane, 1, G[ActivePane].AxisRange);
+        }
+
+        private void cbMouseBalloon_Click(object sender, EventArgs e)
+        {
+            toolTipCursor.Active = cbMouseBalloon.Checked;
+        }
+
+        private void toolTipCursor_Draw(object sender, DrawToolTipEventArgs e)
+        {
+            e.DrawBackground();
+            e.DrawBorder();
+            e.DrawText();
+        }
+
+        private void toolTipCursor_Popup(object sender, PopupEventArgs e)
+        {
+            e.Cancel = !cbMouseBalloon.Checked;
+        }
+
+        // ---------- range -------------------------------------------------------------------------
+
+        private void bnGetRange_Click(object sender, EventArgs e)
+        {
+            if (G == null || ActivePane >= G.Length) return;
+            RangeStruct r = G[ActivePane].AxisRange;
+            tbXRangeMin.Text = PrintBestFormat(r.XMin);
+            tbXRangeMax.Text = PrintBestFormat(r.XMax);
+            tbXRangeDivs.Text = r.XDivs.ToString();
+            tbYRangeMin.Text = PrintBestFormat(r.YMin);
+            tbYRangeMax.Text = PrintBestFormat(r.YMax);
+            tbYRangeDivs.Text = r.YDivs.ToString();
+            tbYRRangeMin.Text = PrintBestFormat(r.YRMin);
+            tbYRRangeMax.Text = PrintBestFormat(r.YRMax);
+        }
+
+        private static void Parse(TextBox T, ref double V)
+        {
+            double d;
+            if (double.TryParse(T.Text, out d)) V = d;
+        }
+
+        private void bnSetRange_Click(object sender, EventArgs e)
+        {
+            if (G == null) return;
+            RangeStruct r = G[ActivePane].AxisRange;
+            double xd = r.XDivs, yd = r.YDivs;
+            Parse(tbXRangeMin, ref r.XMin);
+            Parse(tbXRangeMax, ref r.XMax);
+            Parse(tbXRangeDivs, ref xd);
+            Parse(tbYRangeMin, ref r.YMin);
+            Parse(tbYRangeMax, ref r.YMax);
+            Parse(tbYRangeDivs, ref yd);
+            Parse(tbYRRangeMin, ref r.YRMin);
+            Parse(tbYRRangeMax, ref r.YRMax);
+            r.XDivs = Math.Max(1, (int)xd);
+            r.YDivs = Math.Max(1, (int)yd);
+            GraphSetRange(ActivePane, 1, r);
+        }
+
+        /// <summary>
+        /// The four arrow buttons pan the active pane by one division.
+        /// </summary>
+        private void bnRangeLeft_Click(object sender, EventArgs e)
+        {
+            if (G == null) return;
+            RangeStruct r = G[ActivePane].AxisRange;
+            double dx = (r.XMax - r.XMin) / Math.Max(1, r.XDivs), dy = (r.YMax - r.YMin) / Math.Max(1, r.YDivs);
+            if (sender == bnRangeLeft) { r.XMin -= dx; r.XMax -= dx; }
+            if (sender == bnRangeRight) { r.XMin += dx; r.XMax += dx; }
+            if (sender == bnRangeDown) { r.YMin -= dy; r.YMax -= dy; }
+            if (sender == bnRangeUp) { r.YMin += dy; r.YMax += dy; }
+            GraphSetRange(ActivePane, 1, r);
+        }
+
+        private void cbXRangeLog_Click(object sender, EventArgs e)
+        {
+            if (G == null) return;
+            G[ActivePane].XLog = cbXRangeLog.Checked;
+            RedrawAll(false);
+        }
+
+        private void cbYRangeLog_Click(object sender, EventArgs e)
+        {
+            if (G == null) return;
+            G[ActivePane].YLog = cbYRangeLog.Checked;
+            RedrawAll(false);
+        }
+
+        private void menuZoomExtents_Click(object sender, EventArgs e)
+        {
+            if (G == null) return;
+            GraphSetRange(ActivePane, 1, G[ActivePane].RangeExtents);
+        }
+
+        private void menuZoomPrevious_Click(object sender, EventArgs e)
+        {
+            if (G == null || G[ActivePane].RangePrevious.Count == 0) return;
+            RangeStruct r = G[ActivePane].RangePrevious.Pop();
+            G[ActivePane].AxisRange = r;
+            if (linkXAxes != 0)
+            {
+                foreach (IxmeLiaPlotPane Q in G)
+                {
+                    Q.AxisRange.XMin = r.XMin;
+                    Q.AxisRange.XMax = r.XMax;
+                }
+            }
+            bnGetRange_Click(this, EventArgs.Empty);
+            RedrawAll(false);
+        }
+
+        private void menuToggleGrid_Click(object sender, EventArgs e)
+        {
+            if (G == null) return;
+            G[ActivePane].GridLines = !G[ActivePane].GridLines;
+            RedrawAll(false);
+        }
+
+        // ---------- FFT and harmonic filter -------------------------------------------------------
+
+        private void SetFFTLength(int Item)
+        {
+            if (Item < 0 || Item >= cbFftSize.Items.Count) return;
+            cbFftSize.SelectedIndex = Item;
+            FFTLength = Convert.ToInt32(cbFftSize.Items[Item].ToString());
+            if (FFTLengthChanged != null) FFTLengthChanged(this, new FFTLengthEventArgs(ActivePane, FFTLength));
+            ComputeSigProp();
+        }
+
+        private void cbFftSize_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            SetFFTLength(cbFftSize.SelectedIndex);
+        }
+
+        private void bnFftLonger_Click(object sender, EventArgs e)
+        {
+            SetFFTLength(cbFftSize.SelectedIndex + 1);
+        }
+
+        private void bnFftShorter_Click(object sender, EventArgs e)
+        {
+            SetFFTLength(cbFftSize.SelectedIndex - 1);
+        }
+
+        private void bnFilter_Click(object sender, EventArgs e)
+        {
+            FilterEnabled = FilterEnabled == 1 ? 0 : 1;
+            bnFilter.Text = FilterEnabled == 1 ? "&Filter: On" : "&Filter: Off";
+            RedrawAll(false);
+        }
+
+        private void tbFilterWidth_Leave(object sender, EventArgs e)
+        {
+            double w;
+            if (double.TryParse(tbFilterWidth.Text, out w) && w >= 0) FilterWidth = w;
+            tbFilterWidth.Text = FilterWidth.ToString();
+        }
+
+        // ---------- signal properties -------------------------------------------------------------
+
+        private void rbSigPropWin_Click(object sender, EventArgs e)
+        {
+            ComputeSigProp();
+        }
+
+        private void cbSigPropSeries_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            ComputeSigProp();
+        }
+
+        /// <summary>
+        /// Maximum, minimum, average, RMS and peak-to-peak of the chosen series over all its data,
+        /// the first FFT-length samples, or the visible X window.
+        /// </summary>
+        private void ComputeSigProp()
+        {
+            TextBox[] boxes = { tbSigMax, tbSigMin, tbSigAvg, tbSigRMS, tbSigPTP };
+            foreach (TextBox t in boxes) t.Text = "-";
+            if (G == null || cbSigPropSeries.SelectedIndex < 0 || cbSigPropSeries.SelectedIndex >= SigPropSeriesList.Count) return;
+            MaxPlotSeries M = S[SigPropSeriesList[cbSigPropSeries.SelectedIndex]];
+            RangeStruct r = G[ActivePane].AxisRange;
+            int n = 0, last = rbSigPropFFT.Checked ? Math.Min(FFTLength, M.YData.Length) : M.YData.Length;
+            double max = double.MinValue, min = double.MaxValue, sum = 0, sum2 = 0;
+            for (int i = 0; i < last; i++)
+            {
+                double x = M.XValue(i);
+                if (rbSigPropWin.Checked && (x < r.XMin || x > r.XMax)) continue;
+                double y = M.YValue(i);
+                max = Math.Max(max, y);
+                min = Math.Min(min, y);
+                sum += y;
+                sum2 += y * y;
+                n++;
+            }
+            if (n == 0) return;
+            tbSigMax.Text = PrintBestFormat(max);
+            tbSigMin.Text = PrintBestFormat(min);
+            tbSigAvg.Text = PrintBestFormat(sum / n);
+            tbSigRMS.Text = PrintBestFormat(Math.Sqrt(sum2 / n));
+            tbSigPTP.Text = PrintBestFormat(max - min);
+        }
+
+        // ---------- modal fit ---------------------------------------------------------------------
+
+        /// <summary>
+        /// Lists the modes (frequency, mass, stiffness, damping in percent and peak flexibility
+        /// 1/(2 k zeta)); a disabled mode is marked with *. Also shows the count and the static
+        /// stiffness of the enabled modes in series.
+        /// </summary>
+        private void UpdateModes()
+        {
+            int sel = lbModes.SelectedIndex;
+            lbModes.Items.Clear();
+            double flex = 0;
+            int count = Modes == null ? 0 : Modes.Length;
+            for (int m = 0; m < count; m++)
+            {
+                ModeShape M = Modes[m];
+                double peak = M.Stiffness > 0 && M.Damping > 0 ? 1.0 / (2.0 * M.Stiffness * M.Damping) : 0;
+                lbModes.Items.Add(string.Format("{0}{1,8:F1} {2,9:G3} {3,9:G3} {4,6:F2} {5,9:G3}",
+                    M.Enabled != 0 ? " " : "*", M.Frequency, M.Mass, M.Stiffness, M.Damping * 100.0, peak));
+                if (M.Enabled != 0 && M.Stiffness > 0) flex += 1.0 / M.Stiffness;
+            }
+            if (sel < lbModes.Items.Count) lbModes.SelectedIndex = sel;
+            lbModalCount.Text = "Modes: " + count.ToString();
+            lbModalStatic.Text = "Estimated Static Stiffness:  " + (flex > 0 ? PrintBestFormat(1.0 / flex) + " N/m" : "-");
+        }
+
+        private void ModesChanged()
+        {
+            UpdateModes();
+            if (ModalUpdate != null) ModalUpdate(this, EventArgs.Empty);
+            RedrawAll(false);
+        }
+
+        /// <summary>
+        /// A mode at the active pane's cursor: the cursor X is its frequency and the cursor Y,
+        /// read as the peak flexibility, gives its stiffness at 5% damping.
+        /// </summary>
+        private ModeShape ModeAtCursor(double Damping)
+        {
+            ModeShape M = new ModeShape();
+            IxmeLiaPlotPane P = G[ActivePane];
+            M.Frequency = P.CursorXValue;
+            M.Damping = Damping;
+            double peak = Math.Abs(P.CursorYValue);
+            M.Stiffness = peak > 0 ? 1.0 / (2.0 * Damping * peak) : 1.0e7;
+            M.Enabled = 1;
+            M.UpperBound = M.Frequency * 1.1;
+            M.LowerBound = M.Frequency * 0.9;
+            return M;
+        }
+
+        private void bnModalAdd_Click(object sender, EventArgs e)
+        {
+            if (G == null || G[ActivePane].CursorIndex < 0) return;
+            List<ModeShape> l = new List<ModeShape>();
+            if (Modes != null) l.AddRange(Modes);
+            l.Add(ModeAtCursor(0.05));
+            l.Sort(delegate (ModeShape a, ModeShape b) { return a.Frequency.CompareTo(b.Frequency); });
+            Modes = l.ToArray();
+            ModesChanged();
+        }
+
+        private void bnModalEdit_Click(object sender, EventArgs e)
+        {
+            int i = lbModes.SelectedIndex;
+            if (G == null || Modes == null || i < 0 || i >= Modes.Length || G[ActivePane].CursorIndex < 0) return;
+            ModeShape M = ModeAtCursor(Modes[i].Damping > 0 ? Modes[i].Damping : 0.05);
+            M.Enabled = Modes[i].Enabled;
+            Modes[i] = M;
+            ModesChanged();
+        }
+
+        /// <summary>
+        /// Delete removes the selected mode; Delete All removes every mode.
+        /// </summary>
+        private void bnModalDelete_Click(object sender, EventArgs e)
+        {
+            if (Modes == null) return;
+            if (sender == bnModalDeleteAll)
+            {
+                Modes = new ModeShape[0];
+            }
+            else
+            {
+                int i = lbModes.SelectedIndex;
+                if (i < 0 || i >= Modes.Length) return;
+                List<ModeShape> l = new List<ModeShape>(Modes);
+                l.RemoveAt(i);
+                Modes = l.ToArray();
+            }
+            ModesChanged();
+        }
+
+        /// <summary>
+        /// Selecting a mode puts the active pane's cursor on its frequency.
+        /// </summary>
+        private void lbModes_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            int i = lbModes.SelectedIndex;
+            if (G == null || Modes == null || i < 0 || i >= Modes.Length) return;
+            G[ActivePane].SetCursorX(Modes[i].Frequency);
+            CursorMoved(G[ActivePane]);
+        }
+
+        /// <summary>
+        /// A right click on a mode switches it on or off.
+        /// </summary>
+        private void lbModes_MouseDown(object sender, MouseEventArgs e)
+        {
+            int i = lbModes.IndexFromPoint(e.Location);
+            if (e.Button != MouseButtons.Right || Modes == null || i < 0 || i >= Modes.Length) return;
+            Modes[i].Enabled = Modes[i].Enabled != 0 ? 0 : 1;
+            ModesChanged();
+        }
+
+        /// <summary>
+        /// A click on a column header sorts the modes by that column.
+        /// </summary>
+        private void lbModalHeader_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (Modes == null) return;
+            Comparison<ModeShape> by = delegate (ModeShape a, ModeShape b) { return a.Frequency.CompareTo(b.Frequency); };
+            if (sender == lbModalHeaderMass) by = delegate (ModeShape a, ModeShape b) { return a.Mass.CompareTo(b.Mass); };
+            if (sender == lbModalHeaderStiffness) by = delegate (ModeShape a, ModeShape b) { return a.Stiffness.CompareTo(b.Stiffness); };
+            if (sender == lbModalHeaderDamping) by = delegate (ModeShape a, ModeShape b) { return a.Damping.CompareTo(b.Damping); };
+            if (sender == lbModalHeaderPeak) by = delegate (ModeShape a, ModeShape b) { return (b.Stiffness * b.Damping).CompareTo(a.Stiffness * a.Damping); };
+            Array.Sort(Modes, by);
+            ModesChanged();
+        }
+
+        private void ckShowAllModes_Click(object sender, EventArgs e)
+        {
+            RedrawAll(false);
+        }
+
+        // ---------- IxroTra -----------------------------------------------------------------------
+
+        /// <summary>
+        /// The question goes to the IxroTra server, which this build does not reach (see README).
+        /// </summary>
+        private void bnAskIxroTra_Click(object sender, EventArgs e)
+        {
+            MessageBox.Show("The question \"" + tbAskIxroTra.Text + "\" could not be sent: no IxroTra server is configured.", "Ask IxroTra");
+        }
+
+        // ---------- stability lobes ---------------------------------------------------------------
+
+        private const double InPerM = 39.37007874015748;
+
+        /// <summary>
+        /// Sets the unit boxes to inches or millimetres (and feeds per tooth) and rewrites the
+        /// stability boxes in them.
+        /// </summary>
+        public void SetUnits(int Metric)
+        {
+            MetricUnits = Metric;
+            int len = Metric == 1 ? 1 : 0;
+            cbLobeDepthUnits.SelectedIndex = cbLobeWidthUnits.SelectedIndex = len;
+            cbLobeCurDepthUnits.SelectedIndex = cbLobeCurWidthUnits.SelectedIndex = len;
+            cbLobeFeedrateUnits.SelectedIndex = cbLobeCurFeedrateUnits.SelectedIndex = Metric == 1 ? 4 : 1;
+            cbLobeSpeedUnits.SelectedIndex = cbLobeCurSpeedUnits.SelectedIndex = 0;
+            WriteToStability(0);
+        }
+
+        // metres shown in the unit of the box (0 = in, 1 = mm)
+        private static double LengthOut(double M, ComboBox Units)
+        {
+            return Units.SelectedIndex == 1 ? M * 1000.0 : M * InPerM;
+        }
+
+        private static double LengthIn(double V, ComboBox Units)
+        {
+            return Units.SelectedIndex == 1 ? V / 1000.0 : V / InPerM;
+        }
+
+        // rpm shown as rpm, SFM or SMM at the tool diameter
+        private double SpeedOut(double Rpm, ComboBox Units)
+        {
+            if (Units.SelectedIndex == 1) return Rpm * Math.PI * LobeToolDiameter * InPerM / 12.0;
+            if (Units.SelectedIndex == 2) return Rpm * Math.PI * LobeToolDiameter;
+            return Rpm;
+        }
+
+        private double SpeedIn(double V, ComboBox Units)
+        {
+            double d = Math.PI * LobeToolDiameter;
+            if (Units.SelectedIndex == 1 && d > 0) return V * 12.0 / (d * InPerM);
+            if (Units.SelectedIndex == 2 && d > 0) return V / d;
+            return V;
+        }
+
+        // chip load (metres per tooth) shown as IPM, IPT, IPR, mm/min, mm/tooth or mm/rev
+        private double FeedFactor(ComboBox Units, double Rpm)
+        {
+            int u = Math.Max(0, Units.SelectedIndex);
+            double f = u < 3 ? InPerM : 1000.0;
+            if (u % 3 == 0) f *= LobeToolFlutes * Rpm;
+            if (u % 3 == 2) f *= LobeToolFlutes;
+            return f;
+        }
+
+        private void Show(TextBox T, double V)
+        {
+            T.Text = PrintBestFormat(V);
+            Written[T] = T.Text;
+            T.BackColor = SystemColors.Window;
+        }
+
+        // a box that still shows what WriteToStability wrote keeps the stored value
+        private bool Edited(TextBox T, out double V)
+        {
+            string w;
+            V = 0;
+            return !(Written.TryGetValue(T, out w) && w == T.Text) && double.TryParse(T.Text, out V);
+        }
+
+        /// <summary>
+        /// Writes the lobe settings into the stability tab. Part 0 writes both panels, 1 only the
+        /// target cutting parameters, 2 only the current conditions.
+        /// </summary>
+        public void WriteToStability(int Part)
+        {
+            if (Part != 2)
+            {
+                Show(tbLobeSpindleSpeed, SpeedOut(LobeSpindleSpeed, cbLobeSpeedUnits));
+                Show(tbLobeWidthOfCut, LengthOut(LobeWidthOfCut, cbLobeWidthUnits));
+                Show(tbLobeDepthOfCut, LengthOut(LobeDepthOfCut, cbLobeDepthUnits));
+                Show(tbLobeFeedrate, LobeChipload * FeedFactor(cbLobeFeedrateUnits, LobeSpindleSpeed));
+                Show(tbLobeMillingDir, LobeMillingDir);
+                trackLobeMillingDir.Value = Math.Max(trackLobeMillingDir.Minimum, Math.Min(trackLobeMillingDir.Maximum, (int)(LobeMillingDir * 10)));
+                if (LobeToolDiameter > 0)
+                {
+                    trackLobeWidthOfCut.Value = Math.Max(trackLobeWidthOfCut.Minimum, Math.Min(trackLobeWidthOfCut.Maximum, (int)(LobeWidthOfCut / LobeToolDiameter * 10000)));
+                }
+                cbLobeSweepDirs.Checked = LobeSweepDirs;
+                cbLobeSweepWidths.Checked = LobeSweepWidths;
+                tbLobeDirSteps.Text = LobeSweepDirCount.ToString();
+                tbLobeWidthSteps.Text = LobeSweepWidthCount.ToString();
+                if (LobeCutType >= 0 && LobeCutType < cbCutType.Items.Count) cbCutType.SelectedIndex = LobeCutType;
+                cbLobeMaterial.Text = LobeMaterialName;
+            }
+            if (Part != 1)
+            {
+                Show(tbLobeCurSpeed, SpeedOut(LobeCurSpeed, cbLobeCurSpeedUnits));
+                Show(tbLobeCurWidth, LengthOut(LobeCurWidth, cbLobeCurWidthUnits));
+                Show(tbLobeCurDepth, LengthOut(LobeCurDepth, cbLobeCurDepthUnits));
+                Show(tbLobeCurFeedrate, LobeCurChipload * FeedFactor(cbLobeCurFeedrateUnits, LobeCurSpeed));
+            }
+        }
+
+        /// <summary>
+        /// Reads the edited stability boxes back into the lobe settings (in metres, rpm and
+        /// metres per tooth) and passes the change on through StabilityUpdate.
+        /// </summary>
+        private void tbLobeDepthOfCut_Leave(object sender, EventArgs e)
+        {
+            double v;
+            if (Edited(tbLobeSpindleSpeed, out v)) LobeSpindleSpeed = (int)Math.Round(SpeedIn(v, cbLobeSpeedUnits));
+            if (Edited(tbLobeWidthOfCut, out v)) LobeWidthOfCut = LengthIn(v, cbLobeWidthUnits);
+            if (Edited(tbLobeDepthOfCut, out v)) LobeDepthOfCut = LengthIn(v, cbLobeDepthUnits);
+            if (Edited(tbLobeFeedrate, out v)) LobeChipload = v / Math.Max(1e-12, FeedFactor(cbLobeFeedrateUnits, LobeSpindleSpeed));
+            if (Edited(tbLobeMillingDir, out v)) LobeMillingDir = v;
+            if (Edited(tbLobeCurSpeed, out v)) LobeCurSpeed = (int)Math.Round(SpeedIn(v, cbLobeCurSpeedUnits));
+            if (Edited(tbLobeCurWidth, out v)) LobeCurWidth = LengthIn(v, cbLobeCurWidthUnits);
+            if (Edited(tbLobeCurDepth, out v)) LobeCurDepth = LengthIn(v, cbLobeCurDepthUnits);
+            if (Edited(tbLobeCurFeedrate, out v)) LobeCurChipload = v / Math.Max(1e-12, FeedFactor(cbLobeCurFeedrateUnits, LobeCurSpeed));
+            if (cbCutType.SelectedIndex >= 0) LobeCutType = cbCutType.SelectedIndex;
+            WriteToStability(0);
+            if (StabilityUpdate != null) StabilityUpdate(sender, e);
+        }
+
+        private void tbLobeParam_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == (char)Keys.Enter)
+            {
+                e.Handled = true;
+                tbLobeDepthOfCut_Leave(sender, EventArgs.Empty);
+            }
+        }
+
+        // an edited box shows yellow until it is read
+        private void MarkEdited(object sender)
+        {
+            TextBox T = (TextBox)sender;
+            string w;
+            T.BackColor = Written.TryGetValue(T, out w) && w == T.Text ? SystemColors.Window : Color.LightYellow;
+        }
+
+        private void tbLobeDepthOfCut_TextChanged(object sender, EventArgs e)
+        {
+            MarkEdited(sender);
+        }
+
+        private void tbLobeSpindleSpeed_TextChanged(object sender, EventArgs e)
+        {
+            MarkEdited(sender);
+        }
+
+        private void tbLobeFeedrate_TextChanged(object sender, EventArgs e)
+        {
+            MarkEdited(sender);
+        }
+
+        private void tbLobeWidthOfCut_TextChanged(object sender, EventArgs e)
+        {
+            MarkEdited(sender);
+        }
+
+        private void tbLobeMillingDir_TextChanged(object sender, EventArgs e)
+        {
+            MarkEdited(sender);
+        }
+
+        private void tbLobeMillingDir_Leave(object sender, EventArgs e)
+        {
+            tbLobeDepthOfCut_Leave(sender, e);
+        }
+
+        private void trackLobeMillingDir_Scroll(object sender, EventArgs e)
+        {
+            tbLobeMillingDir.Text = (trackLobeMillingDir.Value / 10.0).ToString("F1");
+        }
+
+        private void trackLobeMillingDir_MouseUp(object sender, MouseEventArgs e)
+        {
+            tbLobeDepthOfCut_Leave(sender, e);
+        }
+
+        private void trackLobeMillingDir_KeyUp(object sender, KeyEventArgs e)
+        {
+            tbLobeDepthOfCut_Leave(sender, e);
+        }
+
+        // the width track runs over 0.01% steps of the tool diameter
+        private void trackLobeWidthOfCut_Scroll(object sender, EventArgs e)
+        {
+            tbLobeWidthOfCut.Text = PrintBestFormat(LengthOut(trackLobeWidthOfCut.Value / 10000.0 * LobeToolDiameter, cbLobeWidthUnits));
+        }
+
+        private void trackLobeWidthOfCut_MouseUp(object sender, MouseEventArgs e)
+        {
+            tbLobeDepthOfCut_Leave(sender, e);
+        }
+
+        private void trackLobeWidthOfCut_KeyUp(object sender, KeyEventArgs e)
+        {
+            tbLobeDepthOfCut_Leave(sender, e);
+        }
+
+        private void tbLobeDirSteps_TextChanged(object sender, EventArgs e)
+        {
+            int n;
+            if (int.TryParse(tbLobeDirSteps.Text, out n) && n > 0) LobeSweepDirCount = n;
+        }
+
+        private void tbLobeWidthSteps_TextChanged(object sender, EventArgs e)
+        {
+            int n;
+            if (int.TryParse(tbLobeWidthSteps.Text, out n) && n > 0) LobeSweepWidthCount = n;
+        }
+
+        private void cbLobeSweepDirs_CheckedChanged(object sender, EventArgs e)
+        {
+            tbLobeDirSteps.Enabled = cbLobeSweepDirs.Checked;
+        }
+
+        private void cbLobeSweepWidths_CheckedChanged(object sender, EventArgs e)
+        {
+            tbLobeWidthSteps.Enabled = cbLobeSweepWidths.Checked;
+        }
+
+        /// <summary>
+        /// The sweep boxes: direction and width sweeps with their step counts.
+        /// </summary>
+        private void rbLobeDOC_Click(object sender, EventArgs e)
+        {
+            LobeSweepDirs = cbLobeSweepDirs.Checked;
+            LobeSweepWidths = cbLobeSweepWidths.Checked;
+            if (StabilityUpdate != null) StabilityUpdate(sender, e);
+        }
+
+        private void cbCutType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (cbCutType.SelectedIndex >= 0) LobeCutType = cbCutType.SelectedIndex;
+        }
+
+        private void cbLobeType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (PlotChangedUpdate != null) PlotChangedUpdate(sender, e);
+        }
+
+        private void cbLobeSpeedUnits_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            WriteToStability(0);
+        }
+
+        private void cbLobeDepthUnits_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            WriteToStability(0);
+        }
+
+        private void cbLobeWidthUnits_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            WriteToStability(0);
+        }
+
+        private void cbLobeFeedrateUnits_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            WriteToStability(0);
+        }
+
+        // a click on a unit label steps its unit box on to the next unit
+        private static void NextItem(ComboBox Cb)
+        {
+            if (Cb.Items.Count > 0) Cb.SelectedIndex = (Cb.SelectedIndex + 1) % Cb.Items.Count;
+        }
+
+        private void label25_Click(object sender, EventArgs e)
+        {
+            NextItem(cbLobeSpeedUnits);
+        }
+
+        private void lbLobeDepthOfCutUnits_Click(object sender, EventArgs e)
+        {
+            NextItem(cbLobeDepthUnits);
+        }
+
+        private void lbLobeWidthOfCutUnits_Click(object sender, EventArgs e)
+        {
+            NextItem(cbLobeWidthUnits);
+        }
+
+        private void lbLobeFeedrateUnits_Click(object sender, EventArgs e)
+        {
+            NextItem(cbLobeFeedrateUnits);
+        }
+
+        private void lbCutType_Click(object sender, EventArgs e)
+        {
+            NextItem(cbCutType);
+        }
+
+        private void lbCutDirection_Click(object sender, EventArgs e)
+        {
+            tbLobeMillingDir.Focus();
+        }
+
+        private void lbCutDirectionUnits_Click(object sender, EventArgs e)
+        {
+            tbLobeMillingDir.Focus();
+        }
+
+        private void lbLobeDirSteps_Click(object sender, EventArgs e)
+        {
+            cbLobeSweepDirs.Checked = !cbLobeSweepDirs.Checked;
+            rbLobeDOC_Click(cbLobeSweepDirs, e);
+        }
+
+        private void lbLobeWidthSteps_Click(object sender, EventArgs e)
+        {
+            cbLobeSweepWidths.Checked = !cbLobeSweepWidths.Checked;
+            rbLobeDOC_Click(cbLobeSweepWidths, e);
+        }
     }
 }
