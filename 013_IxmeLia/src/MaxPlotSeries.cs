@@ -29,6 +29,24 @@ namespace IxmeLia {
             FillColor = Color.Red;
         }
 
+        /// <summary>
+        /// Makes this series a copy of M, with arrays of its own.
+        /// </summary>
+        public void Copy(MaxPlotSeries M)
+        {
+            Name = M.Name;
+            XData = M.XData == null ? null : (double[])M.XData.Clone();
+            YData = M.YData == null ? null : (double[])M.YData.Clone();
+            XOffset = M.XOffset;
+            YOffset = M.YOffset;
+            XScale = M.XScale;
+            YScale = M.YScale;
+            LineType = M.LineType;
+            LineColor = M.LineColor;
+            LineThickness = M.LineThickness;
+            FillColor = M.FillColor;
+        }
+
         public double XValue(int Pt)
         {
             // With no X array, any index, including a negative one, maps linearly through offset
