@@ -439,13 +439,23 @@ namespace IxmeLia
         // ---------- panes and series --------------------------------------------------------------
 
         /// <summary>
-        /// Makes the plot show N panes (1 to MAXGRAPHS) stacked top to bottom. Panes that stay
-        /// keep their series and ranges.
+        /// Starts a new plot of N panes (1 to MAXGRAPHS) stacked top to bottom: every pane starts
+        /// empty (no series, cursor, arrow or zoom history), as each plot adds its own series.
         /// </summary>
         public void SetGraphCount(int N)
         {
             N = Math.Max(1, Math.Min(MAXGRAPHS, N));
-            if (G != null && G.Length == N) return;
+            if (G != null)
+            {
+                foreach (IxmeLiaPlotPane P in G)
+                {
+                    P.ClearAllSeries();
+                    P.CursorSeries = -1;
+                    P.DravevexArrowWidth = 0;
+                    P.RangePrevious.Clear();
+                }
+                if (G.Length == N) return;
+            }
             IxmeLiaPlotPane[] NewG = new IxmeLiaPlotPane[N];
             for (int i = 0; i < N; i++)
             {
