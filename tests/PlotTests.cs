@@ -122,5 +122,31 @@ namespace IxmeLia.Tests
             Assert.Equal("7,49", lines[9].Trim());
             Assert.Equal("49,2401", lines[51].Trim());
         }
+
+        [Fact]
+        public void ZoomBoxOnLinkedPanesSetsBothXRangesAndZoomPreviousRestores()
+        {
+            var plot = PlotOfSquares();
+            plot.SetGraphCount(2);
+            plot.SetSeriesData(4, null, new double[50], 0, 0, 1, 1);
+            plot.GraphAddSeries(0, 3, true, 0);
+            plot.GraphAddSeries(1, 4, true, 0);
+            RangeStruct r;
+            plot.GraphComputeRange(0, out r);
+            plot.GraphSetRange(0, 0, r);
+            plot.LinkXAxes = 1;
+            var pane = plot.G[0];
+            using (var bmp = new Bitmap(pane.GraphBox.Width, pane.GraphBox.Height))
+            using (var g = Graphics.FromImage(bmp))
+                pane.GraphBox_Paint(pane.GraphBox, new PaintEventArgs(g, pane.GraphBox.ClientRectangle));
+            int x1 = (int)pane.XToPixel(10), x2 = (int)pane.XToPixel(20);
+            pane.GraphBox_MouseDown(pane.GraphBox, new MouseEventArgs(MouseButtons.Left, 1, x1, pane.PlotBox.Top + 10, 0));
+            pane.GraphBox_MouseUp(pane.GraphBox, new MouseEventArgs(MouseButtons.Left, 1, x2, pane.PlotBox.Top + 60, 0));
+            Assert.InRange(plot.G[1].AxisRange.XMin, 9.5, 10.5);
+            Assert.InRange(plot.G[1].AxisRange.XMax, 19.5, 20.5);
+            plot.GraphMenu.Items[1].PerformClick();
+            Assert.Equal(49, pane.AxisRange.XMax);
+            Assert.Equal(49, plot.G[1].AxisRange.XMax);
+        }
     }
 }
