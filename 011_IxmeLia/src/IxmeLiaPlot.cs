@@ -667,7 +667,7 @@ namespace IxmeLia
 
         /// <summary>
         /// Picks the number of decimals by size: 1234 gives "1234", 12.345 gives "12.35",
-        /// 0.012345 gives "0.01235", 1.5E-06 gives "1.50E-006".
+        /// 0.012345 gives "0.0123", 1.5E-06 gives "1.50E-006".
         /// </summary>
         public string PrintBestFormat(double V)
         {
@@ -883,13 +883,18 @@ namespace IxmeLia
         {
             if (keyData >= Keys.F1 && keyData <= Keys.F12)
             {
+                bool handled = false;
                 string prefix = keyData.ToString() + " -";
                 foreach (TabPage t in tabControl1.TabPages)
                 {
-                    if (t.Text.StartsWith(prefix)) tabControl1.SelectedTab = t;
+                    if (t.Text.StartsWith(prefix))
+                    {
+                        tabControl1.SelectedTab = t;
+                        handled = true;
+                    }
                 }
                 if (FunctionKey != null) FunctionKey(this, new KeyEventArgs(keyData));
-                return true;
+                if (handled) return true;
             }
             return base.ProcessCmdKey(ref msg, keyData);
         }
@@ -1554,7 +1559,7 @@ namespace IxmeLia
             return f;
         }
 
-        private void Show(TextBox T, double V)
+        private void WriteBox(TextBox T, double V)
         {
             T.Text = PrintBestFormat(V);
             Written[T] = T.Text;
@@ -1577,11 +1582,11 @@ namespace IxmeLia
         {
             if (Part != 2)
             {
-                Show(tbLobeSpindleSpeed, SpeedOut(LobeSpindleSpeed, cbLobeSpeedUnits));
-                Show(tbLobeWidthOfCut, LengthOut(LobeWidthOfCut, cbLobeWidthUnits));
-                Show(tbLobeDepthOfCut, LengthOut(LobeDepthOfCut, cbLobeDepthUnits));
-                Show(tbLobeFeedrate, LobeChipload * FeedFactor(cbLobeFeedrateUnits, LobeSpindleSpeed));
-                Show(tbLobeMillingDir, LobeMillingDir);
+                WriteBox(tbLobeSpindleSpeed, SpeedOut(LobeSpindleSpeed, cbLobeSpeedUnits));
+                WriteBox(tbLobeWidthOfCut, LengthOut(LobeWidthOfCut, cbLobeWidthUnits));
+                WriteBox(tbLobeDepthOfCut, LengthOut(LobeDepthOfCut, cbLobeDepthUnits));
+                WriteBox(tbLobeFeedrate, LobeChipload * FeedFactor(cbLobeFeedrateUnits, LobeSpindleSpeed));
+                WriteBox(tbLobeMillingDir, LobeMillingDir);
                 trackLobeMillingDir.Value = Math.Max(trackLobeMillingDir.Minimum, Math.Min(trackLobeMillingDir.Maximum, (int)(LobeMillingDir * 10)));
                 if (LobeToolDiameter > 0)
                 {
@@ -1596,10 +1601,10 @@ namespace IxmeLia
             }
             if (Part != 1)
             {
-                Show(tbLobeCurSpeed, SpeedOut(LobeCurSpeed, cbLobeCurSpeedUnits));
-                Show(tbLobeCurWidth, LengthOut(LobeCurWidth, cbLobeCurWidthUnits));
-                Show(tbLobeCurDepth, LengthOut(LobeCurDepth, cbLobeCurDepthUnits));
-                Show(tbLobeCurFeedrate, LobeCurChipload * FeedFactor(cbLobeCurFeedrateUnits, LobeCurSpeed));
+                WriteBox(tbLobeCurSpeed, SpeedOut(LobeCurSpeed, cbLobeCurSpeedUnits));
+                WriteBox(tbLobeCurWidth, LengthOut(LobeCurWidth, cbLobeCurWidthUnits));
+                WriteBox(tbLobeCurDepth, LengthOut(LobeCurDepth, cbLobeCurDepthUnits));
+                WriteBox(tbLobeCurFeedrate, LobeCurChipload * FeedFactor(cbLobeCurFeedrateUnits, LobeCurSpeed));
             }
         }
 

@@ -144,7 +144,7 @@ namespace IxmeLia
 			double lo = AxisRange.XMin, hi = AxisRange.XMax, x = X;
 			if (XLog) { lo = LogOf(lo); hi = LogOf(hi); x = LogOf(x); }
 			if (hi == lo) hi = lo + 1;
-			return (float)(PlotBox.Left + (x - lo) / (hi - lo) * PlotBox.Width);
+			return Clamp(PlotBox.Left + (x - lo) / (hi - lo) * PlotBox.Width, PlotBox.Left);
 		}
 
 		public float YToPixel(double Y, int YAxis)
@@ -154,8 +154,14 @@ namespace IxmeLia
 			double y = Y;
 			if (YLog) { lo = LogOf(lo); hi = LogOf(hi); y = LogOf(y); }
 			if (hi == lo) hi = lo + 1;
-			double p = PlotBox.Bottom - (y - lo) / (hi - lo) * PlotBox.Height;
-			return (float)Math.Max(-1e6, Math.Min(1e6, p));
+			return Clamp(PlotBox.Bottom - (y - lo) / (hi - lo) * PlotBox.Height, PlotBox.Bottom);
+		}
+
+		// keeps a pixel within what GDI+ can draw; a value that is not a number goes to Edge
+		private static float Clamp(double P, int Edge)
+		{
+			if (double.IsNaN(P)) return Edge;
+			return (float)Math.Max(-1e6, Math.Min(1e6, P));
 		}
 
 		public double PixelToX(int PX)
@@ -299,7 +305,10 @@ namespace IxmeLia
 				DrawCursor(G, F);
 				G.Restore(state);
 
-				G.DrawRectangle(active ? new Pen(Color.Blue, 2) : Pens.Black, PlotBox);
+				using (Pen Border = new Pen(active ? Color.Blue : Color.Black, active ? 2 : 1))
+				{
+					G.DrawRectangle(Border, PlotBox);
+				}
 				DrawLegend(G, F, th);
 				Center.Dispose();
 				Far.Dispose();
@@ -338,6 +347,7 @@ namespace IxmeLia
 			Color lc = BW ? Color.Black : M.LineColor;
 			using (Pen P = new Pen(lc, Math.Max(1, M.LineThickness)))
 			using (SolidBrush B = new SolidBrush(BW ? Color.LightGray : M.FillColor))
+			using (SolidBrush Dot = new SolidBrush(lc))
 			{
 				int basic = type >= 5 && type <= 7 ? type - 5 : type;
 				if ((basic == 1 || basic == 2) && n > 1)
@@ -354,7 +364,7 @@ namespace IxmeLia
 					int r = basic == 3 ? 1 + M.LineThickness : 3 + M.LineThickness;
 					for (int i = 0; i < n; i++)
 					{
-						if (basic == 3) G.FillEllipse(new SolidBrush(lc), pts[i].X - r, pts[i].Y - r, 2 * r, 2 * r);
+						if (basic == 3) G.FillEllipse(Dot, pts[i].X - r, pts[i].Y - r, 2 * r, 2 * r);
 						else G.DrawRectangle(P, pts[i].X - r, pts[i].Y - r, 2 * r, 2 * r);
 					}
 				}
