@@ -66,8 +66,7 @@ public class GraphClass {
      public string CursorFmtString = "{0:F2}, {1:F2}"; // tooltip text: {0} = X, {1} = Y under the mouse
      public Button ButtonHScale;
      public ToolTip toolTip1;
-     private float PaintMag = 1.0F; // drawing scale and black and white flag of the five-argument AxisPaint
-     private int PaintBW = 0;
+     private int PaintBW = 0; // black and white flag of the five-argument AxisPaint
 
      public int ChatterMode = -1; // -1 = no mode
      public int HarmonicFilters = 1; // 1 = harmonic filters, 0 = octavacious screening
@@ -159,6 +158,7 @@ public class GraphClass {
 	  AxisBox.MouseEnter += AxisBox_MouseEnter;
 	  AxisBox.KeyDown += AxisBox_KeyDown;
 	  AxisBox.Paint += AxisBox_Paint;
+	  AxisBox.MouseWheel += AxisBox_MouseWheel;
 	  AxisBox.Controls.AddRange (new Control [] {GraphBox});
 
 	  ButtonHScale = new Button ();
@@ -492,6 +492,26 @@ public class GraphClass {
 
 	  LimitCheck ();
 	  AxisBox.Invalidate ();
+	  GraphBox.Invalidate ();
+     }
+
+
+     public void AxisBox_MouseWheel (object sender, MouseEventArgs e) {
+
+	  // the wheel doubles (up) or halves (down) the FFT window, within FFTLengthMin..FFTLengthMax
+
+	  if (FFTSeries < 0 || Parent.IsValidSeries (FFTSeries) == 0) {
+	       return;
+	  }
+	  int L = e.Delta > 0 ? FFTLength * 2 : FFTLength / 2;
+	  if (L < FFTLengthMin || L > FFTLengthMax || L > Parent.Data [FFTSeries].YData.Length) {
+	       return;
+	  }
+	  FFTLength = L;
+	  if (FFTStart + FFTLength > Parent.Data [FFTSeries].YData.Length) {
+	       FFTStart = Parent.Data [FFTSeries].YData.Length - FFTLength;
+	  }
+	  Parent.OnFFTLengthChanged (this, new HFFTLengthEventArgs (0, FFTLength));
 	  GraphBox.Invalidate ();
      }
 
@@ -853,10 +873,8 @@ public class GraphClass {
 
 	  System.Drawing.Drawing2D.GraphicsState State = G.Save ();
 	  G.ScaleTransform (Mag, Mag);
-	  PaintMag = Mag;
 	  PaintBW = BW;
 	  AxisPaint (new Rectangle ((int) (Rect.X / Mag), (int) (Rect.Y / Mag), (int) (Rect.Width / Mag), (int) (Rect.Height / Mag)), G, Printing);
-	  PaintMag = 1.0F;
 	  PaintBW = 0;
 	  G.Restore (State);
      }
