@@ -18,13 +18,6 @@ using System.Web.Services.Protocols;
 
 using MM;
 using MMSecurity;
-using DaqNI6062E;
-using DaqNI9234;
-using DaqPhotonPlus;
-using DaqNI4431;
-using DaqDT9837B;
-using DaqQuattro;
-using DaqKistler5165A4;
 
 
 namespace IxmeLia {

@@ -12,35 +12,6 @@ using System.Windows.Forms;
 using System.Xml;
 
 public partial class Harmonizer : Form {
-	public HarmonizerPreferenceParams PP;
-	public int Num;
-	public string FileName;				/* Current Output Filename */
-	public HarmonizerParams HP;
-	public BackgroundFilters BF;
-	public MillingParams[] MP;
-	public ChatterParams[] CP;
-	public SoundParams[] SP;
-	public ToolParams[] Tool;
-	public HolderParams[] Holder;
-	public MachineParams[] Machine;
-	public MaterialParams[] Material;
-	public DaqBase DAC;
-	public int Modified;
-	public string CurrentDirectory;		/* Current Data Storage Directory */
-	public double MarkerFrequency;
-	public Wizard W;
-	public double MaxChanCValue;		/* Max Chan C Value for data collection */
-	public double MinChanCValue;		/* Min Chan C Value for data collection */
-	public int RecordingFromDll;		/* If Recording from DLL Cut go ahead and track Chan C minimum and maximum */
-	public Dravevex_Display MyDisplay;		/* External XML Generated display */
-	public double[] ChanZ;				/* Chatter signal plotted as Channel C */
-	public double[] FFT_Chatter;		/* Array for Chatter FFT */
-	public double[] FFT_Resonance;		/* Array for Resonance FFT */
-	private GraphHarmonizer graph1;
-
-	public int PagesPrinted;
-	public PrintDocument PrintDoc;
-
   //******************************************************************************************
   //******************************************************************************************
   /* Update one or both graphs on the window */
