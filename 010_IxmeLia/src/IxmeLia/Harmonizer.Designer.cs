@@ -345,14 +345,14 @@ namespace IxmeLia
 			// Harmonizer
 			//
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
-			this.ClientSize = new System.Drawing.Size(1100, 800);
+			this.ClientSize = new System.Drawing.Size(1000, 700);
 			this.Controls.Add(this.graph1);
 			this.Controls.Add(this.tabControl1);
 			this.Controls.Add(this.panel1);
 			this.Controls.Add(this.labelMessage);
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.Menu = this.mainMenu1;
-			this.MinimumSize = new System.Drawing.Size(800, 600);
+			this.MinimumSize = new System.Drawing.Size(760, 560);
 			this.Name = "Harmonizer";
 			this.Text = "Harmonizer 2018";
 			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Harmonizer_FormClosing);

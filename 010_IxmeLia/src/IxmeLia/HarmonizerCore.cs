@@ -234,7 +234,7 @@ namespace IxmeLia {
 			cbMatModel.Text = Material[Num].Group;
 		}
 		tbFilename.Text = FileName;
-		tbDate.Text = SP[Num].Time.ToString();
+		tbDate.Text = (SP[Num].RecordingComplete == 0) ? "" : SP[Num].Time.ToString();
 		tbMachine.Text = Machine[Num].LongName();
 		tbHolder.Text = Holder[Num].LongName();
 		tbTool.Text = Tool[Num].LongName();

@@ -62,7 +62,7 @@ namespace IxmeLia {
 		Flag = 0;
 		switch (Item) {
 			case 1: return (Run+1).ToString();
-			case 2: return SP[Run].SoundDataA == null ? "" : SP[Run].Time.ToString("g");
+			case 2: return SP[Run].RecordingComplete == 0 ? "" : SP[Run].Time.ToString("g");
 			case 3: return Machine[Run].Model;
 			case 4: return Holder[Run].HolderNumber;
 			case 6: return MP[Run].SpindleSpeed.ToString();
@@ -94,7 +94,7 @@ namespace IxmeLia {
 				return AlarmResonance[Run].ToString();
 			case 27: return CP[Run].HarmonizerSpeed > 0 ? CP[Run].HarmonizerSpeed.ToString() : "";
 			case 28:
-				if (SP[Run].SoundDataA == null) return "No Data";
+				if (SP[Run].RecordingComplete == 0) return "No Data";
 				Flag = (CP[Run].ChatterStatus == 0) ? 3 : CP[Run].ChatterStatus;
 				if (CP[Run].ChatterStatus == 0) return "STABLE";
 				if (CP[Run].ChatterStatus == 1) return "CHATTER";

@@ -212,7 +212,7 @@ namespace IxmeLia {
 		PeakPercentage = 0;
 		ToothPassingMagnitude = 0;
 		ToothPassingFrequency = MP[Num].TunedSpeed*Tool[Num].Flutes/60.0;
-		if (SP[Num].SoundDataA == null || SP[Num].SoundFreq <= 0) {
+		if (SP[Num].SoundDataA == null || SP[Num].SoundFreq <= 0 || SP[Num].RecordingComplete == 0) {
 			CP[Num].ChatterStatus = 0;
 			CP[Num].HarmonizerSpeed = 0;
 			return;
