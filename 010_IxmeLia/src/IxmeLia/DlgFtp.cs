@@ -23,6 +23,8 @@ namespace IxmeLia
 		public string FtpSite;
 		public string FtpFolder;
 		public string Directory;
+		public string UserName;
+		public string Password;
 		private FtpState state;
 		/// <summary> 
 		/// Required designer variable.
@@ -45,6 +47,8 @@ namespace IxmeLia
 			//
 		    FtpSite = "ftp://ftp.vendor.example/incoming/default/";
 		    FtpFolder = "default";
+		    UserName = "<ftp-user>";
+		    Password = "<ftp-password>";
 			state = new FtpState();
 			state.Operation = "Complete";
 			InitializeComponent();
@@ -65,7 +69,7 @@ namespace IxmeLia
                 state.Request.Method = WebRequestMethods.Ftp.ListDirectory;
                 state.Request.UseBinary = true;
                 state.Request.KeepAlive = true;
-                state.Request.Credentials = new NetworkCredential("<ftp-user>", "<ftp-password>");
+                state.Request.Credentials = new NetworkCredential(UserName, Password);
                 WebResponse rtnf = state.Request.GetResponse();
                 StreamReader sr = new StreamReader(rtnf.GetResponseStream());
                 string line = sr.ReadLine();
@@ -102,7 +106,7 @@ namespace IxmeLia
                 state.Request.Method = WebRequestMethods.Ftp.MakeDirectory;
                 state.Request.UseBinary = true;
                 state.Request.KeepAlive = true;
-                state.Request.Credentials = new NetworkCredential("<ftp-user>", "<ftp-password>");
+                state.Request.Credentials = new NetworkCredential(UserName, Password);
                 WebResponse rtnf = state.Request.GetResponse();
                 state.Operation = "Complete";
                 UploadFile();
@@ -202,7 +206,7 @@ namespace IxmeLia
                 state.Request = (FtpWebRequest)WebRequest.Create(target);
                 state.Request.Method = WebRequestMethods.Ftp.UploadFile;
                 state.Request.KeepAlive = true;
-                rs.Request.Credentials = new NetworkCredential("<ftp-user>", "<ftp-password>");
+                rs.Request.Credentials = new NetworkCredential(UserName, Password);
                 IAsyncResult result = rs.Request.BeginGetRequestStream(new AsyncCallback(EndGetStreamCallback), rs);
             }
         }
