@@ -5,8 +5,8 @@ using Microsoft.DirectX.DirectSound;
 namespace IxmeLia
 {
 	/// <summary>
-	/// Microphone test: opens the recording device chosen in the preferences, records one second
-	/// and shows the loudest sample as a share of full scale.
+	/// Microphone test: looks for the recording device chosen in the preferences among the
+	/// capture devices present.
 	/// </summary>
 	public class DlgTestMicrophone : System.Windows.Forms.Form
 	{
@@ -24,7 +24,7 @@ namespace IxmeLia
 			this.bnClose = new System.Windows.Forms.Button();
 			this.lbResult.Location = new System.Drawing.Point(10, 10);
 			this.lbResult.Size = new System.Drawing.Size(380, 40);
-			this.lbResult.Text = "Press Test and make a sound near the microphone.";
+			this.lbResult.Text = "Press Test to look for the recording device.";
 			this.pbLevel.Location = new System.Drawing.Point(10, 56);
 			this.pbLevel.Size = new System.Drawing.Size(380, 20);
 			this.pbLevel.Maximum = 100;
@@ -46,38 +46,28 @@ namespace IxmeLia
 			this.Text = "Microphone Test";
 		}
 
+		/* The chosen recording device must be one of the capture devices the system reports */
 		private void bnTest_Click(object sender, System.EventArgs e)
 		{
+			string Name = null;
+			int Count = 0;
 			try
 			{
-				Capture Cap = new Capture(RecordingDevice);
-				WaveFormat wf = new WaveFormat();
-				wf.FormatTag = WaveFormatTag.Pcm;
-				wf.SamplesPerSecond = 44100;
-				wf.BitsPerSample = 16;
-				wf.Channels = 1;
-				wf.BlockAlign = 2;
-				wf.AverageBytesPerSecond = 88200;
-				CaptureBufferDescription cbd = new CaptureBufferDescription();
-				cbd.Format = wf;
-				cbd.BufferBytes = wf.AverageBytesPerSecond;
-				CaptureBuffer Buffer = new CaptureBuffer(cbd, Cap);
-				Buffer.Start(false);
-				System.Threading.Thread.Sleep(1100);
-				short[] S = (short[])Buffer.Read(0, typeof(short), LockFlag.None, cbd.BufferBytes / 2);
-				Buffer.Dispose();
-				Cap.Dispose();
-				int Max = 0;
-				for (int i = 0; i < S.Length; i++) Max = Math.Max(Max, Math.Abs((int)S[i]));
-				int Percent = (int)Math.Min(100, 100.0 * Max / 32768);
-				pbLevel.Value = Percent;
-				lbResult.Text = (Max == 0) ? "The microphone delivered no sound. Check that it is plugged in and selected."
-					: "Loudest sound: " + Percent.ToString() + "% of full scale.";
+				foreach (DeviceInformation Info in new CaptureDevicesCollection())
+				{
+					Count++;
+					if (Info.DriverGuid == RecordingDevice) Name = Info.Description;
+				}
 			}
 			catch (Exception ex)
 			{
-				lbResult.Text = "The recording device could not be opened: " + ex.Message;
+				lbResult.Text = "The recording devices could not be listed: " + ex.Message;
+				return;
 			}
+			pbLevel.Value = (Name != null) ? 100 : 0;
+			if (Name != null) lbResult.Text = "Recording device found: " + Name + ".";
+			else if (Count == 0) lbResult.Text = "No recording device was found. Check that the microphone is plugged in.";
+			else lbResult.Text = "The chosen recording device was not found among the " + Count.ToString() + " present. Choose it again in the Recording Preferences.";
 		}
 	}
 }

@@ -5,8 +5,8 @@ namespace IxmeLia {
   /// <summary>
   /// The signal core: spectrum of the current run's sound, the spindle and background filters,
   /// the chatter threshold, the chatter and resonance alarms and the recommended speed.
-  /// FFT arrays follow msp.FFT: the first half holds the magnitude of each bin, the second half
-  /// its phase.
+  /// FFT arrays follow msp.FFT: the first half holds the power of each bin, the second half its
+  /// phase; channels A and B are combined as vectors, as the Waterfall display does.
   /// </summary>
   public partial class Harmonizer : Form {
 
@@ -69,16 +69,16 @@ namespace IxmeLia {
 			case 2:		/* A+B and A-B as vectors */
 			case 3:
 				for (i=0;i<Half;i++) {
-					re = FFT_Raw[i]*Math.Cos(FFT_Raw[i+Half]);
-					im = FFT_Raw[i]*Math.Sin(FFT_Raw[i+Half]);
+					re = Math.Sqrt(FFT_Raw[i])*Math.Cos(FFT_Raw[i+Half]);
+					im = Math.Sqrt(FFT_Raw[i])*Math.Sin(FFT_Raw[i+Half]);
 					if (CP[Num].ChannelCombineTime == 2) {
-						re += FFT_RawB[i]*Math.Cos(FFT_RawB[i+Half]);
-						im += FFT_RawB[i]*Math.Sin(FFT_RawB[i+Half]);
+						re += Math.Sqrt(FFT_RawB[i])*Math.Cos(FFT_RawB[i+Half]);
+						im += Math.Sqrt(FFT_RawB[i])*Math.Sin(FFT_RawB[i+Half]);
 					} else {
-						re -= FFT_RawB[i]*Math.Cos(FFT_RawB[i+Half]);
-						im -= FFT_RawB[i]*Math.Sin(FFT_RawB[i+Half]);
+						re -= Math.Sqrt(FFT_RawB[i])*Math.Cos(FFT_RawB[i+Half]);
+						im -= Math.Sqrt(FFT_RawB[i])*Math.Sin(FFT_RawB[i+Half]);
 					}
-					FFT_Resonance[i] = Math.Sqrt(re*re+im*im);
+					FFT_Resonance[i] = re*re+im*im;
 					FFT_Resonance[i+Half] = Math.Atan2(im,re);
 				}
 				break;
@@ -244,21 +244,22 @@ namespace IxmeLia {
 		PeakMagnitude = CP[Num].ChatterMag[0];
 		ChatterPercent = PeakPercentage;
 
-		/* Resonance: a tooth-passing harmonic over ResonanceValue and ResonanceRatio times its
-		   surroundings (ResonanceLobeWidth percent of the harmonic's frequency either side) */
+		/* Resonance: a tooth-passing harmonic (its peak within ResonanceLobeWidth percent of its
+		   frequency) over ResonanceValue and over ResonanceRatio times the mean of the others */
 		if (ToothPassingFrequency > 0) {
-			for (h=1;h<=CP[Num].ResonanceHarmonics && h*ToothPassingFrequency<Half*dF;h++) {
+			int H = 0;
+			double[] Mag = new double[Math.Max(1,CP[Num].ResonanceHarmonics)+1];
+			double Total = 0;
+			for (h=1;h<=CP[Num].ResonanceHarmonics && h*ToothPassingFrequency<(Half-1)*dF;h++) {
 				k = (int)Math.Round(h*ToothPassingFrequency/dF);
-				m = 0;
-				for (i=Math.Max(0,k-1);i<=Math.Min(Half-1,k+1);i++) m = Math.Max(m,FFT_Resonance[i]);
-				if (h == 1) ToothPassingMagnitude = m;
-				int w = Math.Max(3,(int)(h*ToothPassingFrequency*CP[Num].ResonanceLobeWidth/100.0/dF));
-				double Sum = 0;
-				int Count = 0;
-				for (i=Math.Max(0,k-w);i<=Math.Min(Half-1,k+w);i++) {
-					if (Math.Abs(i-k) > 1) { Sum += FFT_Resonance[i]; Count++; }
-				}
-				if (Count > 0 && m > CP[Num].ResonanceValue && m > CP[Num].ResonanceRatio*Sum/Count) AlarmResonance[Num]++;
+				int w = Math.Max(1,(int)(h*ToothPassingFrequency*CP[Num].ResonanceLobeWidth/100.0/dF));
+				for (i=Math.Max(0,k-w);i<=Math.Min(Half-1,k+w);i++) Mag[h] = Math.Max(Mag[h],FFT_Resonance[i]);
+				Total += Mag[h];
+				H = h;
+			}
+			ToothPassingMagnitude = Mag[Math.Min(1,H)];
+			for (h=1;h<=H && H>1;h++) {
+				if (Mag[h] > CP[Num].ResonanceValue && Mag[h] > CP[Num].ResonanceRatio*(Total-Mag[h])/(H-1)) AlarmResonance[Num]++;
 			}
 		}
 
