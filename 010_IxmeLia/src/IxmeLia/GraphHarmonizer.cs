@@ -140,11 +140,11 @@ namespace IxmeLia
         {
             if ((GraphToUpdate & 1) != 0)
             {
-                this.Graph[0].AxisBox.Invalidate((Region) null, true);
+                this.Graph[0].AxisBox.Invalidate(true);
             }
             if ((GraphToUpdate & 2) != 0)
             {
-                this.Graph[1].AxisBox.Invalidate((Region) null, true);
+                this.Graph[1].AxisBox.Invalidate(true);
             }
         }
 

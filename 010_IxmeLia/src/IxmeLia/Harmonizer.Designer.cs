@@ -188,6 +188,8 @@ namespace IxmeLia
 			//
 			this.graph1.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.graph1.Name = "graph1";
+			this.graph1.GraphSetTitle(0, "Sound Spectrum");
+			this.graph1.GraphSetTitle(1, "Sound Signal");
 			//
 			// tabControl1: Project and Cutting
 			//
@@ -196,7 +198,7 @@ namespace IxmeLia
 			this.tabControl1.Dock = System.Windows.Forms.DockStyle.Left;
 			this.tabControl1.Name = "tabControl1";
 			this.tabControl1.SelectedIndex = 0;
-			this.tabControl1.Width = 390;
+			this.tabControl1.Width = 430;
 			this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChangedHandler);
 			this.tabProject.Text = "Project";
 			this.tabProject.Name = "tabProject";
@@ -344,7 +346,6 @@ namespace IxmeLia
 			//
 			// Harmonizer
 			//
-			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
 			this.ClientSize = new System.Drawing.Size(1000, 700);
 			this.Controls.Add(this.graph1);
 			this.Controls.Add(this.tabControl1);
@@ -372,7 +373,7 @@ namespace IxmeLia
 			l.Location = new Point(6, y + 3);
 			l.Size = new Size(120, 18);
 			Field.Location = new Point(128, y);
-			Field.Size = new Size(240, 22);
+			Field.Size = new Size(262, 22);
 			Page.Controls.Add(l);
 			Page.Controls.Add(Field);
 			y += 26;
@@ -381,7 +382,7 @@ namespace IxmeLia
 		/* A units drop-down at the right end of a field */
 		private static void Units(Control Field, ComboBox Box, object[] Items)
 		{
-			Field.Width = 170;
+			Field.Width = 190;
 			Box.DropDownStyle = ComboBoxStyle.DropDownList;
 			Box.Items.AddRange(Items);
 			Box.SelectedIndex = 0;
@@ -395,12 +396,12 @@ namespace IxmeLia
 		{
 			A.Text = TextA;
 			A.Location = new Point(128, y);
-			A.Size = new Size(118, 24);
+			A.Size = new Size(129, 24);
 			Page.Controls.Add(A);
 			if (B != null) {
 				B.Text = TextB;
-				B.Location = new Point(250, y);
-				B.Size = new Size(118, 24);
+				B.Location = new Point(261, y);
+				B.Size = new Size(129, 24);
 				Page.Controls.Add(B);
 			}
 			y += 30;
