@@ -6,6 +6,7 @@ using System;
 using System.IO;
 using System.IO.Ports;
 using Excel = Microsoft.Office.Interop.Excel;
+using MMSecurity;
 
 
 namespace IxmeLia

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using System.Text;
-using IxmeLia.Models;
 using System.Threading;
 
 namespace IxmeLia

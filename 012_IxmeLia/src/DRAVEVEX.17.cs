@@ -318,7 +318,7 @@ namespace IxmeLia
             w.Mat = Material;
             w.ShowDialog();
             // Saved after the dialog closes, whatever result the dialog returned.
-            BlueSwarfSave();
+            IxroTraSave();
         }
 
         private void PrintModelToMatlab(StringBuilder t, SpaCalculations.SpaData SD, string Prefix)

@@ -13,7 +13,6 @@ using MySql.Data.Common;
 using MySql.Data.MySqlClient;
 
 using Microsoft.Win32;
-using DaqKitHF;
 using SharpGL;
 using SharpGL.Enumerations;
 using SharpGL.RenderContextProviders;

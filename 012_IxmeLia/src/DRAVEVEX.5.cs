@@ -1,11 +1,4 @@
 using System;
-using DaqNI6062E;
-using DaqNI9234;
-using DaqPhotonPlus;
-using DaqNI4431;
-using DaqDT9837B;
-using DaqQuattro;
-using DaqKistler5165A4;
 using IxmeLia;
 using Excel = Microsoft.Office.Interop.Excel;
 

@@ -10,6 +10,7 @@ using Microsoft.Win32 ;
 using Microsoft.Office.Interop.Excel ;
 using SharpGL;
 using MM;
+using MMSecurity;
 
 namespace IxmeLia
    {
@@ -95,7 +96,7 @@ namespace IxmeLia
 				{
 				// A nonzero result from the save prompt cancels the close, so preferences and the
 				// hardware lock below are only handled when the form actually closes.
-				if(BlueSwarfSave()!=0)
+				if(IxroTraSave()!=0)
 					{
 					e.Cancel=true;
 					return;

@@ -4,9 +4,8 @@ using System.IO;
 using System.Resources;
 using Microsoft.DirectX;
 using Microsoft.DirectX.Direct3D;
-using MaxPlotNS;
 using System.Security.Cryptography;
-using MeasurementTypes;
+using MMSecurity;
 
 #if MAC
 #else

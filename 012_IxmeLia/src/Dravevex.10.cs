@@ -14,13 +14,6 @@ using SharpGL;
 using SharpGL.SceneGraph;
 using IxmeLia;
 using Excel = Microsoft.Office.Interop.Excel;
-using Daq_NI_6062E;
-using Daq_NI_9234;
-using Daq_phtn2_dll;
-using Daq_NI_4431;
-using Daq_DT9837B_dll;
-using Daq_Quattro;
-using Daq_kistler5165A4;
 using System.Xml.Serialization;
 
 namespace IxmeLia

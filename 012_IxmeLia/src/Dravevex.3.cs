@@ -15,7 +15,6 @@ using System.Xml;
 
 using System.Data.SqlClient;
 
-using KODAQ;
 
 
 namespace IxmeLia
@@ -785,12 +784,12 @@ namespace IxmeLia
 			{
 				// Ask User what tier this data belongs in
 
-				DlgLicenseTier dlg = new DlgLicenseTier();
-				dlg.ShowDialog();
+				DlgLicenseTier TierDlg = new DlgLicenseTier();
+				TierDlg.ShowDialog();
 
-				if (dlg.radioButton2.Checked) SaveTier = 1;
-				if (dlg.radioButton3.Checked) SaveTier = 2;
-				if (dlg.radioButton4.Checked) SaveTier = 3;
+				if (TierDlg.radioButton2.Checked) SaveTier = 1;
+				if (TierDlg.radioButton3.Checked) SaveTier = 2;
+				if (TierDlg.radioButton4.Checked) SaveTier = 3;
 			}
 
 			if (SaveAs == 1) 

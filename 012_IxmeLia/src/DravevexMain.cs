@@ -9,7 +9,6 @@ using MySql.Data.MySqlClient;
 using Microsoft.Office.Interop.Excel;
 using Microsoft.DirectX;
 using Microsoft.DirectX.Direct3D;
-using Core;
 using Application = System.Windows.Forms.Application;
 using System.Media;
 
