@@ -517,6 +517,9 @@ namespace AssemblyViewer
                     Arguments = ""
                 }
             };
+            // Mono on Linux tries to run a shell-executed page instead of opening it; the desktop's
+            // opener does what the Windows shell does.
+            if (Environment.OSVersion.Platform == PlatformID.Unix) { sp.StartInfo.Arguments = "\"" + sp.StartInfo.FileName + "\""; sp.StartInfo.FileName = "xdg-open"; }
             sp.Start();
             sp.Dispose();
         }
