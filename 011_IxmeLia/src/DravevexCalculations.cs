@@ -230,18 +230,19 @@ namespace IxmeLia
 		/// </summary>
 		public static int CalculateValidFreqRange(double Threshold, double[] Coh, double XScale, out int FreqMin, out int FreqMax)
 		{
-			return CalculateValidFreqRange(Threshold, Coh, XScale, 50.0, 50.0, out FreqMin, out FreqMax);
+			int Width = (XScale > 0) ? (int)(50.0 / XScale) : 1;
+			return CalculateValidFreqRange(Threshold, Coh, XScale, Width, Width, out FreqMin, out FreqMax);
 		}
 
-		/// <summary>As above, with the averaging widths (Hz) at the low and high end given.</summary>
-		public static int CalculateValidFreqRange(double Threshold, double[] Coh, double XScale, double WidthLo, double WidthHi, out int FreqMin, out int FreqMax)
+		/// <summary>As above, with the averaging widths at the low and high end given in points.</summary>
+		public static int CalculateValidFreqRange(double Threshold, double[] Coh, double XScale, int WidthLo, int WidthHi, out int FreqMin, out int FreqMax)
 		{
 			FreqMin = 0;
 			FreqMax = 0;
 			if (Coh == null || Coh.Length < 2 || XScale <= 0) return -1;
 			int n = Coh.Length;
-			int wLo = Math.Max(1, (int)(WidthLo / XScale));
-			int wHi = Math.Max(1, (int)(WidthHi / XScale));
+			int wLo = Math.Max(1, WidthLo);
+			int wHi = Math.Max(1, WidthHi);
 
 			int Lo = -1;
 			for (int i = 1; i < n && Lo < 0; i++)

@@ -236,16 +236,20 @@ namespace IxmeLia
 		}
 
 		/// <summary>
-		/// Removes modes stiffer than MaxStiffness (absolute value) or damped above MaxDamping or
-		/// below MinDamping; a limit of zero or less is not applied.
+		/// Removes modes more than MaxStiffness times stiffer than the most flexible mode
+		/// (absolute stiffnesses), or damped above MaxDamping or below MinDamping; a limit of
+		/// zero or less is not applied.
 		/// </summary>
 		public static void DeleteStiffModes(ref ModeShape[] Modes, double MaxStiffness, double MaxDamping, double MinDamping)
 		{
 			if (Modes == null) return;
+			double Flexible = double.MaxValue;
+			foreach (ModeShape M in Modes)
+				if (M.Stiffness != 0) Flexible = Math.Min(Flexible, Math.Abs(M.Stiffness));
 			System.Collections.Generic.List<ModeShape> Keep = new System.Collections.Generic.List<ModeShape>();
 			foreach (ModeShape M in Modes)
 			{
-				if (MaxStiffness > 0 && Math.Abs(M.Stiffness) > MaxStiffness) continue;
+				if (MaxStiffness > 0 && Math.Abs(M.Stiffness) > MaxStiffness * Flexible) continue;
 				if (MaxDamping > 0 && M.Damping > MaxDamping) continue;
 				if (MinDamping > 0 && M.Damping < MinDamping) continue;
 				Keep.Add(M);
