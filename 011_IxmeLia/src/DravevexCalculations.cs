@@ -133,8 +133,8 @@ namespace IxmeLia
 		#region Frequency ranges
 
 		/// <summary>
-		/// The relative FRF of channel Ch: its FRF (for milling, the receptance-coupled result at
-		/// S[Offset+68+2Ch] when it holds data) inside Stability's frequency range for the
+		/// The relative FRF of channel Ch: its FRF (for milling X and Y, the receptance-coupled
+		/// result at S[Offset+68+2Ch] when it holds data) inside Stability's frequency range for the
 		/// channel, zero outside. Returns false, with zeros, when the channel is not selected in
 		/// Stability.RelFRF, is disabled or has no data.
 		/// </summary>
@@ -145,9 +145,9 @@ namespace IxmeLia
 			MaxPlotSeries SI = S[Offset + Ch * 2 + 1];
 			if (P.MachineType == 3)
 			{
-				// Milling reads the receptance coupling result; compare data (offset 70) sits in
-				// 138-145 for the coupling and at 100 for the measurement.
-				if (Offset + 69 + Ch * 2 < S.Length && HasData(S[Offset + 68 + Ch * 2]))
+				// Milling reads the receptance coupling result for X and Y (68-71); compare data
+				// (offset 70) sits in 138-141 for the coupling and at 100 for the measurement.
+				if (Ch < 2 && HasData(S[Offset + 68 + Ch * 2]))
 				{
 					SR = S[Offset + 68 + Ch * 2];
 					SI = S[Offset + 69 + Ch * 2];
