@@ -613,15 +613,15 @@ namespace IxmeLia
 
         /// <summary>
         /// Mode 0 sets the pane's range and makes it its full extent (Zoom Extents, history
-        /// cleared); mode 1 zooms, keeping the old range for Zoom Previous. With the X axes
-        /// linked the other panes take the same X range.
+        /// cleared); mode 1 zooms, keeping the old range for Zoom Previous, and with the X axes
+        /// linked the other panes zoom to the same X range.
         /// </summary>
         public void GraphSetRange(int Pane, int Mode, RangeStruct R)
         {
             if (G == null || Pane < 0 || Pane >= G.Length) return;
             for (int i = 0; i < G.Length; i++)
             {
-                if (i != Pane && linkXAxes == 0) continue;
+                if (i != Pane && (linkXAxes == 0 || Mode == 0)) continue;
                 RangeStruct r = i == Pane ? R : G[i].AxisRange;
                 r.XMin = R.XMin;
                 r.XMax = R.XMax;
