@@ -148,5 +148,27 @@ namespace IxmeLia.Tests
             Assert.Equal(49, pane.AxisRange.XMax);
             Assert.Equal(49, plot.G[1].AxisRange.XMax);
         }
+
+        [Fact]
+        public void StabilityBoxesShowInchesAndOnlyTheEditedBoxIsReadBack()
+        {
+            var plot = new IxmeLiaPlot();
+            plot.LobeToolFlutes = 2;
+            plot.LobeSpindleSpeed = 10000;
+            plot.LobeDepthOfCut = 0.00254;
+            plot.LobeChipload = 0.000254;
+            plot.SetUnits(0);
+            Assert.Equal(0.1, double.Parse(plot.tbLobeDepthOfCut.Text), 6);
+            Assert.Equal(0.01, double.Parse(plot.tbLobeFeedrate.Text), 6);
+
+            object raisedBy = null;
+            plot.StabilityUpdate += (o, e) => raisedBy = o;
+            plot.tbLobeDepthOfCut.Text = (0.2).ToString();
+            typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(plot.tbLobeDepthOfCut, new object[] { System.EventArgs.Empty });
+            Assert.Same(plot.tbLobeDepthOfCut, raisedBy);
+            Assert.Equal(0.00508, plot.LobeDepthOfCut, 9);
+            Assert.Equal(0.000254, plot.LobeChipload);
+        }
     }
 }
