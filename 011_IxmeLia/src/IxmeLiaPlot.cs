@@ -904,10 +904,15 @@ namespace IxmeLia
             TabPage t = tabControl1.TabPages[e.Index];
             bool sel = e.Index == tabControl1.SelectedIndex;
             e.Graphics.FillRectangle(sel ? Brushes.White : SystemBrushes.Control, e.Bounds);
-            StringFormat sf = new StringFormat(StringFormatFlags.DirectionVertical);
+            // the tabs stand on the right edge, so their text runs top to bottom
+            StringFormat sf = new StringFormat();
             sf.Alignment = StringAlignment.Center;
             sf.LineAlignment = StringAlignment.Center;
-            e.Graphics.DrawString(t.Text, e.Font, sel ? Brushes.Blue : Brushes.Black, e.Bounds, sf);
+            System.Drawing.Drawing2D.GraphicsState state = e.Graphics.Save();
+            e.Graphics.TranslateTransform(e.Bounds.X + e.Bounds.Width / 2f, e.Bounds.Y + e.Bounds.Height / 2f);
+            e.Graphics.RotateTransform(90);
+            e.Graphics.DrawString(t.Text, e.Font, sel ? Brushes.Blue : Brushes.Black, 0, 0, sf);
+            e.Graphics.Restore(state);
             sf.Dispose();
         }
 
