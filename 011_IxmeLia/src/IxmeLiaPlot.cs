@@ -613,15 +613,15 @@ namespace IxmeLia
 
         /// <summary>
         /// Mode 0 sets the pane's range and makes it its full extent (Zoom Extents, history
-        /// cleared); mode 1 zooms, keeping the old range for Zoom Previous. With the X axes
-        /// linked the other panes take the same X range.
+        /// cleared); mode 1 zooms, keeping the old range for Zoom Previous, and with the X axes
+        /// linked the other panes zoom to the same X range.
         /// </summary>
         public void GraphSetRange(int Pane, int Mode, RangeStruct R)
         {
             if (G == null || Pane < 0 || Pane >= G.Length) return;
             for (int i = 0; i < G.Length; i++)
             {
-                if (i != Pane && linkXAxes == 0) continue;
+                if (i != Pane && (linkXAxes == 0 || Mode == 0)) continue;
                 RangeStruct r = i == Pane ? R : G[i].AxisRange;
                 r.XMin = R.XMin;
                 r.XMax = R.XMax;
@@ -904,10 +904,15 @@ namespace IxmeLia
             TabPage t = tabControl1.TabPages[e.Index];
             bool sel = e.Index == tabControl1.SelectedIndex;
             e.Graphics.FillRectangle(sel ? Brushes.White : SystemBrushes.Control, e.Bounds);
-            StringFormat sf = new StringFormat(StringFormatFlags.DirectionVertical);
+            // the tabs stand on the right edge, so their text runs top to bottom
+            StringFormat sf = new StringFormat();
             sf.Alignment = StringAlignment.Center;
             sf.LineAlignment = StringAlignment.Center;
-            e.Graphics.DrawString(t.Text, e.Font, sel ? Brushes.Blue : Brushes.Black, e.Bounds, sf);
+            System.Drawing.Drawing2D.GraphicsState state = e.Graphics.Save();
+            e.Graphics.TranslateTransform(e.Bounds.X + e.Bounds.Width / 2f, e.Bounds.Y + e.Bounds.Height / 2f);
+            e.Graphics.RotateTransform(90);
+            e.Graphics.DrawString(t.Text, e.Font, sel ? Brushes.Blue : Brushes.Black, 0, 0, sf);
+            e.Graphics.Restore(state);
             sf.Dispose();
         }
 
