@@ -93,7 +93,7 @@ namespace IxmeLia {
 	/// FFT_Chatter = FFT_Resonance limited to ChatterMin..ChatterMax, with the spindle harmonics
 	/// (SpindleFilterWidth percent of the spindle frequency wide) and the enabled background
 	/// filters notched out. Background filter Type 0 notches one frequency, Type 1 it and its
-	/// harmonics.
+	/// harmonics. A notch is at least 4 bins wide, the main lobe of a windowed tone.
 	/// </summary>
 	public void FilterData() {
 		int i,k,n,Half,Lo,Hi;
@@ -111,14 +111,14 @@ namespace IxmeLia {
 		}
 		if (CP[Num].SpindleFilterEnable == 1 && MP[Num].TunedSpeed > 0) {
 			f = MP[Num].TunedSpeed/60.0;
-			w = Math.Max(dF,f*CP[Num].SpindleFilterWidth/100.0);
+			w = Math.Max(4*dF,f*CP[Num].SpindleFilterWidth/100.0);
 			for (k=1;k*f<Half*dF;k++) Notch(k*f,w,dF,Half);
 		}
 		if (CP[Num].BackgroundFiltersEnable == 1) {
 			for (i=0;i<10;i++) {
 				f = BF.Frequency[i];
 				if (f <= 0) continue;
-				w = Math.Max(dF,BF.Width[i]);
+				w = Math.Max(4*dF,BF.Width[i]);
 				if (BF.Type[i] == 1) {
 					for (k=1;k*f<Half*dF;k++) Notch(k*f,w,dF,Half);
 				}
