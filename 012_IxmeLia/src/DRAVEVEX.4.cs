@@ -15,7 +15,6 @@ using MySql.Data.MySqlClient;
 using Microsoft.Win32;
 using SharpGL;
 using SharpGL.Enumerations;
-using SharpGL.RenderContextProviders;
 using Microsoft.DirectX;
 using Microsoft.DirectX.Direct3D;
 

@@ -6,7 +6,6 @@ using System.Data.Odbc;
 using Microsoft.Win32;
 using SharpGL;
 using SharpGL.Enumerations;
-using SharpGL.WinForms;
 using IxmeLia;
 using System.Threading;
 using System.Globalization;

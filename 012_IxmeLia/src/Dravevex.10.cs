@@ -11,7 +11,6 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Diagnostics;
 using SharpGL;
-using SharpGL.SceneGraph;
 using IxmeLia;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Xml.Serialization;

@@ -11,10 +11,7 @@ using System.Runtime.InteropServices;
 using IxmeLia;
 using SharpGL;
 
-using SharpGL.SceneGraph;
-using SharpGL.SceneGraph.Assets;
 using SharpGL.Enumerations;
-using SharpGL.OpenGLAttributes;
 
 using System.Reflection;			//  for getting version numbers, etc.
 
