@@ -1,0 +1,106 @@
+using System;
+using System.Threading;
+using System.Windows.Forms;
+using IxmeLia;
+using Microsoft.Win32;
+using Xunit;
+
+namespace IxmeLia.Tests
+{
+    public class DaqTests
+    {
+        static DaqTests()
+        {
+            // What the NI-DAQmx installer leaves in the registry; the NI drivers check it.
+            Registry.LocalMachine.CreateSubKey(@"Software\National Instruments\NI-DAQmx\CurrentVersion")
+                .SetValue("SoftwareName", "NI-DAQmx 17.6");
+        }
+
+        /// <summary>
+        /// Connects, sets up channels 0 and 1 as DRAVEVEX does, starts and waits for the run to end.
+        /// </summary>
+        static void Acquire(DaqBase Daq, string Device, double Frequency, uint Samples, int TrigUsed, double TrigLevel)
+        {
+            string Message;
+            Assert.Equal(0, Daq.Connect(Device, out Message));
+            Assert.True(Daq.IsConnected, Message);
+            Daq.ChanEnable[0] = true;
+            Daq.ChanEnable[1] = true;
+            Daq.ChanEnable[2] = false;
+            Daq.ChanEnable[3] = false;
+            Daq.Frequency = Frequency;
+            Daq.Samples = Samples;
+            Daq.Looping = 0;
+            Daq.TrigUsed = TrigUsed;
+            Daq.TrigLevel = TrigLevel;
+            Daq.TrigPreSamples = 100;
+            Daq.ChanRange[0] = Daq.GetLargestRange();
+            Daq.ChanRange[1] = Daq.GetLargestRange();
+            Assert.Equal(0, Daq.ConfigureSimModule(false, false));
+            Assert.Equal(0, Daq.Setup());
+            Assert.Equal(0, Daq.Start());
+            for (int i = 0; i < 100 && Daq.Sampling != 2; i++)
+            {
+                Thread.Sleep(50);
+                Application.DoEvents();
+            }
+        }
+
+        [Fact]
+        public void EachDriverRecordsTheSimulatedTapThroughItsStandIn()
+        {
+            System.Net.Sockets.TcpListener Free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            Free.Start();
+            string Coupler = "127.0.0.1:" + ((System.Net.IPEndPoint)Free.LocalEndpoint).Port;
+            Free.Stop();
+            KistlerCoupler.CouplerServer Server = new KistlerCoupler.CouplerServer("http://" + Coupler + "/");
+            Server.Start();
+            try
+            {
+                using (Form Window = new Form())
+                {
+                    IntPtr Handle = Window.Handle;
+                    DaqBase[] Drivers = { new DaqNI6062E(), new DaqNI9234(), new DaqNI4431(), new DaqPhotonPlus(), new DaqDT9837B(), new DaqQuattro(), new DaqKistler5165A4() };
+                    string[] Devices = { "Dev1", "cDAQ1Mod1", "Dev2", "0", "0", "0", Coupler };
+                    for (int i = 0; i < Drivers.Length; i++)
+                    {
+                        Drivers[i].Parent = Window;
+                        Drivers[i].DacOffsetEvent += delegate { };
+                        Drivers[i].DacUpdatedEvent += delegate { };
+                        // The Quattro does not shorten its blocks to the record, so its record
+                        // must hold a whole block.
+                        Acquire(Drivers[i], Devices[i], Drivers[i] is DaqQuattro ? 51200 : 10000, Drivers[i] is DaqQuattro ? 40000u : 4000u, 1, 0.5);
+                        AssertTapRecorded(Drivers[i]);
+                        Drivers[i].Disconnect();
+                    }
+                }
+            }
+            finally
+            {
+                Server.Stop();
+            }
+        }
+
+        /// <summary>
+        /// The record holds the tap after the pre-trigger samples, and the response to it.
+        /// </summary>
+        static void AssertTapRecorded(DaqBase Daq)
+        {
+            Assert.Equal(2, Daq.Sampling);
+            double[] Force, Response;
+            Daq.GetChannelData(0, out Force);
+            Daq.GetChannelData(1, out Response);
+            Assert.Equal((int)Daq.Samples, Force.Length);
+            Assert.True(Array.IndexOf(Force, Max(Force)) > 0);
+            Assert.True(Max(Force) > 1.5);
+            Assert.True(Max(Response) > 0.5);
+        }
+
+        static double Max(double[] X)
+        {
+            double M = double.MinValue;
+            foreach (double V in X) M = Math.Max(M, V);
+            return M;
+        }
+    }
+}
