@@ -1,4 +1,4 @@
-// Licence-device stand-in: replaces the Harmonizer hardware lock (the dongle, local or on the
+// Licence-device stand-in: replaces the Harmonizer and DRAVEVEX hardware lock (the dongle, local or on the
 // network). No key can be read here, so it always refuses.
 namespace MMSecurity
 {
@@ -11,6 +11,19 @@ namespace MMSecurity
 		public static int ReadHardwareLock(int NetworkDongle, int Password)
 		{
 			return -1;
+		}
+
+		/// <summary>
+		/// DRAVEVEX's reads: Command -1 releases the key, the others read a number or test a
+		/// feature for a year. The real key returns 1 on success; the stand-in never succeeds and
+		/// gives zeros.
+		/// </summary>
+		public static int ReadHardwareLock(int Command, int Feature, int Year, out int Value1, out int Value2, out int Value3, int NetworkDongle)
+		{
+			Value1 = 0;
+			Value2 = 0;
+			Value3 = 0;
+			return 0;
 		}
 	}
 }
