@@ -5,6 +5,9 @@ namespace IxmeLia
     /* GDI functions required to get a Bitmap from the screen */
     public class GDI32
     {
+        public const int HORZRES = 8;              // GetDeviceCaps: screen width in pixels
+        public const int VERTRES = 10;             // GetDeviceCaps: screen height in pixels
+        public const int SRCCOPY = 0x00CC0020;     // BitBlt: copy the source as it is
         /// <summary>
         /// Handles are passed as 32-bit ints, so these declarations only hold where handles fit in
         /// 32 bits.

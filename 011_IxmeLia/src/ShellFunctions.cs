@@ -6,6 +6,12 @@ namespace IxmeLia
 {
 	public static class ShellFunctions
 	{
+		/// <summary>CSIDL numbers of the folders GetSpecialFolderPath is asked for.</summary>
+		public static class SpecialFolder
+		{
+			public const int CommonDocuments = 0x2e;
+		}
+
 		[DllImport("shfolder.dll", CharSet = CharSet.Auto)]
 		internal static extern int SHGetFolderPath(IntPtr hwndOwner, int nFolder, IntPtr hToken, int dwFlags, StringBuilder lpszPath);
 
