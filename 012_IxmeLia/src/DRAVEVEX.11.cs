@@ -115,7 +115,7 @@ namespace IxmeLia
                 Material.Name = Material.Name + " ; " + DescriptionAdd;
             ReadFromCell("E100", ref Machine.MachType, worksheetPlot, ref ShowError);
             ReadFromCell("M100", ref Machine.Manufacturer, worksheetPlot, ref ShowError);
-            ReadFromCell("E102", ref Machine.Model, worksheetPlot, ref ShowError);
+            ReadFromCell("E102", ref Machine.Name, worksheetPlot, ref ShowError);
             ReadFromCell("M102", ref DescriptionAdd, worksheetPlot, ref ShowError);
             // The power cell is expected as "<number> <unit>", split on a space. Only "HP" and
             // "KW" are recognised, and the unit match is case-sensitive. An unparsable number sets
