@@ -12,6 +12,8 @@ namespace IxmeLia
 			public const int CommonDocuments = 0x2e;
 		}
 
+		public enum ShellType { CSIDL_COMMON_DOCUMENTS = SpecialFolder.CommonDocuments }
+
 		[DllImport("shfolder.dll", CharSet = CharSet.Auto)]
 		internal static extern int SHGetFolderPath(IntPtr hwndOwner, int nFolder, IntPtr hToken, int dwFlags, StringBuilder lpszPath);
 

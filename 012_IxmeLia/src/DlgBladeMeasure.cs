@@ -1,0 +1,9 @@
+namespace IxmeLia
+{
+    /// <summary>
+    /// Measurement page of blade.
+    /// </summary>
+    public class DlgBladeMeasure : DlgCutMeasurePage
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace IxmeLia
+{
+    /// <summary>
+    /// Measurement page of boring.
+    /// </summary>
+    public class DlgBoreMeasure : DlgCutMeasurePage
+    {
+    }
+}

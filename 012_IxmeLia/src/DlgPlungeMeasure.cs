@@ -1,0 +1,9 @@
+namespace IxmeLia
+{
+    /// <summary>
+    /// Measurement page of plunge milling.
+    /// </summary>
+    public class DlgPlungeMeasure : DlgCutMeasurePage
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace IxmeLia
+{
+    /// <summary>
+    /// Measurement page of small-tool milling.
+    /// </summary>
+    public class DlgSmallToolMeasure : DlgMeasurePage
+    {
+    }
+}

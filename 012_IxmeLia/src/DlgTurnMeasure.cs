@@ -1,0 +1,9 @@
+namespace IxmeLia
+{
+    /// <summary>
+    /// Measurement page of turning.
+    /// </summary>
+    public class DlgTurnMeasure : DlgCutMeasurePage
+    {
+    }
+}
