@@ -18,7 +18,7 @@ namespace IxmeLia
 
 		/// <summary>
 		/// The typed number is multiplied by Factor0 when the units box shows its first entry
-		/// (inches, hp...) and by Factor1 for any other entry (mm, kW...).
+		/// (inches, hp...) or there is no units box, and by Factor1 for any other entry (mm, kW...).
 		/// </summary>
 		public static int TextBox(ref double Value, System.Windows.Forms.TextBox tb, double Max, double Min,
 			ComboBox cbUnits, double Factor0, double Factor1)
@@ -32,10 +32,7 @@ namespace IxmeLia
 			{
 				return(Refuse(tb));
 			}
-			if (cbUnits != null)
-			{
-				d *= (cbUnits.SelectedIndex > 0) ? Factor1 : Factor0;
-			}
+			d *= (cbUnits != null && cbUnits.SelectedIndex > 0) ? Factor1 : Factor0;
 			if (double.IsNaN(d) || d > Max || d < Min)
 			{
 				return(Refuse(tb));

@@ -1,0 +1,9 @@
+namespace IxmeLia
+{
+    /// <summary>
+    /// Dynamics page of boring.
+    /// </summary>
+    public class DlgBoreStability : DlgStabilityPage
+    {
+    }
+}

@@ -1,0 +1,58 @@
+namespace IxmeLia
+{
+    partial class DlgMillStability
+    {
+        private void InitializeComponent()
+        {
+            this.lbSLE = new System.Windows.Forms.Label();
+            this.cbSLE = new System.Windows.Forms.ComboBox();
+            this.ckSymmetric = new System.Windows.Forms.CheckBox();
+            this.SuspendLayout();
+            // 
+            // lbSLE
+            // 
+            this.lbSLE.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lbSLE.Location = new System.Drawing.Point(320, 340);
+            this.lbSLE.Name = "lbSLE";
+            this.lbSLE.Size = new System.Drawing.Size(150, 22);
+            this.lbSLE.TabIndex = 0;
+            this.lbSLE.Text = "Surface Location Error";
+            this.lbSLE.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // cbSLE
+            // 
+            this.cbSLE.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbSLE.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cbSLE.Items.AddRange(new object[] {
+            "Off",
+            "On",
+            "On, both directions"});
+            this.cbSLE.Location = new System.Drawing.Point(476, 340);
+            this.cbSLE.Name = "cbSLE";
+            this.cbSLE.Size = new System.Drawing.Size(138, 24);
+            this.cbSLE.TabIndex = 1;
+            this.cbSLE.SelectionChangeCommitted += new System.EventHandler(this.cb_SelectionChangeCommitted);
+            // 
+            // ckSymmetric
+            // 
+            this.ckSymmetric.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ckSymmetric.Location = new System.Drawing.Point(330, 370);
+            this.ckSymmetric.Name = "ckSymmetric";
+            this.ckSymmetric.Size = new System.Drawing.Size(280, 24);
+            this.ckSymmetric.TabIndex = 2;
+            this.ckSymmetric.Text = "Symmetric tool (X = Y)";
+            // 
+            // DlgMillStability
+            // 
+            this.Controls.Add(this.lbSLE);
+            this.Controls.Add(this.cbSLE);
+            this.Controls.Add(this.ckSymmetric);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private System.Windows.Forms.Label lbSLE;
+        private System.Windows.Forms.ComboBox cbSLE;
+        private System.Windows.Forms.CheckBox ckSymmetric;
+    }
+}

@@ -1,0 +1,58 @@
+using System;
+
+namespace IxmeLia
+{
+    /// <summary>
+    /// Dynamics page of milling (and of small-tool milling, which relabels the titles): besides
+    /// the common settings it edits the surface location error and the symmetric-tool option.
+    /// The fit ranges may not pass the measured bandwidth of Data, and the rows are named by the
+    /// cutting module.
+    /// </summary>
+    public partial class DlgMillStability : DlgStabilityPage
+    {
+        public DravevexPreferenceParams Prefs;
+        public DravevexData Data;
+        public ModuleBase CutModule;
+        public int InstallYear = 0;
+        public int NetworkDongle = 0;
+
+        public DlgMillStability()
+        {
+            InitializeComponent();
+        }
+
+        protected override void Initialize()
+        {
+            if (Data != null && Data.FreqRes > 0.0)
+            {
+                MaxFrequency = (int)(Data.FreqRes * DravevexData.FRF_SIZE);
+            }
+            base.Initialize();
+        }
+
+        protected override string SeriesName(int Channel)
+        {
+            if (CutModule == null)
+            {
+                return(base.SeriesName(Channel));
+            }
+            return(CutModule.ShortSeriesName(Channel));
+        }
+
+        public override void Set()
+        {
+            base.Set();
+            cbSLE.SelectedIndex = Math.Max(0, Math.Min(2, SP.SLE));
+            ckSymmetric.Checked = (SP.Symmetric == 1);
+        }
+
+        public override void Get()
+        {
+            base.Get();
+            SP.SLE = cbSLE.SelectedIndex;
+            SP.Symmetric = ckSymmetric.Checked ? 1 : 0;
+        }
+
+        private void cb_SelectionChangeCommitted(object sender, EventArgs e) { Get(); Set(); }
+    }
+}

@@ -1,0 +1,9 @@
+namespace IxmeLia
+{
+    /// <summary>
+    /// Dynamics page of turning.
+    /// </summary>
+    public class DlgTurnStability : DlgStabilityPage
+    {
+    }
+}
