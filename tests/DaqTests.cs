@@ -60,8 +60,8 @@ namespace IxmeLia.Tests
                 using (Form Window = new Form())
                 {
                     IntPtr Handle = Window.Handle;
-                    DaqBase[] Drivers = { new DaqNI6062E(), new DaqNI9234(), new DaqNI4431(), new DaqPhotonPlus(), new DaqDT9837B(), new DaqQuattro(), new DaqKistler5165A4() };
-                    string[] Devices = { "Dev1", "cDAQ1Mod1", "Dev2", "0", "0", "0", Coupler };
+                    DaqBase[] Drivers = { new DaqNI6062E(), new DaqNI9234(), new DaqNI4431(), new DaqPhotonPlus(), new DaqDT9837B(), new DaqQuattro(), new DaqKistler5165A4(), new DaqNI9233(), new DaqArtifact() };
+                    string[] Devices = { "Dev1", "cDAQ1Mod1", "Dev2", "0", "0", "0", Coupler, "cDAQ1Mod2", "COM1" };
                     for (int i = 0; i < Drivers.Length; i++)
                     {
                         Drivers[i].Parent = Window;
@@ -79,6 +79,66 @@ namespace IxmeLia.Tests
             {
                 Server.Stop();
             }
+        }
+
+        [Fact]
+        public void LevelTriggerKeepsThePreTriggerSamplesOfTheRing()
+        {
+            DaqArtifact Daq = new DaqArtifact();
+            int Offsets = 0, Completes = 0;
+            Daq.DacOffsetEvent += delegate { Offsets++; };
+            Daq.DacCompleteEvent += delegate { Completes++; };
+            Acquire(Daq, "COM1", 10000, 4000, 1, 0.5);
+            Assert.Equal(2, Daq.Sampling);
+            Assert.Equal(1, Completes);
+            // Blocks of 2500 samples: blocks 0-3 only give the DC offset, the tap comes at sample
+            // 10000 (the first sample above 0.5 + offset is 10001) and 100 samples are kept before it.
+            Assert.Equal(4, Offsets);
+            Assert.InRange(Daq.DCOffset[0], 0.004, 0.006);
+            Assert.Equal(10001 - 100, Daq.TriggerOffset);
+            uint Retrieved;
+            Daq.GetPosition(out Retrieved);
+            Assert.True(Retrieved >= Daq.Samples);
+            double[] Force, Response;
+            Daq.GetChannelData(0, out Force);
+            Daq.GetChannelData(1, out Response);
+            // The record runs across the end of the ring (9901 % 4000 = 1901).
+            for (int i = 0; i < Force.Length; i++)
+            {
+                Assert.Equal(SimulatedDevice.TapSignal.Value(0, Daq.TriggerOffset + i, 10000), Force[i], 12);
+                Assert.Equal(SimulatedDevice.TapSignal.Value(1, Daq.TriggerOffset + i, 10000), Response[i], 12);
+            }
+            Daq.Disconnect();
+        }
+
+        [Fact]
+        public void WithoutACrossingTheRunWaitsUntilStopped()
+        {
+            DaqArtifact Daq = new DaqArtifact();
+            int Offsets = 0, Completes = 0;
+            Daq.DacOffsetEvent += delegate { Offsets++; };
+            Daq.DacCompleteEvent += delegate { Completes++; };
+            string Message;
+            Daq.Connect("COM1", out Message);
+            Daq.ChanEnable[0] = true;
+            Daq.ChanEnable[1] = true;
+            Daq.Frequency = 10000;
+            Daq.Samples = 4000;
+            Daq.TrigUsed = 1;
+            Daq.TrigLevel = 3;
+            Assert.Equal(0, Daq.Setup());
+            Assert.Equal(0, Daq.Start());
+            Thread.Sleep(1800);
+            Assert.Equal(1, Daq.Sampling);
+            Assert.Equal(0, Daq.TriggerFound);
+            Assert.True(Offsets >= 6);
+            uint Retrieved;
+            Daq.GetPosition(out Retrieved);
+            Assert.Equal(0u, Retrieved);
+            Daq.StopNow();
+            Assert.Equal(2, Daq.Sampling);
+            Assert.Equal(1, Completes);
+            Daq.Disconnect();
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace IxmeLia
@@ -103,6 +104,11 @@ namespace IxmeLia
         public EventHandler DacCompleteEvent;
         public EventHandler DacUpdatedEvent;
         public EventHandler DacOffsetEvent;
+
+        /// <summary>
+        /// Counts the runs of StartReader, so a reader left from an earlier run stops.
+        /// </summary>
+        private int ReaderRun;
 
         public DaqBase()
         {
@@ -289,6 +295,65 @@ namespace IxmeLia
             Result = new double[Length];
             for (int i = 0; i < Length; i++)
                 Result[i] = Data[Row, (i + FirstPoint) % Samples];
+        }
+
+        /// <summary>
+        /// Starts a run: Data gets one row per enabled channel, the trigger search starts over, and
+        /// a worker thread reads blocks with ReadBlock until the run ends. Each block is stored on
+        /// the window thread of Parent (or on the worker without one); when the record is complete
+        /// Finish stops the device and DacCompleteEvent is raised.
+        /// </summary>
+        protected void StartReader(Func<double[,]> ReadBlock, Action Finish)
+        {
+            int Rows = 0;
+            for (int i = 0; i < ChanEnable.Length; i++)
+                if (ChanEnable[i])
+                    Rows++;
+            Data = new double[Rows, Samples];
+            BlockNumber = 0;
+            BlockTotal = 0;
+            TriggerFound = 0;
+            TriggerOffset = 0;
+            int Run = ++ReaderRun;
+            Sampling = SAMPLING;
+            Thread Reader = new Thread(delegate ()
+            {
+                while (Sampling == SAMPLING && Run == ReaderRun)
+                {
+                    double[,] Block;
+                    try
+                    {
+                        Block = ReadBlock();
+                    }
+                    catch (Exception)
+                    {
+                        Block = null;
+                    }
+                    // A device that fails ends the run as StopNow does.
+                    MethodInvoker Store = delegate
+                    {
+                        if (Sampling != SAMPLING || Run != ReaderRun)
+                            return;
+                        if (Block == null)
+                        {
+                            StopNow();
+                            return;
+                        }
+                        if (StoreBlock(Block) == 0)
+                            return;
+                        Finish();
+                        Sampling = CALLBACK_DONE;
+                        if (DacCompleteEvent != null)
+                            DacCompleteEvent(this, null);
+                    };
+                    if (Parent != null && Parent.IsHandleCreated)
+                        Parent.Invoke(Store);
+                    else
+                        Store();
+                }
+            });
+            Reader.IsBackground = true;
+            Reader.Start();
         }
 
         /// <summary>
