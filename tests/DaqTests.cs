@@ -21,6 +21,10 @@ namespace IxmeLia.Tests
         /// </summary>
         static void Acquire(DaqBase Daq, string Device, double Frequency, uint Samples, int TrigUsed, double TrigLevel)
         {
+            // Mono posts every WinForms synchronization context to the one thread that made the
+            // first, which in a parallel test run need not be this one: callbacks that are not
+            // marshalled through Parent run on the device's thread here.
+            SynchronizationContext.SetSynchronizationContext(null);
             string Message;
             Assert.Equal(0, Daq.Connect(Device, out Message));
             Assert.True(Daq.IsConnected, Message);
@@ -41,7 +45,7 @@ namespace IxmeLia.Tests
             Assert.Equal(0, Daq.Start());
             for (int i = 0; i < 100 && Daq.Sampling != 2; i++)
             {
-                Thread.Sleep(50);
+                Thread.Sleep(100);
                 Application.DoEvents();
             }
         }

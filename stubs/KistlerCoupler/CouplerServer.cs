@@ -55,17 +55,23 @@ namespace KistlerCoupler
             {
                 return;
             }
-            try
+            // A download streams for the whole run, so each request gets a thread of its own.
+            Thread Worker = new Thread(delegate ()
             {
-                Serve(Context);
-            }
-            catch (Exception)
-            {
-            }
-            finally
-            {
-                Context.Response.Close();
-            }
+                try
+                {
+                    Serve(Context);
+                }
+                catch (Exception)
+                {
+                }
+                finally
+                {
+                    Context.Response.Close();
+                }
+            });
+            Worker.IsBackground = true;
+            Worker.Start();
         }
 
         void Serve(HttpListenerContext Context)

@@ -189,7 +189,7 @@ namespace NationalInstruments.DAQmx
             ReadResult R = new ReadResult();
             R.AsyncState = State;
             R.Block = NextBlock(Count, out Wait);
-            ThreadPool.QueueUserWorkItem(delegate
+            Thread Worker = new Thread(delegate ()
             {
                 Thread.Sleep(Wait);
                 R.IsCompleted = true;
@@ -198,6 +198,8 @@ namespace NationalInstruments.DAQmx
                 else
                     Callback(R);
             });
+            Worker.IsBackground = true;
+            Worker.Start();
             return R;
         }
 
