@@ -188,18 +188,17 @@ namespace IxmeLia
             this.bnPrev.Visible = ShowPrev;
             this.bnNext.Visible = ShowNext;
             // ProgressBar throws if Value falls outside 0..20 (Minimum 0, Maximum 20 in the
-            // designer), so every Wiz value reached here must stay in that range.
-            this.progressBar1.Value = (int)this.State;
+            // designer); the steps run from InsertCard to Complete, 20 apart.
+            this.progressBar1.Value = (int)this.State - (int)Wiz.InsertCard;
         }
         
         private void bnNext_Click(object sender, EventArgs e)
         {
             int state = (int)State;
             state++;
-            // The cap of 20 matches progressBar1.Maximum. Complete already hides Next, so this
-            // only guards a stray click: a state of 20 becomes 21 and is held at 20.
-            if (state > 20)
-                state = 20;
+            // Complete, the last step, already hides Next, so this only guards a stray click.
+            if (state > (int)Wiz.Complete)
+                state = (int)Wiz.Complete;
             SetState((Wiz)state);
         }
 
@@ -207,10 +206,9 @@ namespace IxmeLia
         {
             int state = (int)State;
             state--;
-            // InsertCard hides Prev, so this only guards a stray click: a state of 0 becomes -1
-            // and is held at 0.
-            if (state < 0)
-                state = 0;
+            // InsertCard hides Prev, so this only guards a stray click.
+            if (state < (int)Wiz.InsertCard)
+                state = (int)Wiz.InsertCard;
             SetState((Wiz)state);
         }
 
