@@ -131,7 +131,7 @@ namespace IxmeLia.Tests
         [Fact]
         public void PreferencesSurviveARestart()
         {
-            string file = Path.Combine(Path.GetTempPath(), "Prefs_" + System.Guid.NewGuid(), "DravevexPrefs.xml");
+            string file = Path.Combine(Path.GetTempPath(), "Prefs_" + System.Guid.NewGuid(), "DravevexPreferences.xml");
             var pp = new DravevexPreferenceParams { DaqType = (int)DAQType.Quattro, LobeFitErrorLimit = 0.015, FtpFolder = "shop 3" };
             pp.RecentFile[4] = "last.dravevex";
             pp.CustomerList[2] = "ACME|4711";

@@ -6,9 +6,9 @@ using System.Xml;
 namespace IxmeLia
 {
 	/// <summary>
-	/// These parameters correspond to the DRAVEVEX Preferences forms. They are kept in the
-	/// preference file DravevexPrefs.xml ("DravevexPreferences") in the shared documents folder,
-	/// IxmeLia\Dravevex; MillMaxPrefs.xml beside the program holds the factory settings.
+	/// These parameters correspond to the DRAVEVEX Preferences forms. They are kept beside the
+	/// Harmonizer's, in the user's application data folder: IxmeLia\DravevexPreferences.xml
+	/// ("DravevexPreferences"); MillMaxPrefs.xml beside the program holds the factory settings.
 	/// </summary>
 	public class DravevexPreferenceParams
 	{
@@ -251,14 +251,11 @@ namespace IxmeLia
 		}
 
 		/// <summary>
-		/// The user's preference file: DravevexPrefs.xml under the shared documents folder (the
-		/// same folder as the database preferences), or the home folder where there is none.
+		/// The user's preference file, in the folder of the Harmonizer's preferences.
 		/// </summary>
 		public static string PrefsFileName()
 		{
-			string folder = Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments);
-			if (folder == "") folder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-			return(Path.Combine(Path.Combine(Path.Combine(folder, "IxmeLia"), "Dravevex"), "DravevexPrefs.xml"));
+			return(Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "IxmeLia"), "DravevexPreferences.xml"));
 		}
 
 		/// <summary>
