@@ -7,6 +7,7 @@ namespace IxmeLia
             this.lbSLE = new System.Windows.Forms.Label();
             this.cbSLE = new System.Windows.Forms.ComboBox();
             this.ckSymmetric = new System.Windows.Forms.CheckBox();
+            this.bnFreqRange = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // lbSLE
@@ -42,11 +43,22 @@ namespace IxmeLia
             this.ckSymmetric.TabIndex = 2;
             this.ckSymmetric.Text = "Symmetric tool (X = Y)";
             // 
+            // bnFreqRange
+            // 
+            this.bnFreqRange.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.bnFreqRange.Location = new System.Drawing.Point(330, 404);
+            this.bnFreqRange.Name = "bnFreqRange";
+            this.bnFreqRange.Size = new System.Drawing.Size(280, 28);
+            this.bnFreqRange.TabIndex = 3;
+            this.bnFreqRange.Text = "Set Fit Ranges on the Coherence...";
+            this.bnFreqRange.Click += new System.EventHandler(this.bnFreqRange_Click);
+            // 
             // DlgMillStability
             // 
             this.Controls.Add(this.lbSLE);
             this.Controls.Add(this.cbSLE);
             this.Controls.Add(this.ckSymmetric);
+            this.Controls.Add(this.bnFreqRange);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -54,5 +66,6 @@ namespace IxmeLia
         private System.Windows.Forms.Label lbSLE;
         private System.Windows.Forms.ComboBox cbSLE;
         private System.Windows.Forms.CheckBox ckSymmetric;
+        private System.Windows.Forms.Button bnFreqRange;
     }
 }

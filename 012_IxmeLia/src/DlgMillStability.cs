@@ -5,8 +5,8 @@ namespace IxmeLia
     /// <summary>
     /// Dynamics page of milling (and of small-tool milling, which relabels the titles): besides
     /// the common settings it edits the surface location error and the symmetric-tool option.
-    /// The fit ranges may not pass the measured bandwidth of Data, and the rows are named by the
-    /// cutting module.
+    /// The fit ranges may not pass the measured bandwidth of Data, and they can be set on the
+    /// coherence of Data in DlgFreqRange. The rows are named by the cutting module.
     /// </summary>
     public partial class DlgMillStability : DlgStabilityPage
     {
@@ -27,6 +27,7 @@ namespace IxmeLia
             {
                 MaxFrequency = (int)(Data.FreqRes * DravevexData.FRF_SIZE);
             }
+            bnFreqRange.Enabled = (Data != null && Data.FreqRes > 0.0 && Prefs != null);
             base.Initialize();
         }
 
@@ -54,5 +55,32 @@ namespace IxmeLia
         }
 
         private void cb_SelectionChangeCommitted(object sender, EventArgs e) { Get(); Set(); }
+
+        /// <summary>
+        /// DlgFreqRange edits a copy of SP, taken back only on OK.
+        /// </summary>
+        private void bnFreqRange_Click(object sender, EventArgs e)
+        {
+            Get();
+            DlgFreqRange dlg = new DlgFreqRange();
+            dlg.Coh = new MaxPlotSeries[6];
+            dlg.Mag = new MaxPlotSeries[6];
+            for (int i = 0; i < 6; i++)
+            {
+                dlg.Coh[i] = new MaxPlotSeries();
+                dlg.Mag[i] = new MaxPlotSeries();
+                DravevexCalculations.CalcCoherence(i, Channel[i], Data, dlg.Coh[i], dlg.Mag[i]);
+            }
+            dlg.Bandwidth = Data.FreqRes * DravevexData.FRF_SIZE;
+            dlg.SP = new StabilityParams();
+            dlg.SP.Copy(SP);
+            dlg.Prefs = Prefs;
+            if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            {
+                SP.Copy(dlg.SP);
+                Set();
+            }
+            dlg.Dispose();
+        }
     }
 }
