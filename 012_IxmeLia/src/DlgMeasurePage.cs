@@ -87,6 +87,12 @@ namespace IxmeLia
                     DravevexP.ActiveChannel = i;
                 }
             }
+            // An active channel the module does not offer gives way to channel 0, the tool's X
+            // direction, which every module measures.
+            if (!Offered(DravevexP.ActiveChannel))
+            {
+                DravevexP.ActiveChannel = 0;
+            }
             Channel[DravevexP.ActiveChannel].Enable = 1;
         }
 
