@@ -324,10 +324,10 @@ namespace IxmeLia
 					double[,] Buffer4 = new double[1, 1];
 					double Width;
 
-					DlgPleaseWait P1 = null;
-					P1 = new DlgPleaseWait();
+					DlgWait P1 = null;
+					P1 = new DlgWait();
 					P1.Text = "Calculating Stability Lobes...(Hold ESC to cancel.)";
-					P1.label1.Text = "0%";
+					P1.lbMessage.Text = "0%";
 					P1.Show();
 
 					MaxPlot1.S[92].YData = new double[500];
@@ -400,9 +400,9 @@ namespace IxmeLia
 							Buffer4[n, i] = MaxPlot1.S[96].YData[i];	// CDD
 						}
 
-						P1.label1.Text = (100 * (n + 1) / 20.0).ToString("F0") + "%";
-						P1.label1.Invalidate();
-						P1.label1.Update();
+						P1.lbMessage.Text = (100 * (n + 1) / 20.0).ToString("F0") + "%";
+						P1.lbMessage.Invalidate();
+						P1.lbMessage.Update();
 						// Holding ESC pushes n to 20 and ends the sweep early. Rows not yet filled
 						// keep their default zeros.
 						if(WindowsFunctions.GetAsyncKeyState(ESCKEY) < 0) n = 20;

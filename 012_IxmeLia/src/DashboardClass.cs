@@ -684,7 +684,7 @@ namespace IxmeLia
       rdrMySQL = cmdMySQL.ExecuteReader();
       rdrMySQL.Read();
 
-      GetSqlValue(rdrMySQL, "MachModel", out Machine.Model);
+      GetSqlValue(rdrMySQL, "MachModel", out Machine.Name);
       GetSqlValue(rdrMySQL, "MachVintage", out Machine.Vintage);
       GetSqlValue(rdrMySQL, "MachSerialNo", out Machine.SerialNumber);
       GetSqlValue(rdrMySQL, "MachMinSpeed", out Machine.MinSpeed);
@@ -888,6 +888,7 @@ namespace IxmeLia
       cmdMySQL.Parameters.AddWithValue("@Stiff", Material.Ks);
       cmdMySQL.Parameters.AddWithValue("@Wave", Material.PDlambda);
       cmdMySQL.Parameters.AddWithValue("@Surf", Material.SurfaceSpeed);
+      cmdMySQL.Parameters.AddWithValue("@Tool", Material.ToolName);
 
       cmdMySQL.ExecuteNonQuery();
       cmdMySQL.Dispose();

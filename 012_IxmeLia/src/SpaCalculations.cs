@@ -438,7 +438,7 @@ namespace IxmeLia
 
             // A modal progress window is shown. It must be closed on every exit, but the early
             // returns above happen before it exists.
-            DlgPleaseWait Splash = new DlgPleaseWait();
+            DlgWait Splash = new DlgWait();
             Splash.Show();
 
             /**** Couple the models ****/
@@ -552,9 +552,9 @@ namespace IxmeLia
 
                 Splash.Invalidate();
                 Splash.Update();
-                Splash.label1.Text = String.Format("Fitting");
-                Splash.label1.Invalidate();
-                Splash.label1.Update();
+                Splash.lbMessage.Text = String.Format("Fitting");
+                Splash.lbMessage.Invalidate();
+                Splash.lbMessage.Update();
 
                 if (Stability.ReceptanceMethod == 0 || Stability.ReceptanceMethod == 1 || Stability.ReceptanceMethod == 5)
                 {
@@ -752,9 +752,9 @@ namespace IxmeLia
 				/****	DeCouple the Artifact Prior to Coupling the Tooling	****/
 				if (LegacyArtifact != null)
 				{
-					Splash.label1.Text = String.Format("DeCoupling Artifact");
-					Splash.label1.Invalidate();
-					Splash.label1.Update();
+					Splash.lbMessage.Text = String.Format("DeCoupling Artifact");
+					Splash.lbMessage.Invalidate();
+					Splash.lbMessage.Update();
 
 					if (Log != null)
 						Log.Append("    DeCoupling Artifact.\r\n");
@@ -835,9 +835,9 @@ namespace IxmeLia
                         Msg = "Adapter" + HolderNum;
 					if (LegacyHolder[HolderNum] != null)
 					{
-                        Splash.label1.Text = String.Format("Coupling " + Msg);
-                        Splash.label1.Invalidate();
-                        Splash.label1.Update();
+                        Splash.lbMessage.Text = String.Format("Coupling " + Msg);
+                        Splash.lbMessage.Invalidate();
+                        Splash.lbMessage.Update();
 						if (Log != null)
 						{
 							if (HolderNum == 0)
@@ -904,9 +904,9 @@ namespace IxmeLia
                         CpTooling = HolderNum;
 					}
 				}
-                Splash.label1.Text = String.Format("Coupling Tool");
-                Splash.label1.Invalidate();
-                Splash.label1.Update();
+                Splash.lbMessage.Text = String.Format("Coupling Tool");
+                Splash.lbMessage.Invalidate();
+                Splash.lbMessage.Update();
 
 				/**** Couple tool model ****/
 				if (LegacyTool != null)
