@@ -26,6 +26,8 @@ namespace IxmeLia.Tests
             using (var form = new AssemblyViewer.AssemblyViewer())
             {
                 form.Show();
+                // As a rescan does: drop what the saved folder listed at start, then scan dir.
+                typeof(AssemblyViewer.AssemblyViewer).GetField("A", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, null);
                 form.GetList(dir);
                 form.ReFilter();
                 Label count = (Label)form.Controls["lbRecordCount"];
