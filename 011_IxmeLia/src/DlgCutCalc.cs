@@ -47,7 +47,7 @@ namespace IxmeLia
 			else
 			{
 				fLength = 39.37007874015748; fSurface = 196.8503937007874; fFeed = 2362.204724409449;
-				fVolume = 3661428.6; fPower = 1.0 / 745.69987; fTorque = 0.7375621493;
+				fVolume = 3661424.6; fPower = 1.0 / 745.69987; fTorque = 0.7375621493;
 				Units = new string[] { "in", "ft/min", "in", "in/min", "in", "in", "in³/min", "hp", "ft lbf" };
 			}
 			lbUnitsDiameter.Text = Units[0];
