@@ -162,6 +162,25 @@ namespace IxmeLia.Tests
         }
 
         [Fact]
+        public void ConditionsPageShowsAndStoresTheCurrentCut()
+        {
+            var tool = new ToolParams { CutDiameter = 0.0127 };
+            tool.SetFlutes(4);
+            var page = new DlgMillConditions { MetricUnits = 1, Tool = tool, Cut = new CutParams() };
+            page.DravevexP.CurrentDOC = 0.002;
+            page.DravevexP.CurrentSpeed = 8000;
+            Open(page);
+            Assert.Equal("2.000", Find<TextBox>(page, "tbDOC").Text);
+
+            Find<TextBox>(page, "tbDOC").Text = "3.5";
+            Find<TextBox>(page, "tbWidth").Text = "-1";		// a negative width is refused
+            Assert.Equal(0, page.ValidateInput());
+            Assert.Equal(0.0035, page.DravevexP.CurrentDOC, 9);
+            Assert.Equal(0.0, page.DravevexP.CurrentWidth);
+            Assert.Equal(8000, page.DravevexP.CurrentSpeed);
+        }
+
+        [Fact]
         public void AltToolPageStoresTheTool()
         {
             var page = Open(new DlgMillAltTool());
