@@ -32,6 +32,41 @@ CREATE TABLE IF NOT EXISTS dashboards (
   MaterialName VARCHAR(128), MaterialStiffness DOUBLE, MaterialPDWavelength DOUBLE, MaterialSurfaceVelocity DOUBLE
 );
 
+-- The configuration upload (DlgMTGP through SqlCmds): users, their machines, holders, tools and
+-- materials (UserID 0: the global database), and configurations of the four. users, holders and
+-- configs are shared with 011_IxmeLia/sql/configs.sql: the columns added here join theirs.
+CREATE TABLE IF NOT EXISTS users (
+  id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Username VARCHAR(64) NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS machines (
+  id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  UserID INT, Manufacturer VARCHAR(64), Model VARCHAR(128), MinSpeed INT, MaxSpeed INT,
+  Power DOUBLE, TorqueMax DOUBLE, Interface VARCHAR(64), ArtifactName VARCHAR(255), Artifact LONGBLOB
+);
+
+CREATE TABLE IF NOT EXISTS holders (id BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY);
+ALTER TABLE holders ADD COLUMN IF NOT EXISTS UserID INT, ADD COLUMN IF NOT EXISTS Manufacturer VARCHAR(64),
+  ADD COLUMN IF NOT EXISTS Name VARCHAR(128), ADD COLUMN IF NOT EXISTS ToolStyle VARCHAR(64),
+  ADD COLUMN IF NOT EXISTS CCMS VARCHAR(64), ADD COLUMN IF NOT EXISTS MaxRPM INT, ADD COLUMN IF NOT EXISTS GageLength DOUBLE;
+
+CREATE TABLE IF NOT EXISTS tools (
+  id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  UserID INT, Manufacturer VARCHAR(64), Name VARCHAR(128), ToolType VARCHAR(64), Flutes INT,
+  CutDiameter DOUBLE, CutLength DOUBLE, HelixAngle DOUBLE
+);
+
+CREATE TABLE IF NOT EXISTS materials (
+  id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  UserID INT, Name VARCHAR(128), MaterialGroup VARCHAR(64), Ks DOUBLE, SurfaceSpeed DOUBLE
+);
+
+CREATE TABLE IF NOT EXISTS configs (id INT NOT NULL AUTO_INCREMENT PRIMARY KEY);
+ALTER TABLE configs ADD COLUMN IF NOT EXISTS UserID INT, ADD COLUMN IF NOT EXISTS MachineID INT,
+  ADD COLUMN IF NOT EXISTS HolderID INT, ADD COLUMN IF NOT EXISTS ToolID INT, ADD COLUMN IF NOT EXISTS MaterialID INT,
+  ADD COLUMN IF NOT EXISTS Stickout DOUBLE, ADD COLUMN IF NOT EXISTS DateTimeEntered DATETIME;
+
 -- The code logs in as root with the placeholder password it names; root from this machine (by
 -- address or, once the address is resolved, as localhost) takes that password as well as none.
 CREATE USER IF NOT EXISTS 'root'@'localhost';
