@@ -6,6 +6,14 @@ namespace IxmeLia
 {
 	public static class ShellFunctions
 	{
+		/// <summary>CSIDL numbers of the folders GetSpecialFolderPath is asked for.</summary>
+		public static class SpecialFolder
+		{
+			public const int CommonDocuments = 0x2e;
+		}
+
+		public enum ShellType { CSIDL_COMMON_DOCUMENTS = SpecialFolder.CommonDocuments }
+
 		[DllImport("shfolder.dll", CharSet = CharSet.Auto)]
 		internal static extern int SHGetFolderPath(IntPtr hwndOwner, int nFolder, IntPtr hToken, int dwFlags, StringBuilder lpszPath);
 
