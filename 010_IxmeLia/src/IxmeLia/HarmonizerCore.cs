@@ -19,18 +19,16 @@ namespace IxmeLia {
 	public string PreferencesFile;			/* HarmonizerPreferences XML location */
 
 	[STAThread]
-	static void Main(string[] args) {
+	static void Main() {
 		Application.EnableVisualStyles();
-		Application.Run(new Harmonizer(args.Length > 0 ? args[0] : null));
+		Application.Run(new Harmonizer());
 	}
 
-	public Harmonizer() : this(null) { }
-
 	/// <summary>
-	/// Allocates the run arrays, reads the preferences, builds the window and opens fname when
-	/// one is given (the file the program was started with).
+	/// Allocates the run arrays, reads the preferences, builds the window and loads the default
+	/// settings file (PP.SetupFilename, as FileSaveDefaultSettings writes it) when there is one.
 	/// </summary>
-	public Harmonizer(string fname) {
+	public Harmonizer() {
 		int i;
 
 		PP = new HarmonizerPreferenceParams();
@@ -71,7 +69,7 @@ namespace IxmeLia {
 		ScreenUpdate(1,0);
 		GraphUpdate(1,1);
 		Modified = 0;
-		if (fname != null) FileOpen(fname,0);
+		FileOpen(PP.SetupFilename,1);
 	}
 
 	protected override void Dispose(bool disposing) {
@@ -107,6 +105,7 @@ namespace IxmeLia {
 		if (PP.ToolFilename == "Default") PP.ToolFilename = Path.Combine(dir,"Database");
 		if (PP.MaterialFilename == "Default") PP.MaterialFilename = Path.Combine(dir,"Database");
 		if (PP.SensorFilename == "Default") PP.SensorFilename = Path.Combine(dir,"Database");
+		if (PP.SetupFilename == "Default") PP.SetupFilename = Path.Combine(dir,"HarmonizerSetup.hr4");
 	}
 
 	public void SavePreferences() {
