@@ -29,9 +29,14 @@ public class HarmonizerTests
         return h;
     }
 
-    static object Call(Harmonizer h, string Method, params object[] Args)
+    static object Call(object h, string Method, params object[] Args)
     {
-        return typeof(Harmonizer).GetMethod(Method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(h, Args);
+        return h.GetType().GetMethod(Method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(h, Args);
+    }
+
+    static T Field<T>(object h, string Name)
+    {
+        return (T)h.GetType().GetField(Name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(h);
     }
 
     [Fact]
@@ -91,5 +96,82 @@ public class HarmonizerTests
         Call(h, "FileSave", f, 0, 0);
         Assert.False(File.Exists(f));
         Assert.Contains("HARDWARE KEY", h.labelMessage.Text);
+    }
+
+    [Fact]
+    public void RecentFileMenuOpensTheFileLastOpened()
+    {
+        string f = Path.Combine(Path.GetTempPath(), "HarmonizerRecentTest.hr4");
+        Cut(8000, 1000).FileSaveDefaultSettings(f, 1);
+        Harmonizer h = new Harmonizer();
+        Call(h, "FileOpen", f, 0);
+        System.Windows.Forms.MenuItem Recent = Field<System.Windows.Forms.MenuItem>(h, "menuRecent1");
+        Assert.Equal(f, Recent.Text);
+
+        Call(h, "ResetEverything");
+        Assert.Equal(0, h.CalculateAllAlarms());
+        Call(h, "menuRecent_Click", Recent, EventArgs.Empty);
+        Assert.Equal(1, h.CP[0].ChatterStatus);
+        File.Delete(f);
+    }
+
+    [Fact]
+    public void ClearDataKeepsTheSettingsAndDropsTheSound()
+    {
+        Harmonizer h = Cut(8000, 1000);
+        h.CalculateAllAlarms();
+        h.Modified = 0;
+        Call(h, "menuClearData_Click", null, EventArgs.Empty);
+        Assert.Equal(0, h.SP[0].RecordingComplete);
+        Assert.Equal(0, h.CP[0].ChatterStatus);
+        Assert.Equal(10000, h.MP[0].TunedSpeed);
+    }
+
+    [Fact]
+    public void PrintoutHasTheGraphsPageAndAHistoryPageForEachFourRuns()
+    {
+        Harmonizer h = Cut(8000, 1000);
+        h.Num = 5;
+        System.Drawing.Bitmap Page = new System.Drawing.Bitmap(850, 1100);
+        System.Drawing.Printing.PrintPageEventArgs e = new System.Drawing.Printing.PrintPageEventArgs(System.Drawing.Graphics.FromImage(Page),
+            new System.Drawing.Rectangle(50, 50, 750, 1000), new System.Drawing.Rectangle(0, 0, 850, 1100), new System.Drawing.Printing.PageSettings());
+        Call(h, "PrintDoc_BeginPrint", null, new System.Drawing.Printing.PrintEventArgs());
+        int Pages = 0;
+        do { Call(h, "PrintDoc_PrintPage", null, e); Pages++; } while (e.HasMorePages && Pages < 10);
+        Assert.Equal(3, Pages);
+    }
+
+    [Fact]
+    public void UnitsDropDownShowsTheSpeedInHertz()
+    {
+        Harmonizer h = Cut(0, 1000);
+        h.ScreenUpdate(1, 0);
+        Field<System.Windows.Forms.ComboBox>(h, "cbSpeedUnits").SelectedIndex = 1;
+        Call(h, "cbMainUnits_SelectionChangeCommitted", null, EventArgs.Empty);
+        Assert.Equal((10000 / 60.0).ToString("F1"), Field<System.Windows.Forms.TextBox>(h, "textBoxSpindleSpeed").Text);
+    }
+
+    [Fact]
+    public void CompareListsTheRunsOfAHarmonizerFileOnly()
+    {
+        string f = Path.Combine(Path.GetTempPath(), "HarmonizerCompareTest.hr4");
+        Cut(8000, 1000).FileSaveDefaultSettings(f, 1);
+        DlgCompare d = new DlgCompare();
+        Assert.Equal(1, d.ReadFile(f));
+        File.WriteAllText(f, "<Other/>");
+        Assert.Equal(-1, d.ReadFile(f));
+        File.Delete(f);
+    }
+
+    [Fact]
+    public void WizardStepsOverPagesItShares()
+    {
+        Wizard w = new Wizard();
+        Call(w, "bnNext_Click", null, EventArgs.Empty);
+        Assert.Equal(Wiz.ConnectMike, w.State);
+        Call(w, "bnNext_Click", null, EventArgs.Empty);
+        Assert.Equal(Wiz.SelectMike, w.State);
+        Call(w, "bnBack_Click", null, EventArgs.Empty);
+        Assert.Equal(Wiz.ConnectMike, w.State);
     }
 }
