@@ -254,6 +254,87 @@ namespace IxmeLia
 	}
 
 	/// <summary>
+	/// One of a SpinScope file's ten signal filters. Type 1 is the Butterworth low-pass of
+	/// msp.IIR_Filter (Order, Freq); the others are FilterTypes.
+	/// </summary>
+	public class IIR_FilterParams
+	{
+		public int Type;
+		public int Order;
+		public double Freq;
+		public double Band;
+		public int Harm;
+		public double StartTime;
+		public double Duration;
+		public double TimeConst;
+
+		public void Copy(IIR_FilterParams F)
+		{
+			Type = F.Type;
+			Order = F.Order;
+			Freq = F.Freq;
+			Band = F.Band;
+			Harm = F.Harm;
+			StartTime = F.StartTime;
+			Duration = F.Duration;
+			TimeConst = F.TimeConst;
+		}
+
+		public int FileRead(XmlNode Node)
+		{
+			try
+			{
+				foreach (XmlNode N in Node.ChildNodes)
+				{
+					string v = N.InnerText;
+					switch (N.Name)
+					{
+						case "Type": Type = Convert.ToInt32(v); break;
+						case "Order": Order = Convert.ToInt32(v); break;
+						case "Freq": Freq = SpinScopeXml.Doubles(v, 1)[0]; break;
+						case "Band": Band = SpinScopeXml.Doubles(v, 1)[0]; break;
+						case "Harm": Harm = Convert.ToInt32(v); break;
+						case "StartTime": StartTime = SpinScopeXml.Doubles(v, 1)[0]; break;
+						case "Duration": Duration = SpinScopeXml.Doubles(v, 1)[0]; break;
+						case "TimeConst": TimeConst = SpinScopeXml.Doubles(v, 1)[0]; break;
+					}
+				}
+			}
+			catch
+			{
+				return -1;
+			}
+			return 0;
+		}
+	}
+
+	/// <summary>
+	/// Filter types besides the low-pass (1): high-pass runout removal and the two time windows.
+	/// </summary>
+	public enum FilterTypes
+	{
+		ButterHigh = 2,
+		TimeImpact = 3,
+		TimeExponential = 4
+	}
+
+	/// <summary>
+	/// How a SpinScope file's data log counts its length.
+	/// </summary>
+	public enum LogDurationUnit
+	{
+		samples
+	}
+
+	/// <summary>
+	/// Layouts of the file-compare plots.
+	/// </summary>
+	public enum PlotType
+	{
+		DualTimeFreq
+	}
+
+	/// <summary>
 	/// Space-separated arrays of the SpinScope XML file, read with "." as the decimal separator.
 	/// </summary>
 	static class SpinScopeXml
