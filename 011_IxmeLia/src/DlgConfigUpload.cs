@@ -117,6 +117,7 @@ namespace IxmeLia
             if (SqlConnect(out cnMySQL) != 0)
             {
                 Close();
+                return;
             }
 
             // GroupID is written into every inserted config.

@@ -669,10 +669,10 @@ namespace IxmeLia
                string FileName = System.IO.Path.GetFileName(Files[ctr]);
                if (FileName.StartsWith("IxmeLia" + TypeName + "DB_") && FileName.EndsWith(".xml"))
                {
-                  // Strips the "IxmeLia" + TypeName + "DB_" prefix (11 + TypeName.Length chars)
-                  // and the ".xml" suffix (4 more). With TypeName "Holder",
-                  // "IxmeLiaHolderDB_XY.xml" has 23 chars, so Substring(17, 23 - 21) gives "XY".
-                  FileName = FileName.Substring(11 + TypeName.Length, FileName.Length - (15 + TypeName.Length));
+                  // Strips the "IxmeLia" + TypeName + "DB_" prefix and the ".xml" suffix. With
+                  // TypeName "Holder", "IxmeLiaHolderDB_XY.xml" gives "XY".
+                  string Prefix = "IxmeLia" + TypeName + "DB_";
+                  FileName = FileName.Substring(Prefix.Length, FileName.Length - Prefix.Length - 4);
                   if (FileName.Length > 0)
                   {
                      cbManufacturer.Items.Add(FileName);

@@ -161,7 +161,7 @@ namespace IxmeLia {
         private void bnHolderEdit_Click(object sender, EventArgs e) {
             // The dialogs edit a copy. Only Details copies it back, and only on OK.
             if (sender == bnHolderDB) {
-                IxmeLiaHolderDlg dlg = new IxmeLiaHolderDlg();
+                IxmeLiaHolderSearch dlg = new IxmeLiaHolderSearch();
                 dlg.Holder = new HolderParams();
                 dlg.Holder.Copy(Holder);
                 dlg.XmlHolderDB = HolderDB;
@@ -172,7 +172,7 @@ namespace IxmeLia {
                 dlg.Dispose();
             }
             if (sender == bnHolderDetails) {
-                IxmeLiaHolderDlg dlg = new IxmeLiaHolderDlg();
+                IxmeLiaHolderSearch dlg = new IxmeLiaHolderSearch();
                 dlg.Holder = new HolderParams();
                 dlg.Holder.Copy(Holder);
                 dlg.XmlHolderDB = HolderDB;

@@ -728,11 +728,10 @@ namespace IxmeLia
                     string name = Path.GetFileName(files[i]);
                     if (name.StartsWith("IxmeLiaMachineDB_") && name.EndsWith(".xml"))
                     {
-                        // 18 is the length of "IxmeLiaMachineDB_" and 22 adds the four characters
-                        // of ".xml". For example, "IxmeLiaMachineDB_X.xml" has length 23, giving
-                        // Substring(18, 1) = "X". A file named exactly "IxmeLiaMachineDB_.xml"
-                        // yields length 0 and is skipped.
-                        name = name.Substring(18, name.Length - 22);
+                        // Strips the "IxmeLiaMachineDB_" prefix and the four characters of ".xml".
+                        // For example, "IxmeLiaMachineDB_X.xml" gives "X". A file named exactly
+                        // "IxmeLiaMachineDB_.xml" yields length 0 and is skipped.
+                        name = name.Substring("IxmeLiaMachineDB_".Length, name.Length - "IxmeLiaMachineDB_".Length - 4);
                         if (name.Length > 0)
                         {
                             cbManufacturer.Items.Add(name);

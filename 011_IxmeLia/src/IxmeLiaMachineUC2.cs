@@ -6,7 +6,6 @@ using MySql.Data.Types;
 
 using SharpGL;
 using System.Timers;
-using SharpGL.SceneGraph;
 using SharpGL.Enumerations;
 
 namespace IxmeLia

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using NAudio.Wave;
-using Excel = Microsoft.Office.Interop.Excel;
 using MySql.Data.Common;
 using System.Data.OleDb;
 using System.Data.SqlClient;

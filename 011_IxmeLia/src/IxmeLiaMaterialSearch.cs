@@ -656,10 +656,10 @@ namespace IxmeLia
           string s = Path.GetFileName(Files[i]);
           if (s.StartsWith("IxmeLiaMaterialDB_") && s.EndsWith(".xml"))
             {
-            // 19 is the length of "IxmeLiaMaterialDB_", and 23 adds the 4 characters of ".xml".
-            // For "IxmeLiaMaterialDB_Abc.xml" (26 characters), Substring(19, 3) gives "Abc". A
-            // file with nothing between the prefix and the extension is skipped.
-            s = s.Substring(19, s.Length - 23);
+            // Strips the "IxmeLiaMaterialDB_" prefix and the 4 characters of ".xml": for
+            // "IxmeLiaMaterialDB_Abc.xml" this gives "Abc". A file with nothing between the
+            // prefix and the extension is skipped.
+            s = s.Substring("IxmeLiaMaterialDB_".Length, s.Length - "IxmeLiaMaterialDB_".Length - 4);
             if (s.Length > 0)
               {
               cbManufacturer.Items.Add(s);

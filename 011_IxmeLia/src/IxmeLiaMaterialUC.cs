@@ -196,7 +196,7 @@ namespace IxmeLia
             // Both buttons share this handler; the sender picks full editing or details.
             if (sender == bnMaterialDB)
             {
-                IxmeLiaMaterialDlg MMD = new IxmeLiaMaterialDlg();
+                IxmeLiaMaterialSearch MMD = new IxmeLiaMaterialSearch();
                 MMD.Material = new MaterialParams();
                 MMD.Material.Copy(Material);
                 MMD.XmlMaterialDB = MaterialDB;
@@ -210,7 +210,7 @@ namespace IxmeLia
 
             if (sender == bnMaterialDetails)
             {
-                IxmeLiaMaterialDlg MMD = new IxmeLiaMaterialDlg();
+                IxmeLiaMaterialSearch MMD = new IxmeLiaMaterialSearch();
                 MMD.Manufacturer = DravevexP.MaterialDBName;
                 MMD.Material = new MaterialParams();
                 MMD.Material.Copy(Material);

@@ -6,7 +6,6 @@ using MySql.Data.Types;
 
 using SharpGL;
 using System.Timers;
-using SharpGL.SceneGraph;
 using SharpGL.Enumerations;
 
 namespace IxmeLia
@@ -207,7 +206,7 @@ namespace IxmeLia
         /// </summary>
         private void bnMaterialEdit_Click(object sender, EventArgs e)
         {
-            IxmeLiaMaterialDlg dlg = new IxmeLiaMaterialDlg();
+            IxmeLiaMaterialSearch dlg = new IxmeLiaMaterialSearch();
             dlg.Material = new MaterialParams();
             dlg.Material.Copy(Material);
             dlg.XmlMaterialDB = MaterialDB;

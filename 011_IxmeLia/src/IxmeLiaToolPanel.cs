@@ -6,8 +6,262 @@ using System.Data.Common;
 
 namespace IxmeLia
 {
+    /// <summary>
+    /// Called by the panel whenever it redisplays the record, so that the owner can refilter.
+    /// </summary>
+    public delegate void ToolParamChanged();
+
     public partial class IxmeLiaToolPanel : UserControl
     {
+        public ToolParams Tool;
+        public int MetricUnits = 1;
+        public int DC = 0;
+        public int Search = 0;
+        public int ShowAll = 0;
+        public bool SearchDisplay = false;
+        public string FullFilename = "";
+        public ToolParamChanged SimpleChange;
+        int FirstFlute = 0;
+        // Body rows: 0 to 4 the outer rows, 5 to 9 the inner rows (diameter, length, unit box).
+        ComboBox[] cbU;
+        TextBox[] tbD, tbL;
+        // The rows of panel1 as InitializeComponent placed them, top to bottom, for PositionControls.
+        List<Control[]> Rows = new List<Control[]>();
+        List<int> RowTop = new List<int>();
+        Dictionary<Control, int> RowOffset = new Dictionary<Control, int>();
+        private System.ComponentModel.IContainer components = null;
+
+        public IxmeLiaToolPanel()
+        {
+            InitializeComponent();
+            Tool = new ToolParams();
+            cbU = new ComboBox[] { cbDiameterUnits1, cbDiameterUnits2, cbDiameterUnits3, cbDiameterUnits4, cbDiameterUnits5,
+                cbInnerUnits1, cbInnerUnits2, cbInnerUnits3, cbInnerUnits4, cbInnerUnits5 };
+            tbD = new TextBox[] { tbDiameter1, tbDiameter2, tbDiameter3, tbDiameter4, tbDiameter5,
+                tbInnerD, tbInnerD2, tbInnerD3, tbInnerD4, tbInnerD5 };
+            tbL = new TextBox[] { tbLength1, tbLength2, tbLength3, tbLength4, tbLength5,
+                tbInnerL, tbInnerL2, tbInnerL3, tbInnerL4, tbInnerL5 };
+            // Controls whose tops lie within 12 pixels of the first one form a row.
+            List<Control> All = new List<Control>();
+            foreach (Control c in panel1.Controls) All.Add(c);
+            All.Sort(delegate(Control a, Control b) { return a.Top != b.Top ? a.Top.CompareTo(b.Top) : a.Left.CompareTo(b.Left); });
+            List<Control> Row = new List<Control>();
+            foreach (Control c in All)
+            {
+                if (Row.Count > 0 && c.Top - Row[0].Top > 12)
+                {
+                    Rows.Add(Row.ToArray());
+                    RowTop.Add(Row[0].Top);
+                    Row.Clear();
+                }
+                Row.Add(c);
+                RowOffset[c] = c.Top - Row[0].Top;
+            }
+            if (Row.Count > 0)
+            {
+                Rows.Add(Row.ToArray());
+                RowTop.Add(Row[0].Top);
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        public void WriteToToolParams(int UpdateUnits)
+        {
+            WriteToToolParams(UpdateUnits, 0);
+        }
+
+        /// <summary>
+        /// Shows a stored value in a box: a negative value (not part of a search) leaves the box
+        /// empty. With a unit index, 0 shows FactorIn times the value in FormatIn (inches, pounds),
+        /// any other index FactorMm times the value in FormatMm.
+        /// </summary>
+        static void WriteToSearchTextBox(TextBox tb, double Value, string Format)
+        {
+            WriteToSearchTextBox(tb, Value, Format, 1.0, Format, 1.0, 1);
+        }
+        internal static void WriteToSearchTextBox(TextBox tb, double Value, string FormatIn, double FactorIn, string FormatMm, double FactorMm, int Units)
+        {
+            if (Value < 0.0)
+                tb.Text = "";
+            else if (Units == 0)
+                tb.Text = String.Format(FormatIn, Value * FactorIn);
+            else
+                tb.Text = String.Format(FormatMm, Value * FactorMm);
+        }
+
+        /// <summary>
+        /// Reads a box back into a stored value: Factor turns the shown unit (index 0 inches, else
+        /// millimetres) into the stored one. Text that still shows the stored value to Digits places
+        /// leaves it exact; an empty box gives -1 (not part of a search); text that is no number
+        /// leaves the value as it was.
+        /// </summary>
+        internal static void ReadNumberWithUnits(ref double Value, TextBox tb, double FactorIn, double FactorMm, int DigitsIn, int DigitsMm = 0, int Units = 1)
+        {
+            double Factor = (Units == 0) ? FactorIn : FactorMm;
+            int Digits = (Units == 0) ? DigitsIn : DigitsMm;
+            string Text = tb.Text.Trim();
+            if (Text.Length == 0)
+            {
+                Value = -1.0;
+                return;
+            }
+            if (Value >= 0.0 && Text == (Value / Factor).ToString("F" + Digits.ToString()))
+                return;
+            try
+            {
+                Value = Convert.ToDouble(Text) * Factor;
+            }
+            catch { }
+        }
+
+        /// <summary>
+        /// Shows the rows whose leading label or check box is enabled and closes up the gaps the
+        /// hidden rows leave, keeping the spacing InitializeComponent gave.
+        /// </summary>
+        void PositionControls()
+        {
+            panel1.SuspendLayout();
+            int y = RowTop.Count > 0 ? RowTop[0] : 0;
+            for (int r = 0; r < Rows.Count; r++)
+            {
+                Control Lead = null;
+                foreach (Control c in Rows[r])
+                {
+                    if ((c is Label || c is CheckBox) && (Lead == null || c.Left < Lead.Left))
+                        Lead = c;
+                }
+                bool Show = (Lead == null || Lead.Enabled);
+                int Height = (r + 1 < Rows.Count) ? RowTop[r + 1] - RowTop[r] : 28;
+                foreach (Control c in Rows[r])
+                {
+                    c.Visible = Show;
+                }
+                if (Show)
+                {
+                    foreach (Control c in Rows[r])
+                    {
+                        c.Top = panel1.AutoScrollPosition.Y + y + RowOffset[c];
+                    }
+                    y += Height;
+                }
+            }
+            panel1.ResumeLayout();
+        }
+
+        private void bnPhoto1Browse_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog Dlg = new OpenFileDialog();
+            Dlg.Filter = "Images (*.jpg;*.png;*.bmp;*.gif)|*.jpg;*.png;*.bmp;*.gif|All files (*.*)|*.*";
+            if (FullFilename != null && FullFilename.Length > 0)
+            {
+                try
+                {
+                    Dlg.InitialDirectory = System.IO.Path.GetDirectoryName(FullFilename);
+                }
+                catch { }
+            }
+            if (Dlg.ShowDialog() == DialogResult.OK)
+            {
+                if (sender == bnPhoto2Browse)
+                    tbPhoto2.Text = Dlg.FileName;
+                else
+                    tbPhoto1.Text = Dlg.FileName;
+                Get();
+                WriteToToolParams(0);
+            }
+            Dlg.Dispose();
+        }
+
+        private void bnToolFlutePrev_Click(object sender, EventArgs e)
+        {
+            if (FirstFlute >= 5)
+            {
+                FirstFlute -= 5;
+                WriteToToolParams(0);
+            }
+        }
+
+        private void bnToolFluteNext_Click(object sender, EventArgs e)
+        {
+            if (FirstFlute + 5 < Tool.Flutes)
+            {
+                FirstFlute += 5;
+                WriteToToolParams(0);
+            }
+        }
+
+        private void tbFlutes_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == (char)Keys.Return)
+            {
+                tbFlutes_Leave(sender, e);
+                e.Handled = true;
+            }
+        }
+
+        /// <summary>
+        /// Reads the five flute rows shown (from FirstFlute on) into FluteAngles, or into Runout
+        /// (metres) when Runout is true.
+        /// </summary>
+        void ReadFluteRows(bool Runout)
+        {
+            TextBox[] Angle = { tbToolAngle1, tbToolAngle2, tbToolAngle3, tbToolAngle4, tbToolAngle5 };
+            TextBox[] Run = { tbToolRunout1, tbToolRunout2, tbToolRunout3, tbToolRunout4, tbToolRunout5 };
+            for (int i = 0; i < 5; i++)
+            {
+                int k = FirstFlute + i;
+                if (Tool.FluteAngles == null || Tool.Runout == null || k >= Tool.FluteAngles.Length || k >= Tool.Runout.Length)
+                    continue;
+                try
+                {
+                    if (!Runout)
+                        Tool.FluteAngles[k] = Convert.ToDouble(Angle[i].Text);
+                    else if (cbToolRunoutUnits.SelectedIndex == 1)
+                        Tool.Runout[k] = Convert.ToDouble(Run[i].Text) * 0.001;
+                    else
+                        Tool.Runout[k] = Convert.ToDouble(Run[i].Text) * 0.0254;
+                }
+                catch { }
+            }
+            WriteToToolParams(0);
+        }
+
+        private void tbToolAngle_Leave(object sender, EventArgs e)
+        {
+            ReadFluteRows(false);
+        }
+
+        private void tbToolAngle_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == (char)Keys.Return)
+            {
+                ReadFluteRows(false);
+                e.Handled = true;
+            }
+        }
+
+        private void tbToolRunout_Leave(object sender, EventArgs e)
+        {
+            ReadFluteRows(true);
+        }
+
+        private void tbToolRunout_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == (char)Keys.Return)
+            {
+                ReadFluteRows(true);
+                e.Handled = true;
+            }
+        }
+
         public void WriteToToolParams(int UpdateUnits, int UpdateLists)
         {
             // SimpleChange fires at the start of every redisplay, including those triggered by the
@@ -647,7 +901,7 @@ namespace IxmeLia
             ReadNumberWithUnits(ref Tool.ShankLength, tbShankLength, 0.0254, 0.001, 4, 3, cbShankLengthUnits.SelectedIndex);
             ReadNumberWithUnits(ref Tool.NeckDiameter, tbNeckDiameter, 0.0254, 0.001, 4, 3, cbNeckDiameterUnits.SelectedIndex);
             ReadNumberWithUnits(ref Tool.HeadLength, tbHeadLength, 0.0254, 0.001, 4, 3, cbHeadLengthUnits.SelectedIndex);
-            ReadNumberWithUnits(ref Tool.noseradius, tbNoseRadius, 0.0254, 0.001, 4, 3, cbNoseUnits.SelectedIndex);
+            ReadNumberWithUnits(ref Tool.NoseRadius, tbNoseRadius, 0.0254, 0.001, 4, 3, cbNoseUnits.SelectedIndex);
             // Surface speeds are turned back into spindle speed by dividing by the same factor
             // used for display, then truncated to int. Text that does not parse leaves SpeedMax
             // unchanged, because the exception is swallowed.

@@ -722,11 +722,10 @@ namespace IxmeLia
                     string s = Path.GetFileName(Files[n]);
                     if (s.StartsWith("IxmeLiaToolDB_") && s.EndsWith(".xml"))
                     {
-                        // Strips the 15-character "IxmeLiaToolDB_" prefix and the 4-character
-                        // ".xml" suffix (15 + 4 = 19). For example, "IxmeLiaToolDB_X.xml" has 20
-                        // characters and gives Substring(15, 1) = "X". A file named exactly
+                        // Strips the "IxmeLiaToolDB_" prefix and the 4-character ".xml" suffix.
+                        // For example, "IxmeLiaToolDB_X.xml" gives "X". A file named exactly
                         // "IxmeLiaToolDB_.xml" yields an empty name, which the next test skips.
-                        s = s.Substring(15, s.Length - 19);
+                        s = s.Substring("IxmeLiaToolDB_".Length, s.Length - "IxmeLiaToolDB_".Length - 4);
                         if (s.Length > 0)
                         {
                             cbManufacturer.Items.Add(s);

@@ -1117,7 +1117,7 @@ namespace IxmeLia
 
 		private void bnMachineDetails_Click(object sender, EventArgs e)
 		{
-			IxmeLiaMachineDlg Dlg = new IxmeLiaMachineDlg();
+			IxmeLiaMachineSearch Dlg = new IxmeLiaMachineSearch();
 			// The dialog gets a copy, so Cancel leaves MP untouched. The database object itself is
 			// shared and may be changed even on Cancel, which is why the list is rebuilt below in
 			// either case.
@@ -1146,7 +1146,7 @@ namespace IxmeLia
 
 		private void bnHolderDetails_Click(object sender, EventArgs e)
 		{
-			IxmeLiaHolderDlg Dlg = new IxmeLiaHolderDlg();
+			IxmeLiaHolderSearch Dlg = new IxmeLiaHolderSearch();
 			Dlg.Manufacturer = DravevexP.HolderMake;
 			Dlg.Holder = new HolderParams(); Dlg.Holder.Copy(HP);
 			Dlg.Tool.Copy(TP);
@@ -1169,7 +1169,7 @@ namespace IxmeLia
 
 		private void bnToolDetails_Click(object sender, EventArgs e)
 		{
-			IxmeLiaToolDlg Dlg = new IxmeLiaToolDlg();
+			IxmeLiaToolSearch Dlg = new IxmeLiaToolSearch();
 			Dlg.Tool = new ToolParams();
 			Dlg.Manufacturer = DravevexP.ToolDBName;
 			Dlg.Tool.Copy(TP);
@@ -1193,7 +1193,7 @@ namespace IxmeLia
 
 		private void bnMaterialDetails_Click(object sender, EventArgs e)
 		{
-			IxmeLiaMaterialDlg Dlg = new IxmeLiaMaterialDlg();
+			IxmeLiaMaterialSearch Dlg = new IxmeLiaMaterialSearch();
 			Dlg.Material = new MaterialParams();
 			Dlg.Manufacturer = DravevexP.MaterialDBName;
 			Dlg.Material.Copy(MatP);

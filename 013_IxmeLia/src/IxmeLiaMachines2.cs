@@ -10,7 +10,7 @@ namespace IxmeLia
         private System.Windows.Forms.TextBox[] tbSpeed;
         private System.Windows.Forms.TextBox[] tbTorque;
         private System.Windows.Forms.TextBox[] tbPower;
-        private int MetricUnits = 1;
+        public int MetricUnits = 1;
         public MachineParams Machine;
         private System.Windows.Forms.RadioButton rbPower;
         private System.Windows.Forms.RadioButton rbTorque;

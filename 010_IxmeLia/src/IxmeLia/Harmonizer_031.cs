@@ -854,7 +854,7 @@ namespace IxmeLia {
 
 		private void bnMachineDetails_Click(object sender, System.EventArgs e)
 		{
-			IxmeLiaMachineDlg FMR = new IxmeLiaMachineDlg();
+			IxmeLiaMachineSearch FMR = new IxmeLiaMachineSearch();
 			FMR.Machine = new MachineParams();
 			FMR.Machine.Copy(Machine[Num]);
 			FMR.Manufacturer = HP.MachMake;
@@ -882,7 +882,7 @@ namespace IxmeLia {
 
 		private void bnHolderDetails_Click(object sender, System.EventArgs e)
 		{
-			IxmeLiaHolderDlg FHR = new IxmeLiaHolderDlg();
+			IxmeLiaHolderSearch FHR = new IxmeLiaHolderSearch();
 			FHR.Manufacturer = HP.HolderMake;
 			FHR.Holder = new HolderParams();
 			FHR.Holder.Copy(Holder[Num]);
@@ -908,7 +908,7 @@ namespace IxmeLia {
 
 		private void bnToolDetails_Click(object sender, System.EventArgs e)
 		{
-			IxmeLiaToolDlg TR = new IxmeLiaToolDlg();
+			IxmeLiaToolSearch TR = new IxmeLiaToolSearch();
 			TR.Tool = new ToolParams();
 			TR.Manufacturer = HP.ToolMake;
 			TR.Tool.Copy(Tool[Num]);
@@ -935,7 +935,7 @@ namespace IxmeLia {
 
 		private void bnMaterialDetails_Click(object sender, System.EventArgs e)
 		{
-			IxmeLiaMaterialDlg MR = new IxmeLiaMaterialDlg();
+			IxmeLiaMaterialSearch MR = new IxmeLiaMaterialSearch();
 			MR.Material = new MaterialParams();
 			MR.Manufacturer = HP.MaterialMake;
 			MR.Material.Copy(Material[Num]);
