@@ -639,6 +639,8 @@ namespace IxmeLia
       }
       public string CreateDBName()
       {
+         // Callers that only hand in the database (the pickers) keep its file.
+         if (Prefs == null) return XmlHolderDB.FileName;
          string Str = Prefs.HolderFilename + "\\IxmeLia" + TypeName + "DB";
          if (Manufacturer.Length > 1 && !Manufacturer.Contains("I don't know"))
          {

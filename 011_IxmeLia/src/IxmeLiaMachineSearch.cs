@@ -662,6 +662,8 @@ namespace IxmeLia
 
         public string CreateDBName()
         {
+            // Callers that only hand in the database (the pickers) keep its file.
+            if (Prefs == null) return XmlMachineDB.FileName;
             string dbName = Prefs.MachineFilename + "\\IxmeLiaMachineDB";
             if (Manufacturer.Length > 1 && !Manufacturer.Contains("I don't know"))
             {

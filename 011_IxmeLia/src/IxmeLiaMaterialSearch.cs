@@ -626,6 +626,8 @@ namespace IxmeLia
 
     public string CreateDBName()
       {
+      // Callers that only hand in the database (the pickers) keep its file.
+      if (Prefs == null) return XmlMaterialDB.FileName;
       string Name = Prefs.MaterialFilename + "\\IxmeLiaMaterialDB";
       if (Manufacturer.Length > 1 && !Manufacturer.Contains("I don't know"))
         {

@@ -654,6 +654,8 @@ namespace IxmeLia
 
         public string CreateDBName()
         {
+            // Callers that only hand in the database (the pickers) keep its file.
+            if (Prefs == null) return XmlToolDB.FileName;
             string FN = Prefs.ToolFilename + "\\IxmeLiaToolDB";
             if (Manufacturer.Length > 1 && !Manufacturer.Contains("I don't know"))
             {
