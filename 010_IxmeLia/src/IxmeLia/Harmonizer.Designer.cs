@@ -294,7 +294,7 @@ namespace IxmeLia
 			Row(this.tabCutting, "Tool", this.tbTool, ref y);
 			Row(this.tabCutting, "Material", this.tbMaterial, ref y);
 			Row(this.tabCutting, "Result", this.labelLight, ref y);
-			Row(this.tabCutting, "Recommended Speed", this.HarmSpeedLabel, ref y);
+			Row(this.tabCutting, "Stable Speed", this.HarmSpeedLabel, ref y);
 			this.labelLight.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			this.labelLight.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			foreach (TextBox tb in new TextBox[] { this.textBoxSpindleSpeed, this.textBoxDepthOfCut, this.textBoxToolDiameter,

@@ -251,7 +251,8 @@ namespace IxmeLia {
 		textBoxCuttingEdges.Text = Tool[Num].Flutes.ToString();
 		if (CP[Num].HarmonizerSpeed > 0) HarmSpeedLabel.Text = CP[Num].HarmonizerSpeed.ToString() + " rpm";
 		else HarmSpeedLabel.Text = "";
-		switch (CP[Num].ChatterStatus) {
+		if (SP[Num].RecordingComplete == 0) { labelLight.Text = "NO DATA"; labelLight.BackColor = System.Drawing.SystemColors.Control; }
+		else switch (CP[Num].ChatterStatus) {
 			case 0: labelLight.Text = "STABLE"; labelLight.BackColor = System.Drawing.Color.Lime; break;
 			case 1: labelLight.Text = "CHATTER"; labelLight.BackColor = System.Drawing.Color.Red; break;
 			default: labelLight.Text = "RESONANCE"; labelLight.BackColor = System.Drawing.Color.Yellow; break;
