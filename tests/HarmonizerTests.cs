@@ -88,6 +88,37 @@ public class HarmonizerTests
     }
 
     [Fact]
+    public void OpenReadsTheOlderBinaryFileAndMakesAnAbsoluteFilterWidthAPercentage()
+    {
+        string f = Path.Combine(Path.GetTempPath(), "HarmonizerBinaryTest.hr4");
+        Harmonizer h = Cut(8000, 1000);
+        h.MP[0].SpindleSpeed = 6000;
+        using (BinaryWriter w = new BinaryWriter(File.Create(f)))
+        {
+            w.Write("Harmonizer Version 4.00 Data File");
+            h.HP.FileWrite(w);
+            h.BF.FileWrite(w);
+            w.Write(0);                                     // last run
+            h.MP[0].FileWrite(w, h.Tool[0], h.Material[0]);
+            // Chatter parameters in their oldest layout, without a version number.
+            w.Write(2); w.Write(2.5); w.Write(20); w.Write(10); w.Write(1.0); w.Write(0.95); w.Write(0.9);
+            w.Write(1000); w.Write(100.0); w.Write(20000); w.Write(1000);
+            w.Write(300);                                   // spindle filter width in rpm
+            w.Write(1); w.Write(1); w.Write(0); w.Write(2); w.Write(8000); w.Write(100);
+            w.Write(0.0); w.Write(0.0); w.Write(0.0); w.Write(0);
+            for (int i = 0; i < 10; i++) w.Write(0.0);
+            h.SP[0].FileWrite(w, 1001);
+        }
+        Harmonizer g = new Harmonizer();
+        Call(g, "FileOpen", f, 1);
+        Assert.Equal(5, g.CP[0].SpindleFilterWidth);
+        Assert.Equal(6000, g.MP[0].TunedSpeed);
+        Assert.Equal(Rate, g.SP[0].SoundDataA.Length);
+        Assert.Equal(1, g.CP[0].ChatterStatus);
+        File.Delete(f);
+    }
+
+    [Fact]
     public void SavingIsRefusedWithoutTheHardwareKey()
     {
         string f = Path.Combine(Path.GetTempPath(), "HarmonizerSaveTest.hr4");
