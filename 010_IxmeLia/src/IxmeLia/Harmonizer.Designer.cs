@@ -16,7 +16,8 @@ namespace IxmeLia
 		/// <summary>
 		/// Creates the menus and the controls that the handlers and the code use, and wires the
 		/// handlers. Layout: menus; the Project and Cutting tabs on the left; graph1 (spectrum over
-		/// time signal) filling the rest; the history table and the message line at the bottom.
+		/// time signal) filling the rest; the history table and the message line at the bottom. The
+		/// Display menu opens the Waterfall window, which nothing else starts.
 		/// </summary>
 		private void InitializeComponent()
 		{
@@ -52,6 +53,10 @@ namespace IxmeLia
 			this.menuWizard = new System.Windows.Forms.MenuItem();
 			this.menuDatabaseManager = new System.Windows.Forms.MenuItem();
 			this.menuFtp = new System.Windows.Forms.MenuItem();
+			this.menuItem3 = new System.Windows.Forms.MenuItem();
+			this.menuAverageDisplay = new System.Windows.Forms.MenuItem();
+			this.menuShortDisplay = new System.Windows.Forms.MenuItem();
+			this.menuWaterfallDisplay = new System.Windows.Forms.MenuItem();
 			this.graph1 = new IxmeLia.GraphHarmonizer();
 			this.tabControl1 = new System.Windows.Forms.TabControl();
 			this.tabProject = new System.Windows.Forms.TabPage();
@@ -118,7 +123,7 @@ namespace IxmeLia
 			//
 			// mainMenu1: File and Tools
 			//
-			this.mainMenu1.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] { this.menuItem1, this.menuItem2 });
+			this.mainMenu1.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] { this.menuItem1, this.menuItem3, this.menuItem2 });
 			this.menuItem1.Text = "&File";
 			this.menuItem1.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 				this.MenuNew, this.MenuOpen, this.MenuSave, this.MenuSaveAs, new MenuItem("-"),
@@ -164,6 +169,14 @@ namespace IxmeLia
 			this.menuRecent3.Click += new System.EventHandler(this.menuRecent_Click);
 			this.menuRecent4.Click += new System.EventHandler(this.menuRecent_Click);
 			this.menuRecent5.Click += new System.EventHandler(this.menuRecent_Click);
+			this.menuItem3.Text = "&Display";
+			this.menuItem3.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] { this.menuAverageDisplay, this.menuShortDisplay, this.menuWaterfallDisplay });
+			this.menuAverageDisplay.Text = "&Averaged Spectrum...";
+			this.menuAverageDisplay.Click += new System.EventHandler(this.menuDisplay_Click);
+			this.menuShortDisplay.Text = "&Time-Frequency Waterfall...";
+			this.menuShortDisplay.Click += new System.EventHandler(this.menuDisplay_Click);
+			this.menuWaterfallDisplay.Text = "&3D Waterfall...";
+			this.menuWaterfallDisplay.Click += new System.EventHandler(this.menuDisplay_Click);
 			this.menuItem2.Text = "&Tools";
 			this.menuItem2.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 				this.menuSSV, this.menuCuttingCalculator, this.menuCompare, new MenuItem("-"),

@@ -133,6 +133,45 @@ namespace IxmeLia {
 	}
 
 	//******************************************************************************************
+	/// <summary>
+	/// Display menu: the current run's sound in the pop-up spectrum window, averaged
+	/// (menuAverageDisplay), as a 2D time-frequency waterfall (menuShortDisplay) or in 3D
+	/// (menuWaterfallDisplay), with the run's signal processing settings and the frequency graph's
+	/// magnitude scale.
+	/// </summary>
+	private void menuDisplay_Click(object sender, EventArgs e) {
+		Waterfall WF = new Waterfall();
+		WF.HarmParent = this;
+		WF.PrintDoc = PrintDoc;
+		WF.GraphType = 2;
+		if (sender == menuShortDisplay) WF.GraphType = 1;
+		if (sender == menuAverageDisplay) WF.GraphType = 0;
+		WF.FFTLength = (int)Math.Pow(2,(double)CP[Num].FFTSize);
+		WF.StepOver = Math.Max(256,(int)(WF.FFTLength*CP[Num].StepOver));
+		WF.TimeDataA = SP[Num].SoundDataA;
+		WF.TimeDataB = SP[Num].SoundDataB;
+		WF.SoundFreq = SP[Num].SoundFreq;
+		WF.ChatterMin = CP[Num].ChatterMin;
+		WF.ChatterMax = CP[Num].ChatterMax;
+		WF.SigProcWindow = CP[Num].SigProcWindow;
+		WF.PSDFilter = CP[Num].PSDFilter;
+		WF.ChannelCombineTime = CP[Num].ChannelCombineTime;
+		WF.ChannelIntegrateA = CP[Num].ChannelIntegrateA;
+		WF.ChannelIntegrateB = CP[Num].ChannelIntegrateB;
+		WF.ChannelScalingA = CP[Num].ChannelScaling[0];
+		WF.ChannelScalingB = CP[Num].ChannelScaling[1];
+		WF.SoundScalingA = SP[Num].SoundScaling[0];
+		WF.SoundScalingB = SP[Num].SoundScaling[1];
+		WF.ChannelBDelay = CP[Num].ChannelBDelay;
+		/* Magnitudes start on the frequency graph's scale */
+		WF.Max = WF.AverageMax = graph1.Graph[0].RangeCurrent.YMaxL;
+		WF.Min = WF.AverageMin = Math.Max(0,graph1.Graph[0].RangeCurrent.YMinL);
+		WF.ShowDialog();
+		WF.Dispose();
+		ErrorMessage("");
+	}
+
+	//******************************************************************************************
 	/* Show a message (or clear it with "") on the status line of the window */
 	public void ErrorMessage(string Message) {
 		labelMessage.Text = Message;
