@@ -54,6 +54,11 @@ namespace IxmeLia
 			this.menuDatabaseManager = new System.Windows.Forms.MenuItem();
 			this.menuFtp = new System.Windows.Forms.MenuItem();
 			this.menuItem3 = new System.Windows.Forms.MenuItem();
+			this.menuASCIIF = new System.Windows.Forms.MenuItem();
+			this.menuASCIIT = new System.Windows.Forms.MenuItem();
+			this.menuASCIITC = new System.Windows.Forms.MenuItem();
+			this.menuExit = new System.Windows.Forms.MenuItem();
+			this.menuAdvanced = new System.Windows.Forms.MenuItem();
 			this.menuAverageDisplay = new System.Windows.Forms.MenuItem();
 			this.menuShortDisplay = new System.Windows.Forms.MenuItem();
 			this.menuWaterfallDisplay = new System.Windows.Forms.MenuItem();
@@ -129,9 +134,11 @@ namespace IxmeLia
 				this.MenuNew, this.MenuOpen, this.MenuSave, this.MenuSaveAs, new MenuItem("-"),
 				this.menuClearData, new MenuItem("-"),
 				this.menuOpenNextLog, this.menuOpenPrevLog, new MenuItem("-"),
-				this.ImportWave, this.ExportWave, this.menuImportH2, this.menuAsciiHistory, this.menuExportBitmap, new MenuItem("-"),
+				this.ImportWave, this.ExportWave, this.menuImportH2, this.menuAsciiHistory, this.menuExportBitmap,
+				this.menuASCIIF, this.menuASCIIT, this.menuASCIITC, new MenuItem("-"),
 				this.MenuPrintSetup, this.MenuPrintPreview, this.MenuPrint, new MenuItem("-"),
-				this.menuRecent1, this.menuRecent2, this.menuRecent3, this.menuRecent4, this.menuRecent5 });
+				this.menuRecent1, this.menuRecent2, this.menuRecent3, this.menuRecent4, this.menuRecent5, new MenuItem("-"),
+				this.menuExit });
 			this.MenuNew.Text = "&New";
 			this.MenuNew.Click += new System.EventHandler(this.MenuNew_Click);
 			this.MenuOpen.Text = "&Open...";
@@ -164,6 +171,14 @@ namespace IxmeLia
 			this.MenuPrintPreview.Click += new System.EventHandler(this.MenuPrintPreview_Click);
 			this.MenuPrint.Text = "&Print...";
 			this.MenuPrint.Click += new System.EventHandler(this.MenuPrint_Click);
+			this.menuASCIIF.Text = "Export Spectrum as Text...";
+			this.menuASCIIF.Click += new System.EventHandler(this.menuASCII_Click);
+			this.menuASCIIT.Text = "Export Time Signal as Text...";
+			this.menuASCIIT.Click += new System.EventHandler(this.menuASCII_Click);
+			this.menuASCIITC.Text = "Export Shown Time Signal as Text...";
+			this.menuASCIITC.Click += new System.EventHandler(this.menuASCII_Click);
+			this.menuExit.Text = "E&xit";
+			this.menuExit.Click += new System.EventHandler(this.menuExit_Click);
 			this.menuRecent1.Click += new System.EventHandler(this.menuRecent_Click);
 			this.menuRecent2.Click += new System.EventHandler(this.menuRecent_Click);
 			this.menuRecent3.Click += new System.EventHandler(this.menuRecent_Click);
@@ -179,7 +194,7 @@ namespace IxmeLia
 			this.menuWaterfallDisplay.Click += new System.EventHandler(this.menuDisplay_Click);
 			this.menuItem2.Text = "&Tools";
 			this.menuItem2.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
-				this.menuSSV, this.menuCuttingCalculator, this.menuCompare, new MenuItem("-"),
+				this.menuSSV, this.menuCuttingCalculator, this.menuCompare, this.menuAdvanced, new MenuItem("-"),
 				this.menuTestSim, this.menuWizard, new MenuItem("-"),
 				this.menuDatabaseManager, this.menuFtp });
 			this.menuSSV.Text = "&Spindle Speed Variation...";
@@ -188,6 +203,8 @@ namespace IxmeLia
 			this.menuCuttingCalculator.Click += new System.EventHandler(this.menuCuttingCalculator_Click);
 			this.menuCompare.Text = "C&ompare...";
 			this.menuCompare.Click += new System.EventHandler(this.menuCompare_Click);
+			this.menuAdvanced.Text = "&Advanced Settings...";
+			this.menuAdvanced.Click += new System.EventHandler(this.menuAdvanced_Click);
 			this.menuTestSim.Text = "&Test Data Acquisition...";
 			this.menuTestSim.Click += new System.EventHandler(this.menuTestSim_Click);
 			this.menuWizard.Text = "Microphone Setup &Wizard...";

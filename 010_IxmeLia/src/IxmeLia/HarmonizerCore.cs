@@ -171,6 +171,44 @@ namespace IxmeLia {
 		ErrorMessage("");
 	}
 
+	/// <summary>
+	/// Advanced settings (DlgAdvanced) on a copy of the run's chatter parameters, kept on OK.
+	/// "Align FFTs for All Runs" gives every run the current run's FFT window start; the alarms
+	/// ("chatter markers") are evaluated again either way.
+	/// </summary>
+	private void menuAdvanced_Click(object sender, EventArgs e) {
+		DlgAdvanced dlg = new DlgAdvanced();
+		dlg.CP = new ChatterParams();
+		dlg.CP.Copy(CP[Num]);
+		dlg.Language = PP.Language;
+		dlg.ShowA = HP.ShowA;
+		dlg.ShowB = HP.ShowB;
+		dlg.ShowC = HP.ShowC;
+		if (dlg.ShowDialog() == DialogResult.OK) {
+			CP[Num].Copy(dlg.CP);
+			if (dlg.AlignFFTsNow == 1) {
+				for (int i=0;i<=Num;i++) SP[i].SoundIndex = SP[Num].SoundIndex;
+			}
+			Modified = 1;
+			CalculateAllAlarms();
+			ScaleFFTGraph();
+			ScreenUpdate(1,0);
+			GraphUpdate(1,1);
+		}
+		dlg.Dispose();
+	}
+
+	/* ASCII exports of the graphs: the spectrum, the whole time signal, the time signal shown */
+	private void menuASCII_Click(object sender, EventArgs e) {
+		if (sender == menuASCIIF) graph1.ExportData(0,0);
+		if (sender == menuASCIIT) graph1.ExportData(1,0);
+		if (sender == menuASCIITC) graph1.ExportData(1,1);
+	}
+
+	private void menuExit_Click(object sender, EventArgs e) {
+		Close();
+	}
+
 	//******************************************************************************************
 	/* Show a message (or clear it with "") on the status line of the window */
 	public void ErrorMessage(string Message) {
