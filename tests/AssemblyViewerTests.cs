@@ -4,6 +4,7 @@ using Xunit;
 
 namespace IxmeLia.Tests
 {
+    [Collection("Forms")]
     public class AssemblyViewerTests
     {
         // A page as DRAVEVEX.13.cs writes it: script variables, one per line.

@@ -8,6 +8,7 @@ using Xunit;
 
 namespace IxmeLia.Tests
 {
+    [Collection("Forms")]
     public class ThreeDTests
     {
         static Device NewDevice()
@@ -85,6 +86,19 @@ namespace IxmeLia.Tests
             // Noses just outside the bar (radius 3): at 3.9 on opposite sides.
             Assert.Equal(3.9f, At(inserts[0], 0).X, 4);
             Assert.Equal(-3.9f, At(inserts[1], 0).X, 4);
+
+            // End mill scaled to diameter 20: a 45 degree helix of radius 10 turns 4 rad over 40.
+            ToolParams tp = new ToolParams { CutDiameter = 0.01, CutLength = 0.02, HelixAngle = 45 };
+            tp.SetFlutes(2);
+            dev.Drawn.Clear();
+            IxmeLiaGraphics.DrawTool(dev, tp, (float)(20.0 / tp.CutDiameter), 0, 0);
+            Primitive[] edges = dev.Drawn.Where(p => p.Type == PrimitiveType.LineStrip).ToArray();
+            Assert.Equal(2, edges.Length);
+            Vector3 tip = edges[1].Points[0], end = edges[0].Points[20];
+            Assert.Equal(-10f, tip.X, 4);
+            Assert.Equal(10 * Math.Cos(4), end.X, 3);
+            Assert.Equal(10 * Math.Sin(4), end.Y, 3);
+            Assert.Equal(40f, end.Z, 3);
         }
     }
 }
