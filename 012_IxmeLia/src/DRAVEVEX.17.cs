@@ -14,7 +14,7 @@ namespace IxmeLia
         private void menuRcsaCurveFit_Click(object sender, System.EventArgs e)
         {
             int i;
-            OldDlgRcsaCurveFit w = new OldDlgRcsaCurveFit();
+            DlgRcsaCurveFit w = new DlgRcsaCurveFit();
 
             w.P = P;
             w.Prefs = Prefs;
@@ -318,7 +318,7 @@ namespace IxmeLia
             w.Mat = Material;
             w.ShowDialog();
             // Saved after the dialog closes, whatever result the dialog returned.
-            BlueSwarfSave();
+            IxroTraSave();
         }
 
         private void PrintModelToMatlab(StringBuilder t, SpaCalculations.SpaData SD, string Prefix)

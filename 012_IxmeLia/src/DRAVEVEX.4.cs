@@ -13,10 +13,8 @@ using MySql.Data.Common;
 using MySql.Data.MySqlClient;
 
 using Microsoft.Win32;
-using DaqKitHF;
 using SharpGL;
 using SharpGL.Enumerations;
-using SharpGL.RenderContextProviders;
 using Microsoft.DirectX;
 using Microsoft.DirectX.Direct3D;
 
