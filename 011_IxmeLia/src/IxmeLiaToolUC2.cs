@@ -71,7 +71,6 @@ namespace IxmeLia
             // cbTool
             // 
             this.cbTool.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            this.cbTool.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cbTool.Location = new System.Drawing.Point(100, 3);
             this.cbTool.Name = "cbTool";
             this.cbTool.Size = new System.Drawing.Size(400, 24);

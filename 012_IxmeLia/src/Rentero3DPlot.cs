@@ -64,7 +64,9 @@ namespace IxmeLia
 				//Display Lists For 256 Characters
 				FontBase = ogRentero.OpenGL.GenLists(256);
 				System.IntPtr hFont = f.ToHfont();
-				_OldFontH = SelectObject(hdc, hFont);
+				// Under Mono gdi32 maps to libgdiplus, which has no SelectObject; the font lists
+				// are then made without it, and the Graphics' device context is still released.
+				try { _OldFontH = SelectObject(hdc, hFont); } catch (System.EntryPointNotFoundException) { }
 
 				//Create The Display Lists For The Outline Font
 				SharpGL.Imports.wglUseFontOutlines(hdc, 0, 255, FontBase, 0.0f, .1f, ((System.Int32)(SharpGL.Enumerations.wglUseFontOutlineFormat.WGL_FONT_POLYGONS)), gmf);
