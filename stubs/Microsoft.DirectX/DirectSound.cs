@@ -1,7 +1,9 @@
 // Stand-in for Microsoft.DirectX.DirectSound (the sound device of the Managed DirectX 1.1
 // assemblies). There is no sound device here: the capture list holds only the primary capture
-// driver entry, and nothing is played. Loading a wave file into a SecondaryBuffer is real work
-// and hands on to NAudio's WaveFileReader.
+// driver entry, whose capture buffer fills in real time with the simulated signal the other
+// device stand-ins deliver (SimulatedDevice.TapSignal, inputs 1 and 2 on the left and right
+// channels), and nothing is played. Loading a wave file into a SecondaryBuffer is real work and
+// hands on to NAudio's WaveFileReader.
 using System;
 using System.Collections;
 using System.Windows.Forms;
@@ -93,8 +95,75 @@ namespace Microsoft.DirectX.DirectSound
     }
 
     public class BufferDescription { }
-    public class Capture { }
-    public class CaptureBuffer { }
-    public class CaptureBufferDescription { }
     public struct CaptureEffectDescription { }
+
+    public class Capture : IDisposable
+    {
+        public Capture(Guid driverGuid) { }
+        public void Dispose() { }
+    }
+
+    public class CaptureBufferDescription
+    {
+        public WaveFormat Format;
+        public int BufferBytes;
+    }
+
+    /// <summary>
+    /// Circular capture buffer. Once started, the capture position moves on with the clock at the
+    /// format's byte rate, and the samples it passes are written from the simulated signal.
+    /// </summary>
+    public class CaptureBuffer : IDisposable
+    {
+        private readonly WaveFormat format;
+        private readonly byte[] data;
+        private readonly System.Diagnostics.Stopwatch clock = new System.Diagnostics.Stopwatch();
+        private long filled;
+
+        public CaptureBuffer(CaptureBufferDescription desc, Capture parent)
+        {
+            format = desc.Format;
+            data = new byte[desc.BufferBytes - desc.BufferBytes % Math.Max(1, (int)format.BlockAlign)];
+        }
+
+        public void Start(bool looping) { clock.Start(); }
+        public void Stop() { Fill(); clock.Stop(); }
+
+        public void GetCurrentPosition(out int capturePosition, out int readPosition)
+        {
+            Fill();
+            capturePosition = readPosition = (int)(filled * format.BlockAlign % data.Length);
+        }
+
+        /// <summary>Copies ranks[0] elements of returnedDataType from byte bufferStartingLocation on, wrapping at the end.</summary>
+        public Array Read(int bufferStartingLocation, Type returnedDataType, LockFlag flag, params int[] ranks)
+        {
+            Fill();
+            Array result = Array.CreateInstance(returnedDataType, ranks[0]);
+            int bytes = Buffer.ByteLength(result), first = Math.Min(bytes, data.Length - bufferStartingLocation);
+            Buffer.BlockCopy(data, bufferStartingLocation, result, 0, first);
+            if (bytes > first) Buffer.BlockCopy(data, 0, result, first, Math.Min(bytes - first, data.Length));
+            return result;
+        }
+
+        private void Fill()
+        {
+            long now = (long)(clock.Elapsed.TotalSeconds * format.SamplesPerSecond);
+            long frames = data.Length / format.BlockAlign;
+            for (long s = Math.Max(filled, now - frames); s < now; s++)
+            {
+                int at = (int)(s % frames) * format.BlockAlign;
+                for (int c = 0; c < format.Channels; c++)
+                {
+                    double v = SimulatedDevice.TapSignal.Value(c + 1, s, format.SamplesPerSecond) / 2.0;
+                    short pcm = (short)Math.Max(-32768, Math.Min(32767, Math.Round(v * 32767)));
+                    data[at + 2 * c] = (byte)pcm;
+                    data[at + 2 * c + 1] = (byte)(pcm >> 8);
+                }
+            }
+            filled = Math.Max(filled, now);
+        }
+
+        public void Dispose() { }
+    }
 }
