@@ -146,7 +146,7 @@ namespace IxmeLia.Tests
             Assert.Equal("last.dravevex", back.RecentFile[4]);
             Assert.Equal("ACME|4711", back.CustomerList[2]);
             Assert.Equal(pp.PlotSeries[201].LineColor.ToArgb(), back.PlotSeries[201].LineColor.ToArgb());
-            Assert.Equal(6, back.CompareSeries[19, 55].LineType);
+            Assert.Equal(22, back.CompareSeries[19, 55].LineType);
             Assert.Equal(-1, new DravevexPreferenceParams().FileRead(1, file + ".missing"));
             Directory.Delete(Path.GetDirectoryName(file), true);
         }

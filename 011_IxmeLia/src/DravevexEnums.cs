@@ -20,15 +20,15 @@ namespace IxmeLia
 	}
 
 	/// <summary>
-	/// How a plot series is drawn (MaxPlotSeries.LineType). Codes 0-3 and 7 are the looks the
-	/// preferences offer (line, fill above, fill below, dots, data marker); these are the others.
+	/// How a plot series is drawn (MaxPlotSeries.LineType). 0 is the plain line; the other codes
+	/// sit apart from the looks the preferences and the plot pane already number (0-12, 100-102).
 	/// </summary>
 	public enum TraceType
 	{
 		ttLine = 0,
-		ttHorzLine = 4,						// horizontal line at each point's value
-		ttUpperLine = 5,					// upper edge of an uncertainty band
-		ttCenteredBar = 6,					// bar centred on each point
-		ttVerticalBand = 8					// vertical band over each point's X range
+		ttHorzLine = 20,					// horizontal line at each point's value
+		ttUpperLine = 21,					// upper edge of an uncertainty band
+		ttCenteredBar = 22,					// bar centred on each point
+		ttVerticalBand = 23					// vertical band over each point's X range
 	}
 }
