@@ -30,7 +30,8 @@ namespace IxmeLia.Tests
                 .Invoke(C, new object[] { EventArgs.Empty });
         }
 
-        // Answers the next modal dialog of type T once it is open.
+        // Answers the next modal dialog of type T once it is open; a dialog the answer leaves
+        // open is closed, so a failing answer can't hang the run.
         static void Answer<T>(Action<T> Act) where T : Form
         {
             Timer Tick = new Timer { Interval = 50 };
@@ -39,7 +40,8 @@ namespace IxmeLia.Tests
                 T Dlg = Application.OpenForms.OfType<T>().FirstOrDefault();
                 if (Dlg == null) return;
                 Tick.Stop();
-                Act(Dlg);
+                try { Act(Dlg); }
+                finally { if (Dlg.Visible) Dlg.Close(); }
             };
             Tick.Start();
         }
