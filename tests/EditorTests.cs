@@ -127,10 +127,9 @@ namespace IxmeLia.Tests
 
             Form Host = new Form();
             IxmeLiaMachineUC2 Picker = new IxmeLiaMachineUC2();
-            Picker.MachineDB = DB;
-            Picker.Machine = new MachineParams { Model = "VMC", Manufacturer = "Acme", CustName = "", MaxSpeed = 12000 };
             Host.Controls.Add(Picker);
             Host.Show();
+            Picker.Configure(new MachineParams { Model = "VMC", Manufacturer = "Acme", CustName = "", MaxSpeed = 12000 }, DB);
             Answer<DlgMachineRename>(D => { D.textBox2.Text = "VMC 2"; ((Button)D.AcceptButton).PerformClick(); });
             Find<Button>(Picker, "bnMachineAdd").PerformClick();
 
