@@ -141,6 +141,23 @@ namespace IxmeLia.Tests
         }
 
         [Fact]
+        public void DatabaseManagerImportsTheChosenMakesToolsIntoItsDatabase()
+        {
+            string Dir = TempDir();
+            string Table = Path.Combine(Dir, "tools.txt");
+            System.IO.File.WriteAllText(Table, "Name\tManufacturer\tCutter Number\nEM 6\tAcme\tA-6\nEM 8\tOther\tO-8\n");
+            DatabaseManager Manager = new DatabaseManager();
+            Manager.Prefs.ToolFilename = Dir;
+            Manager.cbToolManufacturer.Text = "Acme";
+            Assert.Equal(0, Manager.Import(2, Table));
+
+            ToolDatabase DB = new ToolDatabase();
+            DB.Load(Dir + "\\IxmeLiaToolDB_Acme.xml");
+            Assert.Equal("A-6", DB.DB.Single().CutterNo);
+            Manager.Dispose();
+        }
+
+        [Fact]
         public void ConfigUploadInsertsTheConfigOnceIntoTheLocalDatabase()
         {
             string Server = Environment.GetEnvironmentVariable("IXMELIA_DB_SERVER") ?? "127.0.0.1";
