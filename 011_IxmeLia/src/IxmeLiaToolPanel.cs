@@ -936,7 +936,7 @@ namespace IxmeLia
             ReadNumberWithUnits(ref Tool.SideAngle, tbSideAngle, 1.0, 1.0, 3, 3);
             ReadNumberWithUnits(ref Tool.BackAngle, tbBackAngle, 1.0, 1.0, 3, 3);
 
-            ReadNumberWithUnits(ref Tool.Imbalance, tbImbalance, 0.0254, 0.001, 4, 3, cbImbalanceUnits.SelectedIndex);
+            ReadNumberWithUnits(ref Tool.Imbalance, tbImbalance, 0.4536, 1.0, 4, 3, cbImbalanceUnits.SelectedIndex);
             ReadNumberWithUnits(ref Tool.ImbAngle, tbImbAngle, 1.0, 1.0, 3, 3);
             ReadNumberWithUnits(ref Tool.Eccentricity, tbEccentricity, 0.0254, 0.001, 4, 3, cbEccentricityUnits.SelectedIndex);
             ReadNumberWithUnits(ref Tool.EccAngle, tbEccAngle, 1.0, 1.0, 3, 3);
