@@ -127,10 +127,9 @@ namespace IxmeLia.Tests
 
             Form Host = new Form();
             IxmeLiaMachineUC2 Picker = new IxmeLiaMachineUC2();
-            Picker.MachineDB = DB;
-            Picker.Machine = new MachineParams { Model = "VMC", Manufacturer = "Acme", CustName = "", MaxSpeed = 12000 };
             Host.Controls.Add(Picker);
             Host.Show();
+            Picker.Configure(new MachineParams { Model = "VMC", Manufacturer = "Acme", CustName = "", MaxSpeed = 12000 }, DB);
             Answer<DlgMachineRename>(D => { D.textBox2.Text = "VMC 2"; ((Button)D.AcceptButton).PerformClick(); });
             Find<Button>(Picker, "bnMachineAdd").PerformClick();
 
@@ -139,6 +138,23 @@ namespace IxmeLia.Tests
             Assert.Equal(8000, Saved.DB.Single(m => m.Model == "VMC").MaxSpeed);
             Assert.Equal(12000, Saved.DB.Single(m => m.Model == "VMC 2").MaxSpeed);
             Host.Dispose();
+        }
+
+        [Fact]
+        public void DatabaseManagerImportsTheChosenMakesToolsIntoItsDatabase()
+        {
+            string Dir = TempDir();
+            string Table = Path.Combine(Dir, "tools.txt");
+            System.IO.File.WriteAllText(Table, "Name\tManufacturer\tCutter Number\nEM 6\tAcme\tA-6\nEM 8\tOther\tO-8\n");
+            DatabaseManager Manager = new DatabaseManager();
+            Manager.Prefs.ToolFilename = Dir;
+            Manager.cbToolManufacturer.Text = "Acme";
+            Assert.Equal(0, Manager.Import(2, Table));
+
+            ToolDatabase DB = new ToolDatabase();
+            DB.Load(Dir + "\\IxmeLiaToolDB_Acme.xml");
+            Assert.Equal("A-6", DB.DB.Single().CutterNo);
+            Manager.Dispose();
         }
 
         [Fact]
