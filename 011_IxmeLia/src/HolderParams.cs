@@ -20,8 +20,11 @@ namespace IxmeLia
 		public string CCMS;
 		public string CCWS;
 		public string ColletType;
+		public string FormTypeWS;		// tool-side form: "Female", "Male", "Hydraulic", "Shrink Fit", "Milling Chuck"
 
 		public double ConnectionDiameter;
+		public double ConnectionBoreMin;	// tool diameters the bore takes (m)
+		public double ConnectionBoreMax;
 		public double GageLength;
 		public int MaxRPM;
 
@@ -63,8 +66,11 @@ namespace IxmeLia
 			CCMS = "";
 			CCWS = "";
 			ColletType = "";
+			FormTypeWS = "";
 
 			ConnectionDiameter = 0.0;
+			ConnectionBoreMin = 0.0;
+			ConnectionBoreMax = 0.0;
 			GageLength = 0.0;
 			MaxRPM = 0;
 		}
@@ -132,8 +138,11 @@ namespace IxmeLia
 			CCMS = H.CCMS;
 			CCWS = H.CCWS;
 			ColletType = H.ColletType;
+			FormTypeWS = H.FormTypeWS;
 
 			ConnectionDiameter = H.ConnectionDiameter;
+			ConnectionBoreMin = H.ConnectionBoreMin;
+			ConnectionBoreMax = H.ConnectionBoreMax;
 			GageLength = H.GageLength;
 			MaxRPM = H.MaxRPM;
 		}
@@ -265,6 +274,18 @@ namespace IxmeLia
 							ColletType = NParam.InnerText;
 							break;
 
+						case "FormTypeWS":
+							FormTypeWS = NParam.InnerText;
+							break;
+
+						case "ConnectionBoreMin_m":
+							ConnectionBoreMin = Convert.ToDouble(NParam.InnerXml);
+							break;
+
+						case "ConnectionBoreMax_m":
+							ConnectionBoreMax = Convert.ToDouble(NParam.InnerXml);
+							break;
+
 						case "ConnectionDiameter_m":
 							ConnectionDiameter = Convert.ToDouble(NParam.InnerXml);
 							break;
@@ -315,6 +336,9 @@ namespace IxmeLia
 			w.WriteElementString("ColletType", ColletType);
 			w.WriteElementString("ConnectionDiameter_m", ConnectionDiameter.ToString("F6"));
 			w.WriteElementString("GageLength_m", GageLength.ToString("F6"));
+			w.WriteElementString("FormTypeWS", FormTypeWS);
+			w.WriteElementString("ConnectionBoreMin_m", ConnectionBoreMin.ToString("F6"));
+			w.WriteElementString("ConnectionBoreMax_m", ConnectionBoreMax.ToString("F6"));
 			w.WriteElementString("MaxSpeed_rpm", MaxRPM.ToString());
 			w.WriteEndElement();
 

@@ -14,7 +14,7 @@ namespace IxmeLia
         private void menuRcsaCurveFit_Click(object sender, System.EventArgs e)
         {
             int i;
-            OldDlgRcsaCurveFit w = new OldDlgRcsaCurveFit();
+            DlgRcsaCurveFit w = new DlgRcsaCurveFit();
 
             w.P = P;
             w.Prefs = Prefs;
