@@ -139,10 +139,10 @@ namespace IxmeLia
 		/// Longest beam element, in outer diameters, that FixLtoD leaves whole. Shorter elements
 		/// keep the shear-deformable beam elements accurate up to the higher bending modes.
 		/// </summary>
-		public static double MaxLtoD = 1.0;
+		const double MaxLtoD = 1.0;
 
 		/// <summary>Nodes the legacy SpaData arrays and matrices hold.</summary>
-		public static int MaxNodes = 100;
+		const int MaxNodes = 100;
 
 		public SpaModel()
 		{
