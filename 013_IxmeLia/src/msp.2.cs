@@ -13,7 +13,7 @@ namespace IxmeLia
         public static void IIR_Filter(double[] Data, double SampFreq, IIR_FilterParams[] Filt, int[] Ena) {
             if (Data == null || Filt == null || Ena == null) {return;}
             for (int i = 0; i < Math.Min(Filt.Length, Ena.Length); i++) {
-                if (Ena[i] == 1 && Filt[i] != null && Filt[i].Type == (int)FilterTypes.ButterLow && Filt[i].Freq > 0) {
+                if (Ena[i] == 1 && Filt[i] != null && Filt[i].Type == 1 && Filt[i].Freq > 0) {
                     Butterworth(Data, SampFreq, Filt[i].Freq, Math.Max(1, Filt[i].Order), false, true);
                 }
             }
