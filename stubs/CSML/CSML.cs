@@ -34,8 +34,6 @@ namespace CSML
 
         /// <summary>Principal value of z to the power x.</summary>
         public static Complex Pow(Complex z, double x) { return new Complex(NComplex.Pow(z.N, x)); }
-
-        public override string ToString() { return N.ToString(); }
     }
 
     /// <summary>Complex matrix indexed from 1, as CSML does.</summary>
@@ -50,7 +48,6 @@ namespace CSML
 
         private Matrix(Matrix<NComplex> M) { this.M = M; }
 
-        public int RowCount { get { return M.RowCount; } }
         public int ColumnCount { get { return M.ColumnCount; } }
 
         public Complex this[int Row, int Column]
