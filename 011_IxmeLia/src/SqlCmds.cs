@@ -8,7 +8,7 @@ namespace IxmeLia
     /// Queries on the measurement server's database (MySQL/MariaDB) shared by the dialogs that
     /// talk to it.
     /// </summary>
-    public static class SqlCmds
+    public static partial class SqlCmds
     {
         /// <summary>
         /// Every user as "&lt;id&gt; &lt;name&gt;", in id order; an empty list when the query fails.
