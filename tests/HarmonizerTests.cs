@@ -84,6 +84,12 @@ public class HarmonizerTests
         Call(g, "FileOpen", f, 1);
         Assert.Equal(Rate, g.SP[0].SoundDataA.Length);
         Assert.Equal(1, g.CP[0].ChatterStatus);
+
+        // Another program's XML is refused and the runs stay.
+        File.WriteAllText(f, "<SpinScopeDataFile/>");
+        Call(g, "FileOpen", f, 0);
+        Assert.StartsWith("FILE FORMAT ERROR", g.labelMessage.Text);
+        Assert.Equal(1, g.CP[0].ChatterStatus);
         File.Delete(f);
     }
 
