@@ -258,6 +258,7 @@ namespace IxmeLia {
 	//******************************************************************************************
 	/* Read the Project tab into the parameters */
 	private void GetProjectSettings() {
+		string Before = ProjectSettingsText();
 		HP.Description = textBoxDescription.Text;
 		HP.Customer = cbCustomer.Text;
 		HP.CustomerNo = cbCustomerNo.Text;
@@ -272,7 +273,12 @@ namespace IxmeLia {
 		HP.ToolPocket = cbToolPocket.Text;
 		HP.MaterialMake = cbMaterialManufacturer.Text;
 		this.Text = "Harmonizer 2018 [" + FileName + "] - " + HP.Description;
-		Modified = 1;
+		if (ProjectSettingsText() != Before) Modified = 1;
+	}
+
+	private string ProjectSettingsText() {
+		return string.Join("\n",new string[] { HP.Description, HP.Customer, HP.CustomerNo, HP.EMail, HP.MachMake, HP.MachCustNo,
+			HP.MachSerial, HP.HolderMake, HP.HolderCutNo, HP.ToolMake, HP.ToolCustNo, HP.ToolPocket, HP.MaterialMake });
 	}
 
 	//******************************************************************************************
