@@ -279,7 +279,6 @@ namespace IxmeLia
         {
             if (state.E != null)
             {
-                FileNames = null;
                 lbStatus.Text = "ERROR OCCURRED!";
                 bnUpload.Enabled = true;
                 bnDir.Enabled = true;
@@ -288,10 +287,14 @@ namespace IxmeLia
                     Tries++;
                     state.E = null;
                     state.Operation = "Error";
+                    // The folder is missing: the file that failed is sent again once it is made.
+                    for (int i = 0; i < FileNames.Length; i++)
+                        if (FileNames[i] == "- " + state.FileName) FileNames[i] = state.FileName;
                     CreateDir();
                 }
                 else
                 {
+                    FileNames = null;
                     state.E = null;
                     state.Operation = "Error";
                     bnListDir_Click(null, null);
