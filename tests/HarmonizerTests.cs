@@ -125,6 +125,27 @@ public class HarmonizerTests
     }
 
     [Fact]
+    public void BlocksFromTheSimulatedModuleBecomeTheRunsSound()
+    {
+        Harmonizer h = new Harmonizer();
+        h.PP.DaqType = 2;                                   // NI 9234, simulated
+        h.PP.DaqName = "Dev1";
+        h.DacSetup();
+        Assert.Equal(0, h.DacPrepare());
+        h.DAC.Start();
+        DateTime End = DateTime.Now.AddSeconds(10);
+        while (h.SP[0].RecordingComplete != 2 && DateTime.Now < End)
+        {
+            System.Windows.Forms.Application.DoEvents();
+            System.Threading.Thread.Sleep(10);
+        }
+        h.DAC.StopNow();
+        Assert.Equal(2, h.SP[0].RecordingComplete);
+        Assert.Equal((int)h.DAC.Frequency, h.SP[0].SoundFreq);
+        Assert.Equal((int)h.DAC.Samples, h.SP[0].SoundDataA.Length);
+    }
+
+    [Fact]
     public void SavingIsRefusedWithoutTheHardwareKey()
     {
         string f = Path.Combine(Path.GetTempPath(), "HarmonizerSaveTest.hr4");
