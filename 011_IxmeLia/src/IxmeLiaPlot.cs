@@ -535,6 +535,17 @@ namespace IxmeLia
             S[Series].YScale = YScale;
         }
 
+        /// <summary>
+        /// As above, with only the first Count points of the data (a decimated capture fills the
+        /// front of its buffer).
+        /// </summary>
+        public void SetSeriesData(int Series, double[] XData, double[] YData, double XOffset, double YOffset, double XScale, double YScale, int Count)
+        {
+            if (YData != null && Count < YData.Length) Array.Resize(ref YData, Math.Max(0, Count));
+            if (XData != null && Count < XData.Length) Array.Resize(ref XData, Math.Max(0, Count));
+            SetSeriesData(Series, XData, YData, XOffset, YOffset, XScale, YScale);
+        }
+
         public int SeriesToIndex(int Pane, int Series)
         {
             if (G == null || Pane < 0 || Pane >= G.Length) return -1;
