@@ -16,7 +16,8 @@ namespace IxmeLia
 		/// <summary>
 		/// Creates the menus and the controls that the handlers and the code use, and wires the
 		/// handlers. Layout: menus; the Project and Cutting tabs on the left; graph1 (spectrum over
-		/// time signal) filling the rest; the history table and the message line at the bottom.
+		/// time signal) filling the rest; the history table and the message line at the bottom. The
+		/// Display menu opens the Waterfall window, which nothing else starts.
 		/// </summary>
 		private void InitializeComponent()
 		{
@@ -52,6 +53,15 @@ namespace IxmeLia
 			this.menuWizard = new System.Windows.Forms.MenuItem();
 			this.menuDatabaseManager = new System.Windows.Forms.MenuItem();
 			this.menuFtp = new System.Windows.Forms.MenuItem();
+			this.menuItem3 = new System.Windows.Forms.MenuItem();
+			this.menuASCIIF = new System.Windows.Forms.MenuItem();
+			this.menuASCIIT = new System.Windows.Forms.MenuItem();
+			this.menuASCIITC = new System.Windows.Forms.MenuItem();
+			this.menuExit = new System.Windows.Forms.MenuItem();
+			this.menuAdvanced = new System.Windows.Forms.MenuItem();
+			this.menuAverageDisplay = new System.Windows.Forms.MenuItem();
+			this.menuShortDisplay = new System.Windows.Forms.MenuItem();
+			this.menuWaterfallDisplay = new System.Windows.Forms.MenuItem();
 			this.graph1 = new IxmeLia.GraphHarmonizer();
 			this.tabControl1 = new System.Windows.Forms.TabControl();
 			this.tabProject = new System.Windows.Forms.TabPage();
@@ -118,15 +128,17 @@ namespace IxmeLia
 			//
 			// mainMenu1: File and Tools
 			//
-			this.mainMenu1.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] { this.menuItem1, this.menuItem2 });
+			this.mainMenu1.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] { this.menuItem1, this.menuItem3, this.menuItem2 });
 			this.menuItem1.Text = "&File";
 			this.menuItem1.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 				this.MenuNew, this.MenuOpen, this.MenuSave, this.MenuSaveAs, new MenuItem("-"),
 				this.menuClearData, new MenuItem("-"),
 				this.menuOpenNextLog, this.menuOpenPrevLog, new MenuItem("-"),
-				this.ImportWave, this.ExportWave, this.menuImportH2, this.menuAsciiHistory, this.menuExportBitmap, new MenuItem("-"),
+				this.ImportWave, this.ExportWave, this.menuImportH2, this.menuAsciiHistory, this.menuExportBitmap,
+				this.menuASCIIF, this.menuASCIIT, this.menuASCIITC, new MenuItem("-"),
 				this.MenuPrintSetup, this.MenuPrintPreview, this.MenuPrint, new MenuItem("-"),
-				this.menuRecent1, this.menuRecent2, this.menuRecent3, this.menuRecent4, this.menuRecent5 });
+				this.menuRecent1, this.menuRecent2, this.menuRecent3, this.menuRecent4, this.menuRecent5, new MenuItem("-"),
+				this.menuExit });
 			this.MenuNew.Text = "&New";
 			this.MenuNew.Click += new System.EventHandler(this.MenuNew_Click);
 			this.MenuOpen.Text = "&Open...";
@@ -159,14 +171,30 @@ namespace IxmeLia
 			this.MenuPrintPreview.Click += new System.EventHandler(this.MenuPrintPreview_Click);
 			this.MenuPrint.Text = "&Print...";
 			this.MenuPrint.Click += new System.EventHandler(this.MenuPrint_Click);
+			this.menuASCIIF.Text = "Export Spectrum as Text...";
+			this.menuASCIIF.Click += new System.EventHandler(this.menuASCII_Click);
+			this.menuASCIIT.Text = "Export Time Signal as Text...";
+			this.menuASCIIT.Click += new System.EventHandler(this.menuASCII_Click);
+			this.menuASCIITC.Text = "Export Shown Time Signal as Text...";
+			this.menuASCIITC.Click += new System.EventHandler(this.menuASCII_Click);
+			this.menuExit.Text = "E&xit";
+			this.menuExit.Click += new System.EventHandler(this.menuExit_Click);
 			this.menuRecent1.Click += new System.EventHandler(this.menuRecent_Click);
 			this.menuRecent2.Click += new System.EventHandler(this.menuRecent_Click);
 			this.menuRecent3.Click += new System.EventHandler(this.menuRecent_Click);
 			this.menuRecent4.Click += new System.EventHandler(this.menuRecent_Click);
 			this.menuRecent5.Click += new System.EventHandler(this.menuRecent_Click);
+			this.menuItem3.Text = "&Display";
+			this.menuItem3.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] { this.menuAverageDisplay, this.menuShortDisplay, this.menuWaterfallDisplay });
+			this.menuAverageDisplay.Text = "&Averaged Spectrum...";
+			this.menuAverageDisplay.Click += new System.EventHandler(this.menuDisplay_Click);
+			this.menuShortDisplay.Text = "&Time-Frequency Waterfall...";
+			this.menuShortDisplay.Click += new System.EventHandler(this.menuDisplay_Click);
+			this.menuWaterfallDisplay.Text = "&3D Waterfall...";
+			this.menuWaterfallDisplay.Click += new System.EventHandler(this.menuDisplay_Click);
 			this.menuItem2.Text = "&Tools";
 			this.menuItem2.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
-				this.menuSSV, this.menuCuttingCalculator, this.menuCompare, new MenuItem("-"),
+				this.menuSSV, this.menuCuttingCalculator, this.menuCompare, this.menuAdvanced, new MenuItem("-"),
 				this.menuTestSim, this.menuWizard, new MenuItem("-"),
 				this.menuDatabaseManager, this.menuFtp });
 			this.menuSSV.Text = "&Spindle Speed Variation...";
@@ -175,6 +203,8 @@ namespace IxmeLia
 			this.menuCuttingCalculator.Click += new System.EventHandler(this.menuCuttingCalculator_Click);
 			this.menuCompare.Text = "C&ompare...";
 			this.menuCompare.Click += new System.EventHandler(this.menuCompare_Click);
+			this.menuAdvanced.Text = "&Advanced Settings...";
+			this.menuAdvanced.Click += new System.EventHandler(this.menuAdvanced_Click);
 			this.menuTestSim.Text = "&Test Data Acquisition...";
 			this.menuTestSim.Click += new System.EventHandler(this.menuTestSim_Click);
 			this.menuWizard.Text = "Microphone Setup &Wizard...";

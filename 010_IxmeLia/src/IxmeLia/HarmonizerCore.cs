@@ -133,6 +133,83 @@ namespace IxmeLia {
 	}
 
 	//******************************************************************************************
+	/// <summary>
+	/// Display menu: the current run's sound in the pop-up spectrum window, averaged
+	/// (menuAverageDisplay), as a 2D time-frequency waterfall (menuShortDisplay) or in 3D
+	/// (menuWaterfallDisplay), with the run's signal processing settings and the frequency graph's
+	/// magnitude scale.
+	/// </summary>
+	private void menuDisplay_Click(object sender, EventArgs e) {
+		Waterfall WF = new Waterfall();
+		WF.HarmParent = this;
+		WF.PrintDoc = PrintDoc;
+		WF.GraphType = 2;
+		if (sender == menuShortDisplay) WF.GraphType = 1;
+		if (sender == menuAverageDisplay) WF.GraphType = 0;
+		WF.FFTLength = (int)Math.Pow(2,(double)CP[Num].FFTSize);
+		WF.StepOver = Math.Max(256,(int)(WF.FFTLength*CP[Num].StepOver));
+		WF.TimeDataA = SP[Num].SoundDataA;
+		WF.TimeDataB = SP[Num].SoundDataB;
+		WF.SoundFreq = SP[Num].SoundFreq;
+		WF.ChatterMin = CP[Num].ChatterMin;
+		WF.ChatterMax = CP[Num].ChatterMax;
+		WF.SigProcWindow = CP[Num].SigProcWindow;
+		WF.PSDFilter = CP[Num].PSDFilter;
+		WF.ChannelCombineTime = CP[Num].ChannelCombineTime;
+		WF.ChannelIntegrateA = CP[Num].ChannelIntegrateA;
+		WF.ChannelIntegrateB = CP[Num].ChannelIntegrateB;
+		WF.ChannelScalingA = CP[Num].ChannelScaling[0];
+		WF.ChannelScalingB = CP[Num].ChannelScaling[1];
+		WF.SoundScalingA = SP[Num].SoundScaling[0];
+		WF.SoundScalingB = SP[Num].SoundScaling[1];
+		WF.ChannelBDelay = CP[Num].ChannelBDelay;
+		/* Magnitudes start on the frequency graph's scale */
+		WF.Max = WF.AverageMax = graph1.Graph[0].RangeCurrent.YMaxL;
+		WF.Min = WF.AverageMin = Math.Max(0,graph1.Graph[0].RangeCurrent.YMinL);
+		WF.ShowDialog();
+		WF.Dispose();
+		ErrorMessage("");
+	}
+
+	/// <summary>
+	/// Advanced settings (DlgAdvanced) on a copy of the run's chatter parameters, kept on OK.
+	/// "Align FFTs for All Runs" gives every run the current run's FFT window start; the alarms
+	/// ("chatter markers") are evaluated again either way.
+	/// </summary>
+	private void menuAdvanced_Click(object sender, EventArgs e) {
+		DlgAdvanced dlg = new DlgAdvanced();
+		dlg.CP = new ChatterParams();
+		dlg.CP.Copy(CP[Num]);
+		dlg.Language = PP.Language;
+		dlg.ShowA = HP.ShowA;
+		dlg.ShowB = HP.ShowB;
+		dlg.ShowC = HP.ShowC;
+		if (dlg.ShowDialog() == DialogResult.OK) {
+			CP[Num].Copy(dlg.CP);
+			if (dlg.AlignFFTsNow == 1) {
+				for (int i=0;i<=Num;i++) SP[i].SoundIndex = SP[Num].SoundIndex;
+			}
+			Modified = 1;
+			CalculateAllAlarms();
+			ScaleFFTGraph();
+			ScreenUpdate(1,0);
+			GraphUpdate(1,1);
+		}
+		dlg.Dispose();
+	}
+
+	/* ASCII exports of the graphs: the spectrum, the whole time signal, the time signal shown */
+	private void menuASCII_Click(object sender, EventArgs e) {
+		if (sender == menuASCIIF) graph1.ExportData(0,0);
+		if (sender == menuASCIIT) graph1.ExportData(1,0);
+		if (sender == menuASCIITC) graph1.ExportData(1,1);
+	}
+
+	private void menuExit_Click(object sender, EventArgs e) {
+		Close();
+	}
+
+	//******************************************************************************************
 	/* Show a message (or clear it with "") on the status line of the window */
 	public void ErrorMessage(string Message) {
 		labelMessage.Text = Message;
