@@ -1,3 +1,4 @@
+extern alias HarmonizerExe;
 using System;
 using System.IO;
 using System.Reflection;
@@ -187,7 +188,8 @@ public class HarmonizerTests
     {
         string f = Path.Combine(Path.GetTempPath(), "HarmonizerCompareTest.hr4");
         Cut(8000, 1000).FileSaveDefaultSettings(f, 1);
-        DlgCompare d = new DlgCompare();
+        // Both programs have a DlgCompare and a Wizard of their own: these are Harmonizer's.
+        HarmonizerExe::IxmeLia.DlgCompare d = new HarmonizerExe::IxmeLia.DlgCompare();
         Assert.Equal(1, d.ReadFile(f));
         File.WriteAllText(f, "<Other/>");
         Assert.Equal(-1, d.ReadFile(f));
@@ -197,7 +199,7 @@ public class HarmonizerTests
     [Fact]
     public void WizardStepsOverPagesItShares()
     {
-        Wizard w = new Wizard();
+        HarmonizerExe::IxmeLia.Wizard w = new HarmonizerExe::IxmeLia.Wizard();
         Call(w, "bnNext_Click", null, EventArgs.Empty);
         Assert.Equal(Wiz.ConnectMike, w.State);
         Call(w, "bnNext_Click", null, EventArgs.Empty);
