@@ -221,10 +221,9 @@ namespace IxmeLia
 					// gives an empty suffix and is skipped.
 					if (S.StartsWith("IxmeLiaMachineDB_") && S.EndsWith(".xml"))
 					{
-						// 18 is the length of "IxmeLiaMachineDB_" and 4 is the length of ".xml".
-						// The holder, tool and material blocks use 17, 15 and 19 for their
-						// prefixes.
-						S = S.Substring(18, S.Length - 18 - 4);
+						// Strips the prefix and the 4-character ".xml"; the holder, tool and
+						// material blocks do the same with their own prefixes.
+						S = S.Substring("IxmeLiaMachineDB_".Length, S.Length - "IxmeLiaMachineDB_".Length - 4);
 						if (S.Length > 0)
 						{
 							cbMachineManufacturer.Items.Add(S);
@@ -246,7 +245,7 @@ namespace IxmeLia
 					string S = Path.GetFileName(SF[i]);
 					if (S.StartsWith("IxmeLiaHolderDB_") && S.EndsWith(".xml"))
 					{
-						S = S.Substring(17, S.Length - 17 - 4);
+						S = S.Substring("IxmeLiaHolderDB_".Length, S.Length - "IxmeLiaHolderDB_".Length - 4);
 						if (S.Length > 0)
 						{
 							cbHolderManufacturer.Items.Add(S);
@@ -268,7 +267,7 @@ namespace IxmeLia
 					string S = Path.GetFileName(SF[i]);
 					if (S.StartsWith("IxmeLiaToolDB_") && S.EndsWith(".xml"))
 					{
-						S = S.Substring(15, S.Length - 15 - 4);
+						S = S.Substring("IxmeLiaToolDB_".Length, S.Length - "IxmeLiaToolDB_".Length - 4);
 						if (S.Length > 0)
 						{
 							cbToolManufacturer.Items.Add(S);
@@ -290,7 +289,7 @@ namespace IxmeLia
 					string S = Path.GetFileName(SF[i]);
 					if (S.StartsWith("IxmeLiaMaterialDB_") && S.EndsWith(".xml"))
 					{
-						S = S.Substring(19, S.Length - 19 - 4);
+						S = S.Substring("IxmeLiaMaterialDB_".Length, S.Length - "IxmeLiaMaterialDB_".Length - 4);
 						if (S.Length > 0)
 						{
 							cbMaterialManufacturer.Items.Add(S);

@@ -516,14 +516,10 @@ namespace IxmeLia {
         for (i = 0; i < Files.Length; i++) {
           string s = Path.GetFileName(Files[i]);
           if ((s.StartsWith("IxmeLiaMachineDB_"))&&(s.EndsWith(".xml"))) {
-            // File names here have the form "IxmeLiaMachineDB_<make>.xml". The prefix is 17
-            // characters and ".xml" is 4, so the substring should start at 17 and be Length-21
-            // long. Starting at 18 and taking Length-22 drops the first character of the make, so
-            // "IxmeLiaMachineDB_Haas.xml" gives "aas".
-            s = s.Substring(18, s.Length-22);
-            // A file named exactly "IxmeLiaMachineDB_.xml" is 21 characters, and Length-22 is then
-            // negative, so Substring throws before this check runs. The check only filters out
-            // results that are already empty.
+            // File names here have the form "IxmeLiaMachineDB_<make>.xml": the prefix and the
+            // 4-character ".xml" are stripped, so "IxmeLiaMachineDB_Haas.xml" gives "Haas".
+            s = s.Substring("IxmeLiaMachineDB_".Length, s.Length-"IxmeLiaMachineDB_".Length-4);
+            // A file named exactly "IxmeLiaMachineDB_.xml" gives an empty make, skipped here.
             if (s.Length > 0) {
               cbMachineManufacturer.Items.Add(s);
             }
@@ -543,9 +539,7 @@ namespace IxmeLia {
         for (i = 0; i < Files.Length; i++) {
           string s = Path.GetFileName(Files[i]);
           if ((s.StartsWith("IxmeLiaHolderDB_"))&&(s.EndsWith(".xml"))) {
-            // "IxmeLiaHolderDB_" is 16 characters. Starting at 17 and taking Length-21 drops the
-            // make's first letter, the same way as for machines.
-            s = s.Substring(17, s.Length-21);
+            s = s.Substring("IxmeLiaHolderDB_".Length, s.Length-"IxmeLiaHolderDB_".Length-4);
             if (s.Length > 0) {
               cbHolderManufacturer.Items.Add(s);
             }
@@ -563,10 +557,7 @@ namespace IxmeLia {
         for (i = 0; i < Files.Length; i++) {
           string s = Path.GetFileName(Files[i]);
           if ((s.StartsWith("IxmeLiaToolDB_"))&&(s.EndsWith(".xml"))) {
-            // "IxmeLiaToolDB_" is 14 characters, yet the cut starts at 15 and takes Length-19, so
-            // the make's first letter is lost. ToolDatabaseUpdate builds the path back from the
-            // make text, so a make picked from this list may not match its file.
-            s = s.Substring(15, s.Length-19);
+            s = s.Substring("IxmeLiaToolDB_".Length, s.Length-"IxmeLiaToolDB_".Length-4);
             if (s.Length > 0) {
               cbToolManufacturer.Items.Add(s);
             }
@@ -584,9 +575,7 @@ namespace IxmeLia {
         for (i = 0; i < Files.Length; i++) {
           string s = Path.GetFileName(Files[i]);
           if ((s.StartsWith("IxmeLiaMaterialDB_"))&&(s.EndsWith(".xml"))) {
-            // "IxmeLiaMaterialDB_" is 18 characters, yet the cut starts at 19 and takes Length-23,
-            // so the make's first letter is lost here too.
-            s = s.Substring(19, s.Length-23);
+            s = s.Substring("IxmeLiaMaterialDB_".Length, s.Length-"IxmeLiaMaterialDB_".Length-4);
             if (s.Length > 0) {
               cbMaterialManufacturer.Items.Add(s);
             }
