@@ -147,7 +147,7 @@ public class HarmonizerTests
     }
 
     [Fact]
-    public void SavingIsRefusedWithoutTheHardwareKey()
+    public void SavingAndTheWaveJobsAreRefusedWithoutTheHardwareKey()
     {
         string f = Path.Combine(Path.GetTempPath(), "HarmonizerSaveTest.hr4");
         File.Delete(f);
@@ -155,6 +155,17 @@ public class HarmonizerTests
         Call(h, "FileSave", f, 0, 0);
         Assert.False(File.Exists(f));
         Assert.Contains("HARDWARE KEY", h.labelMessage.Text);
+
+        // The wave and Harmonizer-2 imports and the wave export stop at the same gate, before
+        // their file dialogs.
+        short[] Sound = h.SP[0].SoundDataA;
+        foreach (string Job in new string[] { "ImportWave_Click", "menuImportH2_Click", "ExportWave_Click" })
+        {
+            h.ErrorMessage("");
+            Call(h, Job, null, EventArgs.Empty);
+            Assert.Contains("HARDWARE KEY", h.labelMessage.Text);
+        }
+        Assert.Same(Sound, h.SP[0].SoundDataA);
     }
 
     [Fact]
