@@ -126,6 +126,34 @@ public class HarmonizerTests
     }
 
     [Fact]
+    public void RawWaveImportKeepsTheLeftChannelsUpper16Bits()
+    {
+        // What the wave import (behind the key) falls back to: 24-bit stereo, read chunk by chunk.
+        string f = Path.Combine(Path.GetTempPath(), "HarmonizerRawTest.wav");
+        using (BinaryWriter w = new BinaryWriter(File.Create(f)))
+        {
+            w.Write("RIFF".ToCharArray()); w.Write(4 + 24 + 8 + 12); w.Write("WAVE".ToCharArray());
+            w.Write("fmt ".ToCharArray()); w.Write(16); w.Write((short)1); w.Write((short)2); w.Write(48000);
+            w.Write(48000 * 6); w.Write((short)6); w.Write((short)24);
+            w.Write("data".ToCharArray()); w.Write(12);
+            w.Write(new byte[] { 0x11, 0x34, 0x12, 0x99, 0x99, 0x99 });   // left 0x123411 -> 0x1234
+            w.Write(new byte[] { 0x00, 0x00, 0xFF, 0x00, 0x00, 0x00 });   // left -65536 -> -256
+        }
+        Harmonizer h = new Harmonizer();
+        Call(h, "ImportWaveRawStyle", f);
+        Assert.Equal(new short[] { 0x1234, -256 }, h.SP[0].SoundDataA);
+        Assert.Equal(48000, h.SP[0].SoundFreq);
+
+        // A 16-bit stereo file is not this reader's layout: refused with a message.
+        byte[] b = File.ReadAllBytes(f);
+        b[34] = 16;
+        File.WriteAllBytes(f, b);
+        Call(h, "ImportWaveRawStyle", f);
+        Assert.StartsWith("FILE IMPORT ERROR", h.labelMessage.Text);
+        File.Delete(f);
+    }
+
+    [Fact]
     public void BlocksFromTheSimulatedModuleBecomeTheRunsSound()
     {
         Harmonizer h = new Harmonizer();
