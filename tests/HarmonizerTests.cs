@@ -154,6 +154,28 @@ public class HarmonizerTests
     }
 
     [Fact]
+    public void MachineDropDownListsTheDatabaseAndTakesTheChoice()
+    {
+        Harmonizer h = new Harmonizer();
+        MachineParams A = new MachineParams();
+        A.Model = "VF-2";
+        A.MaxSpeed = 8100;
+        MachineParams B = new MachineParams();
+        B.Model = "DMU 50";
+        B.MaxSpeed = 18000;
+        h.MachineDB = new MachineDatabase();
+        h.MachineDB.DB = new MachineParams[] { A, B };
+        h.MachineDB.FileName = h.PP.MachineFilename + "\\IxmeLiaMachineDB.xml";   // the make-less file, already read
+        Call(h, "cbMachine_DropDown", null, EventArgs.Empty);
+        System.Windows.Forms.ComboBox Box = Field<System.Windows.Forms.ComboBox>(h, "cbMachine");
+        Assert.Equal(2, Box.Items.Count);
+        Box.SelectedIndex = 1;
+        Call(h, "cbMachine_SelectionChangeCommitted", null, EventArgs.Empty);
+        Assert.Equal("DMU 50", h.Machine[0].Model);
+        Assert.Equal(18000, h.MP[0].MaxSpeed);
+    }
+
+    [Fact]
     public void BlocksFromTheSimulatedModuleBecomeTheRunsSound()
     {
         Harmonizer h = new Harmonizer();
