@@ -211,7 +211,7 @@ namespace IxmeLia
                     Excel.Workbook workbook = Exceloo.Workbooks[i];
                     for (j = workbook.Worksheets.Count; j > 0; j--)
                     {
-                        Marshal.ReleaseComObject((Excel.Worksheet)workbook.Worksheets[i]);
+                        Marshal.ReleaseComObject((Excel.Worksheet)workbook.Worksheets[j]);
                     }
                     workbook.Close(false, Type.Missing, Type.Missing);
                     Marshal.ReleaseComObject(workbook);
