@@ -1,12 +1,9 @@
-extern alias DravevexExe;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Xunit;
-using DRAVEVEX = DravevexExe::IxmeLia.DRAVEVEX;
 
 namespace IxmeLia.Tests
 {
-	// DRAVEVEX.exe is referenced under an alias: it and Harmonizer.exe each have a Wizard and a DlgCompare.
 	public class DravevexStartTests
 	{
 		/// <summary>
