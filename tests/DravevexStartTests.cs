@@ -19,7 +19,7 @@ namespace IxmeLia.Tests
 			Answer.Tick += delegate
 			{
 				List<Form> Open = new List<Form>();
-				foreach (Form f in Application.OpenForms) if (!(f is DRAVEVEX)) Open.Add(f);
+				foreach (Form f in Application.OpenForms) if (!(f is DRAVEVEX) && !f.InvokeRequired) Open.Add(f);
 				foreach (Form f in Open) f.Close();
 			};
 			Answer.Start();
