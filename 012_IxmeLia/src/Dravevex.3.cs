@@ -161,6 +161,10 @@ namespace IxmeLia
 			{
 				ok = true;		// Skip the file integrity check if illegal key was loaded
 			}
+			else if (File.ReadAllText(FileName).IndexOf("<DravevexDataFile") < 0)
+			{
+				ok = true;		// Harmonizer, SpinScope and MilSim files carry no integrity tag; only their machine, holder, tool and material are read
+			}
 			else
 			{
 				try
