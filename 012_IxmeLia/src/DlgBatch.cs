@@ -235,8 +235,8 @@ namespace IxmeLia
             param.ReferencedAssemblies.Add("System.Windows.Forms.dll");
             param.ReferencedAssemblies.Add("System.Drawing.dll");
             // The wrapper's parameter types come from none of the system assemblies, so they must
-            // resolve from MM.dll in the startup folder. Otherwise every snippet fails to compile.
-            param.ReferencedAssemblies.Add(Application.StartupPath + "\\MM.dll");
+            // resolve from the library that holds them. Otherwise every snippet fails to compile.
+            param.ReferencedAssemblies.Add(typeof(DravevexParams).Assembly.Location);
             param.GenerateInMemory = true;
             // The code is compiled in memory as a library. Compiling happens once per Apply, and
             // that one assembly serves every selected file.
