@@ -1,6 +1,7 @@
 extern alias HarmonizerExe;
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using IxmeLia;
 using Xunit;
@@ -294,5 +295,127 @@ public class HarmonizerTests
         Assert.Equal(Wiz.SelectMike, w.State);
         Call(w, "bnBack_Click", null, EventArgs.Empty);
         Assert.Equal(Wiz.ConnectMike, w.State);
+    }
+
+    static void Wait(Func<bool> Done)
+    {
+        DateTime End = DateTime.Now.AddSeconds(10);
+        while (!Done() && DateTime.Now < End)
+        {
+            System.Windows.Forms.Application.DoEvents();
+            System.Threading.Thread.Sleep(10);
+        }
+    }
+
+    [Fact]
+    public void RecordTakesTheMicrophoneIntoTheRunAndPlayPlaysIt()
+    {
+        Harmonizer h = new Harmonizer();
+        h.PP.DaqType = 0;
+        h.HP.RecordTime = 0.3;
+        h.HP.RecordLooping = 0;
+        h.ResetData(0);
+        Call(h, "PlayMenu_Click", null, EventArgs.Empty);         // nothing recorded yet
+        Assert.StartsWith("PLAYBACK ERROR", h.labelMessage.Text);
+
+        Call(h, "RecordMenu_Click", null, EventArgs.Empty);
+        Assert.Equal(1, h.Recording);
+        Wait(() => h.Recording == 0);
+        Assert.Equal(1, h.SP[0].RecordingComplete);
+        Assert.Equal((int)(h.HP.RecordFrequency * 0.3), h.SP[0].SoundDataA.Length);
+        Assert.Contains(h.SP[0].SoundDataA, s => s != 0);
+
+        Call(h, "PlayMenu_Click", null, EventArgs.Empty);
+        Assert.Equal(1, h.Playing);
+        Call(h, "RecordMenu_Click", null, EventArgs.Empty);       // not while playing
+        Assert.StartsWith("RECORDING ERROR", h.labelMessage.Text);
+        Wait(() => h.Playing == 0);
+        Assert.Equal(0, h.Playing);
+    }
+
+    [Fact]
+    public void RecordingPreferencesChooseTheModuleAndItsDevice()
+    {
+        Harmonizer h = new Harmonizer();
+        h.PreferencesFile = Path.Combine(Path.GetTempPath(), "HarmonizerPrefsTest.xml");
+        System.Windows.Forms.Timer Tick = new System.Windows.Forms.Timer { Interval = 50 };
+        Tick.Tick += (s, e) =>
+        {
+            DlgSoundParams d = System.Windows.Forms.Application.OpenForms.OfType<DlgSoundParams>().FirstOrDefault();
+            if (d == null) return;
+            Tick.Stop();
+            Field<System.Windows.Forms.RadioButton>(d, "radioNidaq").PerformClick();
+            Field<System.Windows.Forms.ComboBox>(d, "comboBoxModule").SelectedIndex = 5;   // DT9837B
+            System.Windows.Forms.TextBox Device = Field<System.Windows.Forms.TextBox>(d, "textBoxDACDevice");
+            Device.Text = " ";                                  // empty: device 1
+            Call(d, "textBoxDACDevice_Leave", null, EventArgs.Empty);
+            Assert.Equal("1", Device.Text);
+            Device.Text = "0";
+            Call(d, "textBoxDACDevice_Leave", null, EventArgs.Empty);
+            Field<System.Windows.Forms.ComboBox>(d, "comboBoxRange1").SelectedIndex = 3;
+            d.DialogResult = System.Windows.Forms.DialogResult.OK;
+        };
+        Tick.Start();
+        Call(h, "EditMicrophone_Click", null, EventArgs.Empty);
+        Assert.Equal(5, h.PP.DaqType);
+        Assert.Equal("0", h.PP.DaqName);
+        Assert.Equal(3, h.PP.SensorRange[0]);
+        Assert.Equal(5, h.DAC.ModuleType);
+        Assert.True(File.Exists(h.PreferencesFile));
+        File.Delete(h.PreferencesFile);
+    }
+
+    // A DRAVEVEX file of a mill whose X and Y directions each have one mode, 800 Hz, k = 2e7 N/m, 3 %.
+    static string DravevexFile()
+    {
+        DravevexParams P = new DravevexParams { MachineType = 3 };
+        HolderParams[] Adapters = new HolderParams[4];
+        for (int i = 0; i < 4; i++) Adapters[i] = new HolderParams();
+        DravevexChannel[] Ch = new DravevexChannel[6];
+        for (int i = 0; i < 6; i++) Ch[i] = new DravevexChannel();
+        Ch[0].Enable = Ch[1].Enable = 1;
+        DravevexData Data = new DravevexData { FreqRes = 2, Enable = new int[] { 1, 1, 0, 0, 0, 0 } };
+        Data.ComplexG = new float[6, 4096];
+        for (int k = 0; k < 2048; k++)
+        {
+            double r = k * 2 / 800.0, d = (1 - r * r) * (1 - r * r) + (0.06 * r) * (0.06 * r);
+            for (int c = 0; c < 2; c++)
+            {
+                Data.ComplexG[c, 2 * k] = (float)((1 - r * r) / d / 2e7);
+                Data.ComplexG[c, 2 * k + 1] = (float)(-0.06 * r / d / 2e7);
+            }
+        }
+        StabilityParams St = new StabilityParams();
+        St.RelFRF[0] = St.RelFRF[1] = 1;
+        ToolParams Tool = new ToolParams { CutDiameter = 0.02 };
+        Tool.SetFlutes(4);
+        MachineParams Machine = new MachineParams { MaxSpeed = 20000 };
+        PlotRangeStruct[] Plot = new PlotRangeStruct[31];
+        string f = Path.Combine(Path.GetTempPath(), "HarmonizerOverlayTest.dravevex");
+        new DravevexProjectData(P, Machine, Tool, Adapters, new HolderParams(), new MaterialParams(), new CutParams { WidthOfCut = 0.01, ChipLoad = 0.0001 },
+            Data, St, new ModalParams(), new ModalParams(), new ModalParams(), Ch, Plot).SaveToFile(f, 0, 0);
+        return f;
+    }
+
+    [Fact]
+    public void DravevexOverlayDrawsTheFilesLobesAndTheRuns()
+    {
+        Harmonizer h = Cut(8000, 1000);
+        h.MP[0].DepthOfCut = 0.001;
+        h.PP.DravevexFile = DravevexFile();
+        System.Windows.Forms.Timer Tick = new System.Windows.Forms.Timer { Interval = 200 };
+        double[] Lobes = null;
+        Tick.Tick += (s, e) =>
+        {
+            if (h.MyDisplay == null || !h.MyDisplay.Visible) return;
+            Tick.Stop();
+            Lobes = Field<IxmeLiaPlot>(h.MyDisplay, "MaxPlot1").S[50].YData;
+            h.MyDisplay.Close();
+        };
+        Tick.Start();
+        Call(h, "bnDravevexOverlay_Click", null, EventArgs.Empty);
+        Assert.NotNull(Lobes);
+        Assert.Contains(Lobes, b => b > 0 && b < 1);
+        File.Delete(h.PP.DravevexFile);
     }
 }

@@ -15,7 +15,7 @@ namespace IxmeLia
 		public int Device;
 		public int Lang;
 		public MicrophoneParams Mp;
-		public int DACDevice;
+		public string DACDevice;
 		public int DACModuleType;
 		public int DACChannels;
 		public int DACRange1;
@@ -169,9 +169,9 @@ namespace IxmeLia
 				if (RecordingGUID[i] == Mp.RecordingDevice)
 					comboBoxMikeDevice.SelectedIndex = i;
 			}
-			textBoxDACDevice.Text = DACDevice.ToString();
-			// Six module items exist, and index 0 is the "Error!" entry.
-			if ((DACModuleType < 0) || (DACModuleType > 5))
+			textBoxDACDevice.Text = DACDevice;
+			// The module items follow the preferences' DaqType numbers, and index 0 is the "Error!" entry.
+			if ((DACModuleType < 0) || (DACModuleType >= comboBoxModule.Items.Count))
 				DACModuleType = 0;
 			comboBoxModule.SelectedIndex = DACModuleType;
 			// DACChannels must be 1 or 2 and maps to index 0 ("A") or 1 ("A and B"). DACChannel1/2
@@ -650,11 +650,14 @@ namespace IxmeLia
             this.comboBoxModule.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBoxModule.Items.AddRange(new object[] {
             "Error!",
-            "IxmeLia Version 1.00 Module",
-            "IxmeLia Version 2.00 Module",
-            "No Module: Differential Inputs",
-            "No Module: Referenced Single Ended Inputs",
-            "No Module: Non-Referenced Single Ended Inputs"});
+            "NI 6062E",
+            "NI 9234",
+            "Photon+",
+            "NI USB-4431",
+            "DT9837B",
+            "Automated Artifact",
+            "Quattro",
+            "Kistler 5165A4"});
             this.comboBoxModule.Location = new System.Drawing.Point(184, 24);
             this.comboBoxModule.Name = "comboBoxModule";
             this.comboBoxModule.Size = new System.Drawing.Size(184, 21);
@@ -773,16 +776,11 @@ namespace IxmeLia
 
 		private void textBoxDACDevice_Leave(object sender, System.EventArgs e)
 		{
-			try
-			{
-				// Empty, non-numeric or out-of-Int16-range text falls back to device 1.
-				// WriteToControls then rewrites the text in normal form, so " 03" becomes "3".
-				DACDevice = Convert.ToInt16(textBoxDACDevice.Text);
-			}
-			catch
-			{
-				DACDevice = 1;
-			}
+			// The device name the module connects to ("1", "Dev1", a coupler's address); empty
+			// text falls back to device 1.
+			DACDevice = textBoxDACDevice.Text.Trim();
+			if (DACDevice.Length == 0)
+				DACDevice = "1";
 			WriteToControls();
 		}
 
@@ -791,8 +789,8 @@ namespace IxmeLia
 			int i = comboBoxModule.SelectedIndex;
 			if (i < 0)
 				i = 0;
-			if (i > 5)
-				i = 5;
+			if (i >= comboBoxModule.Items.Count)
+				i = comboBoxModule.Items.Count - 1;
 			DACModuleType = i;
 			WriteToControls();
 		}

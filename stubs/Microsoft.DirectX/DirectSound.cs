@@ -2,7 +2,7 @@
 // assemblies). There is no sound device here: the capture list holds only the primary capture
 // driver entry, whose capture buffer fills in real time with the simulated signal the other
 // device stand-ins deliver (SimulatedDevice.TapSignal, inputs 1 and 2 on the left and right
-// channels), and nothing is played. Loading a wave file into a SecondaryBuffer is real work and
+// channels), and nothing is heard: a buffer made to be played plays for its length in silence. Loading a wave file into a SecondaryBuffer is real work and
 // hands on to NAudio's WaveFileReader.
 using System;
 using System.Collections;
@@ -13,6 +13,8 @@ namespace Microsoft.DirectX.DirectSound
     public enum CooperativeLevel { Normal = 1, Priority = 2, WritePrimary = 4 }
     [Flags] public enum LockFlag { None = 0, FromWriteCursor = 1, EntireBuffer = 2 }
     public enum WaveFormatTag : short { Pcm = 1, IeeeFloat = 3 }
+    public enum BufferPlayFlags { Default = 0, Looping = 1 }
+    public struct BufferStatus { public bool Playing; }
 
     public struct WaveFormat
     {
@@ -58,6 +60,14 @@ namespace Microsoft.DirectX.DirectSound
         public WaveFormat Format;
         public BufferCaps Caps = new BufferCaps();
         private readonly byte[] data;
+        private readonly System.Diagnostics.Stopwatch clock = new System.Diagnostics.Stopwatch();
+
+        public SecondaryBuffer(BufferDescription desc, Device parent)
+        {
+            Format = desc.Format;
+            data = new byte[desc.BufferBytes];
+            Caps.BufferBytes = desc.BufferBytes;
+        }
 
         public SecondaryBuffer(string fileName, Device parent)
         {
@@ -91,10 +101,29 @@ namespace Microsoft.DirectX.DirectSound
             return result;
         }
 
+        public void Write(int bufferStartingLocation, Array source, LockFlag flag)
+        {
+            Buffer.BlockCopy(source, 0, data, bufferStartingLocation, Math.Min(Buffer.ByteLength(source), data.Length - bufferStartingLocation));
+        }
+
+        public void Play(int priority, BufferPlayFlags flags) { clock.Restart(); }
+        public void Stop() { clock.Stop(); }
+
+        /// <summary>Playing until the buffer's bytes have passed at the format's byte rate.</summary>
+        public BufferStatus Status
+        {
+            get { return new BufferStatus { Playing = clock.IsRunning && clock.Elapsed.TotalSeconds * Format.AverageBytesPerSecond < Caps.BufferBytes }; }
+        }
+
         public void Dispose() { }
     }
 
-    public class BufferDescription { }
+    public class BufferDescription
+    {
+        public WaveFormat Format;
+        public int BufferBytes;
+        public BufferDescription(WaveFormat format) { Format = format; }
+    }
     public struct CaptureEffectDescription { }
 
     public class Capture : IDisposable

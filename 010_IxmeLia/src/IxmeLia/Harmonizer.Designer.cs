@@ -54,6 +54,15 @@ namespace IxmeLia
 			this.menuDatabaseManager = new System.Windows.Forms.MenuItem();
 			this.menuFtp = new System.Windows.Forms.MenuItem();
 			this.menuItem3 = new System.Windows.Forms.MenuItem();
+			this.menuItem4 = new System.Windows.Forms.MenuItem();
+			this.RecordMenu = new System.Windows.Forms.MenuItem();
+			this.PlayMenu = new System.Windows.Forms.MenuItem();
+			this.StopMenu = new System.Windows.Forms.MenuItem();
+			this.EditMicrophone = new System.Windows.Forms.MenuItem();
+			this.RecordTimer = new System.Windows.Forms.Timer(this.components);
+			this.RecordButton = new System.Windows.Forms.Label();
+			this.PlayButton = new System.Windows.Forms.Label();
+			this.StopButton = new System.Windows.Forms.Label();
 			this.menuASCIIF = new System.Windows.Forms.MenuItem();
 			this.menuASCIIT = new System.Windows.Forms.MenuItem();
 			this.menuASCIITC = new System.Windows.Forms.MenuItem();
@@ -126,9 +135,9 @@ namespace IxmeLia
 			this.panel1.SuspendLayout();
 			this.SuspendLayout();
 			//
-			// mainMenu1: File and Tools
+			// mainMenu1: File, Record, Display and Tools
 			//
-			this.mainMenu1.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] { this.menuItem1, this.menuItem3, this.menuItem2 });
+			this.mainMenu1.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] { this.menuItem1, this.menuItem4, this.menuItem3, this.menuItem2 });
 			this.menuItem1.Text = "&File";
 			this.menuItem1.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 				this.MenuNew, this.MenuOpen, this.MenuSave, this.MenuSaveAs, new MenuItem("-"),
@@ -184,6 +193,21 @@ namespace IxmeLia
 			this.menuRecent3.Click += new System.EventHandler(this.menuRecent_Click);
 			this.menuRecent4.Click += new System.EventHandler(this.menuRecent_Click);
 			this.menuRecent5.Click += new System.EventHandler(this.menuRecent_Click);
+			this.menuItem4.Text = "&Record";
+			this.menuItem4.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] { this.RecordMenu, this.PlayMenu, this.StopMenu, new MenuItem("-"), this.EditMicrophone });
+			this.RecordMenu.Text = "&Record";
+			this.RecordMenu.Shortcut = System.Windows.Forms.Shortcut.F5;
+			this.RecordMenu.Click += new System.EventHandler(this.RecordMenu_Click);
+			this.PlayMenu.Text = "&Play";
+			this.PlayMenu.Shortcut = System.Windows.Forms.Shortcut.F6;
+			this.PlayMenu.Click += new System.EventHandler(this.PlayMenu_Click);
+			this.StopMenu.Text = "&Stop";
+			this.StopMenu.Shortcut = System.Windows.Forms.Shortcut.F7;
+			this.StopMenu.Click += new System.EventHandler(this.StopMenu_Click);
+			this.EditMicrophone.Text = "Recording &Preferences...";
+			this.EditMicrophone.Click += new System.EventHandler(this.EditMicrophone_Click);
+			this.RecordTimer.Interval = 100;
+			this.RecordTimer.Tick += new System.EventHandler(this.RecordTimer_Tick);
 			this.menuItem3.Text = "&Display";
 			this.menuItem3.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] { this.menuAverageDisplay, this.menuShortDisplay, this.menuWaterfallDisplay });
 			this.menuAverageDisplay.Text = "&Averaged Spectrum...";
@@ -325,6 +349,24 @@ namespace IxmeLia
 			Row(this.tabCutting, "Material", this.tbMaterial, ref y);
 			Row(this.tabCutting, "Result", this.labelLight, ref y);
 			Row(this.tabCutting, "Stable Speed", this.HarmSpeedLabel, ref y);
+			/* Labels used as buttons: Record, Play, Stop */
+			int x = 128;
+			foreach (Label lb in new Label[] { this.RecordButton, this.PlayButton, this.StopButton }) {
+				lb.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+				lb.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+				lb.Cursor = System.Windows.Forms.Cursors.Hand;
+				lb.Location = new Point(x, y);
+				lb.Size = new Size(84, 24);
+				this.tabCutting.Controls.Add(lb);
+				x += 89;
+			}
+			y += 30;
+			this.RecordButton.Text = "Record";
+			this.PlayButton.Text = "Play";
+			this.StopButton.Text = "Stop";
+			this.RecordButton.Click += new System.EventHandler(this.RecordMenu_Click);
+			this.PlayButton.Click += new System.EventHandler(this.PlayMenu_Click);
+			this.StopButton.Click += new System.EventHandler(this.StopMenu_Click);
 			this.labelLight.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			this.labelLight.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			foreach (TextBox tb in new TextBox[] { this.textBoxSpindleSpeed, this.textBoxDepthOfCut, this.textBoxToolDiameter,
