@@ -418,4 +418,46 @@ public class HarmonizerTests
         Assert.Contains(Lobes, b => b > 0 && b < 1);
         File.Delete(h.PP.DravevexFile);
     }
+
+    // Needs the local FTP server that .ci/run starts, with ftp.vendor.example pointed at it.
+    [Fact]
+    public void FtpUploadAsksForTheFolderMakesItAndSendsTheFiles()
+    {
+        Harmonizer h = new Harmonizer();
+        h.PP.FtpFolder = "default";
+        string Folder = "Test_" + Guid.NewGuid().ToString("N");
+        string[] Files = { Path.Combine(Path.GetTempPath(), Folder + "_1.hr4"), Path.Combine(Path.GetTempPath(), Folder + "_2.hr4") };
+        foreach (string f in Files) File.WriteAllText(f, "<HarmonizerDataFile/>");
+        System.Windows.Forms.ListBox Listed = null;
+        int Queries = 0;
+        DateTime End = DateTime.Now.AddSeconds(20);
+        System.Windows.Forms.Timer Tick = new System.Windows.Forms.Timer { Interval = 100 };
+        Tick.Tick += (s, e) =>
+        {
+            foreach (System.Windows.Forms.Form d in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToArray())
+            {
+                if (d is DlgStringQuery q && q.Visible)
+                {
+                    // The first time the folder question is cancelled: nothing is sent.
+                    q.tbAnswer.Text = Folder;
+                    q.DialogResult = ++Queries == 1 ? System.Windows.Forms.DialogResult.Cancel : System.Windows.Forms.DialogResult.OK;
+                }
+                else if (d is DlgFtp ftp && ftp.Visible)
+                {
+                    if (Listed == null) { ftp.FileNames = (string[])Files.Clone(); Listed = Field<System.Windows.Forms.ListBox>(ftp, "lbFiles"); }
+                    else if (Listed.Items.Count == 2 || DateTime.Now > End) ftp.Close();
+                }
+                else if (d.Modal && d.Visible && !(d is DlgStringQuery) && !(d is DlgFtp)) d.Close();   // the notice's mail fails here
+            }
+        };
+        Tick.Start();
+        h.menuFtp_Click(null, EventArgs.Empty);
+        Assert.Null(Listed);
+        Assert.Equal("default", h.PP.FtpFolder);
+        h.menuFtp_Click(null, EventArgs.Empty);
+        Tick.Stop();
+        Assert.Equal(Folder, h.PP.FtpFolder);
+        Assert.Equal(new[] { Folder + "_1.hr4", Folder + "_2.hr4" }, Listed.Items.Cast<string>().OrderBy(n => n).ToArray());
+        foreach (string f in Files) File.Delete(f);
+    }
 }
