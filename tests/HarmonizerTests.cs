@@ -392,7 +392,7 @@ public class HarmonizerTests
         MachineParams Machine = new MachineParams { MaxSpeed = 20000 };
         PlotRangeStruct[] Plot = new PlotRangeStruct[31];
         string f = Path.Combine(Path.GetTempPath(), "HarmonizerOverlayTest.dravevex");
-        new DravevexProjectData(P, Machine, Tool, Adapters, new HolderParams(), new MaterialParams(), new CutParams { WidthOfCut = 0.01, ChipLoad = 0.0001 },
+        new DravevexProjectData(P, Machine, Tool, Adapters, new HolderParams(), new MaterialParams { Ks = 7e8 }, new CutParams { WidthOfCut = 0.01, ChipLoad = 0.0001 },
             Data, St, new ModalParams(), new ModalParams(), new ModalParams(), Ch, Plot).SaveToFile(f, 0, 0);
         return f;
     }
@@ -404,18 +404,20 @@ public class HarmonizerTests
         h.MP[0].DepthOfCut = 0.001;
         h.PP.DravevexFile = DravevexFile();
         System.Windows.Forms.Timer Tick = new System.Windows.Forms.Timer { Interval = 200 };
-        double[] Lobes = null;
+        double[] Lobes = null, Run = null;
         Tick.Tick += (s, e) =>
         {
             if (h.MyDisplay == null || !h.MyDisplay.Visible) return;
             Tick.Stop();
             Lobes = Field<IxmeLiaPlot>(h.MyDisplay, "MaxPlot1").S[50].YData;
+            Run = Field<IxmeLiaPlot>(h.MyDisplay, "MaxPlot1").S[81].XData;
             h.MyDisplay.Close();
         };
         Tick.Start();
         Call(h, "bnDravevexOverlay_Click", null, EventArgs.Empty);
         Assert.NotNull(Lobes);
-        Assert.Contains(Lobes, b => b > 0 && b < 1);
+        Assert.InRange(Lobes.Min(), 0.001, 0.01);          // a few millimetres
+        Assert.Equal(new double[] { 10000 }, Run);
         File.Delete(h.PP.DravevexFile);
     }
 

@@ -372,6 +372,7 @@ namespace IxmeLia
 				{
 					G.DrawLines(P, pts);
 				}
+				else G.FillEllipse(Dot, pts[0].X - 2 - M.LineThickness, pts[0].Y - 2 - M.LineThickness, 4 + 2 * M.LineThickness, 4 + 2 * M.LineThickness);	// one point: a dot
 				if (type >= 5 && type <= 7 && n > 1)
 				{
 					// the uncertain limit: depth lowered and speeds widened by the owner's uncertainties
