@@ -462,4 +462,33 @@ public class HarmonizerTests
         Assert.Equal(new[] { Folder + "_1.hr4", Folder + "_2.hr4" }, Listed.Items.Cast<string>().OrderBy(n => n).ToArray());
         foreach (string f in Files) File.Delete(f);
     }
+
+    [Fact]
+    public void MachineDatabaseSearchTakesAWholeNumberTyped()
+    {
+        Harmonizer h = new Harmonizer();
+        string Shown = null;
+        System.Windows.Forms.Timer Tick = new System.Windows.Forms.Timer { Interval = 50 };
+        Tick.Tick += (s, e) =>
+        {
+            IxmeLiaMachineSearch d = System.Windows.Forms.Application.OpenForms.OfType<IxmeLiaMachineSearch>().FirstOrDefault();
+            if (d == null) return;
+            Tick.Stop();
+            object Panel = Field<object>(d, "MachinePanel");
+            FieldInfo Map = typeof(IxmeLiaParamPanel).GetField("Mapping", BindingFlags.Instance | BindingFlags.NonPublic);
+            string[,] Mapping = (string[,])Map.GetValue(Panel);
+            System.Windows.Forms.Control[] Boxes = (System.Windows.Forms.Control[])typeof(IxmeLiaParamPanel).GetField("Boxes", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Panel);
+            for (int i = 0; i < Boxes.Length; i++)
+                if (Mapping[i, 0] == "MaxSpeed")
+                {
+                    Boxes[i].Text = "8100";
+                    typeof(IxmeLiaParamPanel).GetMethod("Box_Leave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Panel, new object[] { Boxes[i], EventArgs.Empty });
+                    Shown = Boxes[i].Text;
+                }
+            d.Close();
+        };
+        Tick.Start();
+        Call(h, "bnMachineDB_Click", null, EventArgs.Empty);
+        Assert.Equal("8100", Shown);
+    }
 }

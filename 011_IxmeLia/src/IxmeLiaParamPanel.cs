@@ -110,7 +110,7 @@ namespace IxmeLia
                     }
                     else
                     {
-                        string Format = "{0:" + (V is int ? "D" : (Mapping[i, 3].Length > 0 ? Mapping[i, 3] : "G")) + "}";
+                        string Format = "{0:" + (V is int ? "F0" : (Mapping[i, 3].Length > 0 ? Mapping[i, 3] : "G")) + "}";
                         IxmeLiaToolPanel.WriteToSearchTextBox((TextBox)Boxes[i], D, Format, 1.0, Format, 1.0, 1);
                     }
                 }
