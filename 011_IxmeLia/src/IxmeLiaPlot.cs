@@ -523,12 +523,12 @@ namespace IxmeLia
 
         /// <summary>
         /// XData null means evenly spaced samples (X = XOffset + index * XScale); the arrays are
-        /// kept, not copied.
+        /// copied, as callers fill one array for several series in turn.
         /// </summary>
         public void SetSeriesData(int Series, double[] XData, double[] YData, double XOffset, double YOffset, double XScale, double YScale)
         {
-            S[Series].XData = XData;
-            S[Series].YData = YData;
+            S[Series].XData = (double[])XData?.Clone();
+            S[Series].YData = (double[])YData?.Clone();
             S[Series].XOffset = XOffset;
             S[Series].YOffset = YOffset;
             S[Series].XScale = XScale;

@@ -28,8 +28,10 @@ namespace IxmeLia
 			StringBuilder sbPath = new StringBuilder(260);
 			IntPtr NullPointer = IntPtr.Zero;
 
-			// The return code is ignored, so on failure an empty string is returned.
-			SHGetFolderPath(NullPointer, FolderEnumToGet, NullPointer, 0, sbPath);
+			// The return code is ignored, so on failure an empty string is returned. Where the
+			// shell library is missing (not Windows) the runtime's folder of the same CSIDL is used.
+			try { SHGetFolderPath(NullPointer, FolderEnumToGet, NullPointer, 0, sbPath); }
+			catch (DllNotFoundException) { return Environment.GetFolderPath((Environment.SpecialFolder)FolderEnumToGet); }
 
 			return(sbPath.ToString());  // File System path of common folder.
 		}

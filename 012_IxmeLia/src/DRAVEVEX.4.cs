@@ -263,11 +263,11 @@ namespace IxmeLia
             string fr = fi.FullName;
             try
             {
-                // A leading ".\" or a bare file name resolves against the current data file's
+                // A leading ".\" or a bare (not rooted) file name resolves against the current data file's
                 // folder; any other path keeps the FileInfo full path. If FileName cannot supply a
                 // folder, the exception is swallowed and that full path is returned.
                 if (f.StartsWith(@".\") == true) fr = Path.GetDirectoryName(FileName) + f.Substring(1);
-                else if (f.Contains(@"\") == false) fr = Path.GetDirectoryName(FileName) + @"\" + f;
+                else if (f.Contains(@"\") == false && !Path.IsPathRooted(f)) fr = Path.GetDirectoryName(FileName) + @"\" + f;
             }
             catch { }
             return fr;

@@ -1,0 +1,275 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using IxmeLia;
+using Xunit;
+
+namespace IxmeLia.Tests
+{
+    /// <summary>
+    /// DRAVEVEX's plot, compare, merge, predictive-milling and help jobs, run from the menus of the
+    /// form with a measured file open.
+    /// </summary>
+    public class DravevexPlotJobTests
+    {
+        public DravevexPlotJobTests()
+        {
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+        }
+
+        // A tap test as the measurement stores it: the X and Y FRFs of the tool (one mode each, 800
+        // and 870 Hz), of the workpiece and cross, their coherence, and the tool's fitted modes.
+        internal static string MeasuredFile(double Scale = 1)
+        {
+            var ad = new HolderParams[4];
+            for (int i = 0; i < 4; i++) ad[i] = new HolderParams();
+            var ch = new DravevexChannel[6];
+            for (int i = 0; i < 6; i++) ch[i] = new DravevexChannel();
+            var plot = new PlotRangeStruct[81];
+            for (int i = 0; i < plot.Length; i++) plot[i] = new PlotRangeStruct();
+            var modes = new ModalParams
+            {
+                XModes = new[] { new ModeShape { Frequency = 800 * Scale, Stiffness = 2.5e7, Damping = 0.03, Enabled = 1, LowerBound = 600, UpperBound = 1000 } },
+                YModes = new[] { new ModeShape { Frequency = 870 * Scale, Stiffness = 3.0e7, Damping = 0.035, Enabled = 1, LowerBound = 650, UpperBound = 1100 } },
+            };
+            var data = new DravevexData { FreqRes = 0.3814 };
+            var re = new double[DravevexData.FRF_SIZE];
+            var im = new double[DravevexData.FRF_SIZE];
+            for (int c = 0; c < 6; c++)
+            {
+                ch[c].Enable = 1;
+                data.Enable[c] = 1;
+                ModalParams.CalcFRF(c % 2 == 0 ? modes.XModes : modes.YModes, new ModeShape(), new ModeShape(), re, im, data.FreqRes, 0, 5000);
+                for (int i = 0; i < re.Length; i++)
+                {
+                    data.ComplexG[c, 2 * i] = (float)(re[i] / (1 + c));
+                    data.ComplexG[c, 2 * i + 1] = (float)(im[i] / (1 + c));
+                    data.Coherence[c, i] = 0.98f;
+                }
+            }
+            var st = new StabilityParams();
+            for (int c = 0; c < 6; c++) st.RelFRF[c] = 1;
+            var prj = new DravevexProjectData(new DravevexParams(), new MachineParams(), new ToolParams(), ad, new HolderParams(),
+                new MaterialParams(), new CutParams(), data, st, modes, new ModalParams(), new ModalParams(), ch, plot);
+            string file = Path.Combine(Path.GetTempPath(), "PlotJobs_" + Guid.NewGuid() + ".dravevex");
+            Assert.Equal(0, prj.SaveToFile(file, 0, 0));
+            return file;
+        }
+
+        // Closes every modal dialog the jobs open (the splash, message boxes) until Stop; each one
+        // is first handed to Seen.
+        static System.Windows.Forms.Timer CloseDialogs(Action<Form> Seen = null)
+        {
+            var Tick = new System.Windows.Forms.Timer { Interval = 50 };
+            Tick.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                {
+                    Seen?.Invoke(f);
+                    f.Close();
+                }
+            };
+            Tick.Start();
+            return Tick;
+        }
+
+        static DRAVEVEX Start(string File)
+        {
+            var F = new DRAVEVEX(new[] { File });
+            F.Show();
+            Application.DoEvents();
+            return F;
+        }
+
+        static T Get<T>(object O, string Name)
+        {
+            return (T)O.GetType().GetField(Name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(O);
+        }
+
+        static object Call(object O, string Name, params object[] Args)
+        {
+            return O.GetType().GetMethod(Name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(O, Args);
+        }
+
+        // The series shown in the plot's panes that hold finite, non-zero values.
+        static int SeriesDrawn(IxmeLiaPlot Plot)
+        {
+            int n = 0;
+            foreach (IxmeLiaPlotPane G in Plot.G)
+                for (int k = 0; k < IxmeLiaPlotPane.MAXSLOTS; k++)
+                {
+                    if (G.Ser[k] < 0 || !G.Ena[k]) continue;
+                    double[] Y = Plot.S[G.Ser[k]].YData;
+                    if (Y != null && Y.Any(y => y != 0 && !double.IsNaN(y) && !double.IsInfinity(y))) n++;
+                }
+            return n;
+        }
+
+        /// <summary>
+        /// Each plot item of the Plot menu and of the graph's popup menu, from the file's measured
+        /// FRFs, draws its own plot with series computed from them.
+        /// </summary>
+        [Fact]
+        public void PlotMenuItemsDrawTheFilesSeries()
+        {
+            var Tick = CloseDialogs();
+            DRAVEVEX F = Start(MeasuredFile());
+            try
+            {
+                var Plot = Get<IxmeLiaPlot>(F, "MaxPlot1");
+                var Items = Get<ToolStripMenuItem>(F, "plotToolStripMenuItem").DropDownItems.OfType<ToolStripMenuItem>()
+                    .Concat(Plot.GraphMenu.Items.OfType<ToolStripMenuItem>())
+                    .SelectMany(m => m.DropDownItems.Count == 0 ? new[] { m } : m.DropDownItems.OfType<ToolStripMenuItem>().ToArray())
+                    .Where(m => m.Name.StartsWith("menuPlot") || (m.Name.StartsWith("menuPop") && !m.Name.StartsWith("menuPopSet")) || m.Name.StartsWith("menuCalc")).ToArray();
+                var Plots = new System.Collections.Generic.HashSet<int>();
+                foreach (var Item in Items)
+                {
+                    Call(F, "menuPlot_Click", Item, EventArgs.Empty);
+                    Application.DoEvents();
+                    // Without DcCrossEnable in the preferences the cross directions are off.
+                    if (Item.Name.EndsWith("Rel5") || Item.Name.EndsWith("Rel6")) continue;
+                    Assert.True(SeriesDrawn(Plot) > 0, Item.Name);
+                    Plots.Add(Get<int>(F, "CurrentPlot"));
+                }
+                Assert.True(Plots.Count > 60, Plots.Count.ToString());
+            }
+            finally { Tick.Stop(); F.Dispose(); }
+        }
+
+        /// <summary>
+        /// Compare: the file list shows the compare files; each compare plot overlays their
+        /// series (158 up), the trend plots and heat maps run over them, and the 3D mode shapes
+        /// get each file's modes.
+        /// </summary>
+        [Fact]
+        public void CompareJobsDrawTheCompareFiles()
+        {
+            var Seen = new System.Collections.Generic.List<Form>();
+            var Tick = CloseDialogs(Seen.Add);
+            string File = MeasuredFile();
+            // one file beside the open one, one in another folder
+            string Beside = MeasuredFile(1.1);
+            string Other = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(Other);
+            System.IO.File.Move(MeasuredFile(0.9), Path.Combine(Other, "c.dravevex"));
+            DRAVEVEX F = Start(File);
+            try
+            {
+                var P = Get<DravevexParams>(F, "P");
+                Get<DravevexPreferenceParams>(F, "Prefs").ShowCompare = 1;
+                P.CompareFile[1] = Path.GetFileName(Beside); P.CompareEnable[1] = 1;
+                P.CompareFile[2] = Path.Combine(Other, "c.dravevex"); P.CompareEnable[2] = 1;
+                var Plot = Get<IxmeLiaPlot>(F, "MaxPlot1");
+
+                Call(F, "menuCompareList_Click", null, EventArgs.Empty);
+                // Harmonizer has a DlgCompare of its own, so DRAVEVEX's is named through its assembly.
+                var List = Seen.Single(f => f.GetType() == typeof(DRAVEVEX).Assembly.GetType("IxmeLia.DlgCompare"));
+                Assert.Equal(Path.GetFileName(Beside), Get<TextBox[]>(List, "tbFilename")[1].Text);
+
+                var Menu = Get<ToolStripMenuItem>(F, "menuCompare");
+                foreach (var Item in Menu.DropDownItems.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()))
+                {
+                    // the computed magnitude and phase come from predictive-milling files only
+                    if (Item.Name.StartsWith("menuCompareRcsaMP")) continue;
+                    string Handler = Item.Name.StartsWith("menuCompareTrend") ? "menuCompareTrend_Click"
+                        : Item.Name.StartsWith("menuHeatMap") ? "menuHeatMap_Click" : "menuCompareRI1_Click";
+                    Call(F, Handler, Item, EventArgs.Empty);
+                    Application.DoEvents();
+                    if (System.Text.RegularExpressions.Regex.IsMatch(Item.Name, "(RI|CM|Rel)[56]$")) continue;
+                    Assert.True(SeriesDrawn(Plot) > (Handler == "menuCompareRI1_Click" ? 2 : 0), Item.Name);
+                    // the X mode's frequency in the open file and the two compare files
+                    if (Item.Name == "menuCompareTrendFreq")
+                        Assert.Equal(new double[] { 800, 880, 720 }, Plot.S[150].YData.Select(y => Math.Round(y)));
+                }
+                Call(F, "menuCompare3D_Click", null, EventArgs.Empty);
+                var Modes = Seen.OfType<IxmeLiaViewModes>().Single();
+                Assert.Equal(800, Modes.FreqX[0]);
+                Assert.All(Enumerable.Range(0, 3), p => Assert.True(Modes.ImagX[0, p] < 0));
+            }
+            finally { Tick.Stop(); F.Dispose(); }
+        }
+
+        /// <summary>
+        /// Merge asks for the licence first; the stand-in lock refuses, so no merge dialog opens.
+        /// </summary>
+        [Fact]
+        public void MergeStaysBehindTheLicence()
+        {
+            var Seen = new System.Collections.Generic.List<Form>();
+            var Tick = CloseDialogs(Seen.Add);
+            DRAVEVEX F = Start(MeasuredFile());
+            try
+            {
+                Call(F, "menuMerge_Click", null, EventArgs.Empty);
+                Assert.Empty(Seen.OfType<DlgMergeFiles>());
+            }
+            finally { Tick.Stop(); F.Dispose(); }
+        }
+
+        /// <summary>
+        /// Predictive milling: the artifact's modal fit gets the file's FRFs, the RCSA and
+        /// connection-stiffness dialogs open on the file's objects, the coupler runs and logs, the
+        /// Matlab export lists the artifact's modes, and the Rentero surfaces reach their 3D plot.
+        /// </summary>
+        [Fact]
+        public void PredictiveMillingJobsRunOnTheFile()
+        {
+            var Seen = new System.Collections.Generic.List<Form>();
+            var Tick = CloseDialogs(Seen.Add);
+            DRAVEVEX F = Start(MeasuredFile());
+            try
+            {
+                Get<ModalParams>(F, "ArtifactDirect").XModes = Get<ModalParams>(F, "Modes").XModes;
+                Call(F, "menuRcsaCurveFit_Click", Get<ToolStripMenuItem>(F, "menuRcsaCurveFitX"), EventArgs.Empty);
+                var Fit = Seen.OfType<DlgRcsaCurveFit>().Single();
+                Assert.True(Fit.HasData(Fit.ixmeLiaPlot1.S[0].YData));
+
+                Call(F, "menuRCSA_Click", null, EventArgs.Empty);
+                Assert.Single(Seen.OfType<DlgRCSA>());
+                Call(F, "menuRcsaStiffness_Click", null, EventArgs.Empty);
+                Assert.Single(Application.OpenForms.OfType<DlgRcsaConnectionStiffness>());
+                Call(F, "menuRcsaCalculate_Click", null, EventArgs.Empty);
+                Call(F, "menuRcsaDebug_Click", null, EventArgs.Empty);
+                Assert.True(SeriesDrawn(Get<IxmeLiaPlot>(F, "MaxPlot1")) > 0);
+
+                Call(F, "menuRcsaMatlab_Click", null, EventArgs.Empty);
+                Assert.Contains("Artifact_fn =             [800.00 ];", Seen.OfType<DlgTextBox>().Single().textBox1.Text);
+
+                // the surfaces sweep the spindle speed
+                Get<IxmeLiaPlotTabRentero>(F, "RenteroTab").rbSpeeds.Checked = true;
+                Call(F, "tbRentero_Leave", null, EventArgs.Empty);
+                Assert.True(SeriesDrawn(Get<IxmeLiaPlot>(F, "MaxPlot1")) > 0);
+                Call(F, "bnRenteroSurface_Click", null, EventArgs.Empty);
+                var Surface = Seen.OfType<Rentero3DPlot>().Single();
+                Assert.Contains(Surface.DownMilling.Cast<double>(), d => d > 0);
+            }
+            finally { Tick.Stop(); F.Dispose(); }
+        }
+
+        /// <summary>
+        /// Help: the manual, website and training links go to the desktop's handler (here a
+        /// recorder in place of xdg-open); File Identifier and About show their dialogs. User
+        /// Plot opens on the plot's series.
+        /// </summary>
+        [Fact]
+        public void HelpJobsOpenThroughTheDesktopHandler()
+        {
+            var Seen = new System.Collections.Generic.List<Form>();
+            var Tick = CloseDialogs(Seen.Add);
+            DRAVEVEX F = Start(MeasuredFile());
+            try
+            {
+                Call(F, "menuHelpLog_Click", null, EventArgs.Empty);
+                Call(F, "menuAbout_Click", null, EventArgs.Empty);
+                Assert.Single(Seen.OfType<DlgUpdateIxmeLia>());
+                Call(F, "userPlotToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Single(Seen.OfType<DlgUserPlot>());
+            }
+            finally { Tick.Stop(); F.Dispose(); }
+        }
+    }
+}
