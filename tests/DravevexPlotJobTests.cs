@@ -126,6 +126,10 @@ namespace IxmeLia.Tests
                     .SelectMany(m => m.DropDownItems.Count == 0 ? new[] { m } : m.DropDownItems.OfType<ToolStripMenuItem>().ToArray())
                     .Where(m => m.Name.StartsWith("menuPlot") || (m.Name.StartsWith("menuPop") && !m.Name.StartsWith("menuPopSet")) || m.Name.StartsWith("menuCalc")).ToArray();
                 var Plots = new System.Collections.Generic.HashSet<int>();
+                // the popup menu shows the plot items it took over from PopMenuItems
+                Plot.GraphMenu.Show(Plot, new System.Drawing.Point(50, 50));
+                Assert.Contains(Plot.GraphMenu.Items.Cast<ToolStripItem>(), it => it.Name == "menuPopRI" && it.Available && it.GetCurrentParent() == Plot.GraphMenu);
+                Plot.GraphMenu.Close();
                 foreach (var Item in Items)
                 {
                     Call(F, "menuPlot_Click", Item, EventArgs.Empty);
@@ -260,16 +264,30 @@ namespace IxmeLia.Tests
         {
             var Seen = new System.Collections.Generic.List<Form>();
             var Tick = CloseDialogs(Seen.Add);
+            string Bin = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(Bin);
+            string Opened = Path.Combine(Bin, "opened");
+            System.IO.File.WriteAllText(Path.Combine(Bin, "xdg-open"), "#!/bin/sh\necho \"$1\" >> " + Opened + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(Bin, "xdg-open")).WaitForExit();
+            string Path0 = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", Bin + ":" + Path0);
             DRAVEVEX F = Start(MeasuredFile());
             try
             {
+                foreach (string Link in new[] { "menuHelpGARVIREL_Click", "menuHelpTraining_Click", "menuHelpTrainingSpeedCast_Click", "menuFAQ_Click", "menuHelpManual_Click" })
+                    Call(F, Link, null, EventArgs.Empty);
+                for (int i = 0; i < 50 && (!System.IO.File.Exists(Opened) || System.IO.File.ReadAllLines(Opened).Length < 5); i++) Thread.Sleep(100);
+                var Lines = System.IO.File.ReadAllLines(Opened);
+                foreach (string Url in new[] { "http://www.vendor.example", "http://partner.example/learning-center.html", "https://www.training.example/training.html", "http://support.partner.example/" })
+                    Assert.Contains(Url, Lines);
+                Assert.Contains(Lines, l => l.EndsWith("/Help/FENLEVEL MillMax(TM) User Manual.pdf"));
                 Call(F, "menuHelpLog_Click", null, EventArgs.Empty);
                 Call(F, "menuAbout_Click", null, EventArgs.Empty);
                 Assert.Single(Seen.OfType<DlgUpdateIxmeLia>());
                 Call(F, "userPlotToolStripMenuItem_Click", null, EventArgs.Empty);
                 Assert.Single(Seen.OfType<DlgUserPlot>());
             }
-            finally { Tick.Stop(); F.Dispose(); }
+            finally { Tick.Stop(); F.Dispose(); Environment.SetEnvironmentVariable("PATH", Path0); }
         }
     }
 }

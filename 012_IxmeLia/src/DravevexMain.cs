@@ -1042,8 +1042,11 @@ namespace IxmeLia
 		private void menuHelpGARVIREL_Click(object sender, System.EventArgs e)
 		{
 			System.Diagnostics.Process process = new System.Diagnostics.Process();
-			process.StartInfo.FileName = "www.vendor.example";
+			process.StartInfo.FileName = "http://www.vendor.example";	// the scheme lets every desktop handler, not only Windows' shell, see a web address
 			process.StartInfo.Arguments = "";
+			// Mono on Linux tries to run a shell-executed page instead of opening it; the desktop's
+			// opener does what the Windows shell does.
+			if (Environment.OSVersion.Platform == PlatformID.Unix) { process.StartInfo.Arguments = "\"" + process.StartInfo.FileName.Replace('\\', '/') + "\""; process.StartInfo.FileName = "xdg-open"; }
 			process.Start();
 			process.Dispose();
 		}
@@ -1058,6 +1061,7 @@ namespace IxmeLia
 			System.Diagnostics.Process process = new System.Diagnostics.Process();
 			process.StartInfo.FileName = "http://support.partner.example/";
 			process.StartInfo.Arguments = "";
+			if (Environment.OSVersion.Platform == PlatformID.Unix) { process.StartInfo.Arguments = "\"" + process.StartInfo.FileName.Replace('\\', '/') + "\""; process.StartInfo.FileName = "xdg-open"; }
 			process.Start();
 			process.Dispose();
 		}
@@ -1074,6 +1078,7 @@ namespace IxmeLia
 			System.Diagnostics.Process process = new System.Diagnostics.Process();
 			process.StartInfo.FileName = "http://partner.example/learning-center.html";
 			process.StartInfo.Arguments = "";
+			if (Environment.OSVersion.Platform == PlatformID.Unix) { process.StartInfo.Arguments = "\"" + process.StartInfo.FileName.Replace('\\', '/') + "\""; process.StartInfo.FileName = "xdg-open"; }
 			process.Start();
 			process.Dispose();
 		}
@@ -1090,6 +1095,7 @@ namespace IxmeLia
 			System.Diagnostics.Process process = new System.Diagnostics.Process();
 			process.StartInfo.FileName = "https://www.training.example/training.html";
 			process.StartInfo.Arguments = "";
+			if (Environment.OSVersion.Platform == PlatformID.Unix) { process.StartInfo.Arguments = "\"" + process.StartInfo.FileName.Replace('\\', '/') + "\""; process.StartInfo.FileName = "xdg-open"; }
 			process.Start();
 			process.Dispose();
 		}
@@ -1105,6 +1111,7 @@ namespace IxmeLia
 			System.Diagnostics.Process process = new System.Diagnostics.Process();
 			process.StartInfo.FileName = System.IO.Path.GetDirectoryName(Application.ExecutablePath) + "\\Help\\FENLEVEL MillMax(TM) User Manual.pdf";
 			process.StartInfo.Arguments = "";
+			if (Environment.OSVersion.Platform == PlatformID.Unix) { process.StartInfo.Arguments = "\"" + process.StartInfo.FileName.Replace('\\', '/') + "\""; process.StartInfo.FileName = "xdg-open"; }
 			// A missing manual file makes Start throw, so the path is shown to the user instead.
 			try
 			{

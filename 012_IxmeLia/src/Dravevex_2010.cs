@@ -220,6 +220,7 @@ namespace IxmeLia
 			//  set up for pop up menu
 			
             Pop = new PopMenuItems();
+            Pop.PopMain.DropDownItems.Clear();              //  Mono leaves an item in its first menu when another menu takes it
             MaxPlot1.GraphMenu.Items.AddRange(new ToolStripItem[] { Pop.menuPopSep1, Pop.menuPopRI, Pop.menuPopCM, Pop.menuComputedFRF, Pop.menuPopRel, Pop.menuPopOriented, Pop.menuPopStability });
             
             Pop.menuPopRIAll.Click += new EventHandler(menuPlot_Click);
