@@ -85,6 +85,12 @@ public class HarmonizerTests
         Call(g, "FileOpen", f, 1);
         Assert.Equal(Rate, g.SP[0].SoundDataA.Length);
         Assert.Equal(1, g.CP[0].ChatterStatus);
+
+        // Another program's XML is refused and the runs stay.
+        File.WriteAllText(f, "<SpinScopeDataFile/>");
+        Call(g, "FileOpen", f, 0);
+        Assert.StartsWith("FILE FORMAT ERROR", g.labelMessage.Text);
+        Assert.Equal(1, g.CP[0].ChatterStatus);
         File.Delete(f);
     }
 
@@ -120,7 +126,78 @@ public class HarmonizerTests
     }
 
     [Fact]
-    public void SavingIsRefusedWithoutTheHardwareKey()
+    public void RawWaveImportKeepsTheLeftChannelsUpper16Bits()
+    {
+        // What the wave import (behind the key) falls back to: 24-bit stereo, read chunk by chunk.
+        string f = Path.Combine(Path.GetTempPath(), "HarmonizerRawTest.wav");
+        using (BinaryWriter w = new BinaryWriter(File.Create(f)))
+        {
+            w.Write("RIFF".ToCharArray()); w.Write(4 + 24 + 8 + 12); w.Write("WAVE".ToCharArray());
+            w.Write("fmt ".ToCharArray()); w.Write(16); w.Write((short)1); w.Write((short)2); w.Write(48000);
+            w.Write(48000 * 6); w.Write((short)6); w.Write((short)24);
+            w.Write("data".ToCharArray()); w.Write(12);
+            w.Write(new byte[] { 0x11, 0x34, 0x12, 0x99, 0x99, 0x99 });   // left 0x123411 -> 0x1234
+            w.Write(new byte[] { 0x00, 0x00, 0xFF, 0x00, 0x00, 0x00 });   // left -65536 -> -256
+        }
+        Harmonizer h = new Harmonizer();
+        Call(h, "ImportWaveRawStyle", f);
+        Assert.Equal(new short[] { 0x1234, -256 }, h.SP[0].SoundDataA);
+        Assert.Equal(48000, h.SP[0].SoundFreq);
+
+        // A 16-bit stereo file is not this reader's layout: refused with a message.
+        byte[] b = File.ReadAllBytes(f);
+        b[34] = 16;
+        File.WriteAllBytes(f, b);
+        Call(h, "ImportWaveRawStyle", f);
+        Assert.StartsWith("FILE IMPORT ERROR", h.labelMessage.Text);
+        File.Delete(f);
+    }
+
+    [Fact]
+    public void MachineDropDownListsTheDatabaseAndTakesTheChoice()
+    {
+        Harmonizer h = new Harmonizer();
+        MachineParams A = new MachineParams();
+        A.Model = "VF-2";
+        A.MaxSpeed = 8100;
+        MachineParams B = new MachineParams();
+        B.Model = "DMU 50";
+        B.MaxSpeed = 18000;
+        h.MachineDB = new MachineDatabase();
+        h.MachineDB.DB = new MachineParams[] { A, B };
+        h.MachineDB.FileName = h.PP.MachineFilename + "\\IxmeLiaMachineDB.xml";   // the make-less file, already read
+        Call(h, "cbMachine_DropDown", null, EventArgs.Empty);
+        System.Windows.Forms.ComboBox Box = Field<System.Windows.Forms.ComboBox>(h, "cbMachine");
+        Assert.Equal(2, Box.Items.Count);
+        Box.SelectedIndex = 1;
+        Call(h, "cbMachine_SelectionChangeCommitted", null, EventArgs.Empty);
+        Assert.Equal("DMU 50", h.Machine[0].Model);
+        Assert.Equal(18000, h.MP[0].MaxSpeed);
+    }
+
+    [Fact]
+    public void BlocksFromTheSimulatedModuleBecomeTheRunsSound()
+    {
+        Harmonizer h = new Harmonizer();
+        h.PP.DaqType = 2;                                   // NI 9234, simulated
+        h.PP.DaqName = "Dev1";
+        h.DacSetup();
+        Assert.Equal(0, h.DacPrepare());
+        h.DAC.Start();
+        DateTime End = DateTime.Now.AddSeconds(10);
+        while (h.SP[0].RecordingComplete != 2 && DateTime.Now < End)
+        {
+            System.Windows.Forms.Application.DoEvents();
+            System.Threading.Thread.Sleep(10);
+        }
+        h.DAC.StopNow();
+        Assert.Equal(2, h.SP[0].RecordingComplete);
+        Assert.Equal((int)h.DAC.Frequency, h.SP[0].SoundFreq);
+        Assert.Equal((int)h.DAC.Samples, h.SP[0].SoundDataA.Length);
+    }
+
+    [Fact]
+    public void SavingAndTheWaveJobsAreRefusedWithoutTheHardwareKey()
     {
         string f = Path.Combine(Path.GetTempPath(), "HarmonizerSaveTest.hr4");
         File.Delete(f);
@@ -128,6 +205,17 @@ public class HarmonizerTests
         Call(h, "FileSave", f, 0, 0);
         Assert.False(File.Exists(f));
         Assert.Contains("HARDWARE KEY", h.labelMessage.Text);
+
+        // The wave and Harmonizer-2 imports and the wave export stop at the same gate, before
+        // their file dialogs.
+        short[] Sound = h.SP[0].SoundDataA;
+        foreach (string Job in new string[] { "ImportWave_Click", "menuImportH2_Click", "ExportWave_Click" })
+        {
+            h.ErrorMessage("");
+            Call(h, Job, null, EventArgs.Empty);
+            Assert.Contains("HARDWARE KEY", h.labelMessage.Text);
+        }
+        Assert.Same(Sound, h.SP[0].SoundDataA);
     }
 
     [Fact]
