@@ -111,12 +111,13 @@ namespace IxmeLia.Tests
 
         /// <summary>
         /// Each plot item of the Plot menu and of the graph's popup menu, from the file's measured
-        /// FRFs, draws its own plot with series computed from them.
+        /// FRFs, draws its own plot with series computed from them; the 3D item shows the lobes.
         /// </summary>
         [Fact]
         public void PlotMenuItemsDrawTheFilesSeries()
         {
-            var Tick = CloseDialogs();
+            var Seen = new System.Collections.Generic.List<Form>();
+            var Tick = CloseDialogs(Seen.Add);
             DRAVEVEX F = Start(MeasuredFile());
             try
             {
@@ -140,6 +141,7 @@ namespace IxmeLia.Tests
                     Plots.Add(Get<int>(F, "CurrentPlot"));
                 }
                 Assert.True(Plots.Count > 60, Plots.Count.ToString());
+                Assert.Contains(Seen.OfType<IxmeLiaLobing3D>().First().LobeData.Cast<float>(), d => d > 0);
             }
             finally { Tick.Stop(); F.Dispose(); }
         }
@@ -217,13 +219,22 @@ namespace IxmeLia.Tests
         /// <summary>
         /// Predictive milling: the artifact's modal fit gets the file's FRFs, the RCSA and
         /// connection-stiffness dialogs open on the file's objects, the coupler runs and logs, the
-        /// Matlab export lists the artifact's modes, and the Rentero surfaces reach their 3D plot.
+        /// predicted FRF of rod models is saved as a DRAVEVEX file, the Matlab export lists the
+        /// artifact's modes, and the Rentero surfaces reach their 3D plot.
         /// </summary>
         [Fact]
         public void PredictiveMillingJobsRunOnTheFile()
         {
             var Seen = new System.Collections.Generic.List<Form>();
-            var Tick = CloseDialogs(Seen.Add);
+            string Saved = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dravevex");
+            // the RCSA result is saved under the name typed into the save dialog
+            var Tick = CloseDialogs(f =>
+            {
+                Seen.Add(f);
+                if (!f.Text.EndsWith("RCSA Results - Save File")) return;
+                f.Controls.OfType<ComboBox>().Last(c => c.Text.EndsWith(".dravevex")).Text = Saved;
+                f.Controls.OfType<Button>().First(c => c.Text == "Save").PerformClick();
+            });
             DRAVEVEX F = Start(MeasuredFile());
             try
             {
@@ -240,6 +251,21 @@ namespace IxmeLia.Tests
                 Call(F, "menuRcsaDebug_Click", null, EventArgs.Empty);
                 Assert.True(SeriesDrawn(Get<IxmeLiaPlot>(F, "MaxPlot1")) > 0);
 
+                // predictive milling: a steel rod each for artifact, holder and tool
+                var St = Get<StabilityParams>(F, "Stability");
+                string Rod = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".spa");
+                System.IO.File.WriteAllText(Rod, "[Node] 1 0\r\n[Node] 2 0.1\r\n[Beam] 1 2 0 0.02 Steel\r\n[Material] 7800 2e11 0.3 128 128 128 Steel\r\n");
+                St.ReceptanceArtifact = St.ReceptanceHolder[0] = St.ReceptanceTool = Rod;
+                Call(F, "SetMachineType", 3);
+                Call(F, "menuRcsaCalculate_Click", null, EventArgs.Empty);
+                var S68 = Get<IxmeLiaPlot>(F, "MaxPlot1").S[68].YData;
+                Assert.True(S68[2000] != 0);
+                Call(F, "menuSaveAsRCSA_Click", null, EventArgs.Empty);
+                var Doc = new System.Xml.XmlDocument();
+                Doc.Load(Saved);
+                var Result = new DravevexData();
+                Assert.Equal(0, Result.FileRead(Doc.GetElementsByTagName("DravevexData")[0], 0, 0));
+                Assert.Equal((float)S68[2000], Result.ComplexG[0, 4000]);
                 Call(F, "menuRcsaMatlab_Click", null, EventArgs.Empty);
                 Assert.Contains("Artifact_fn =             [800.00 ];", Seen.OfType<DlgTextBox>().Single().textBox1.Text);
 
