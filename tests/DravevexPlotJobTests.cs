@@ -246,7 +246,7 @@ namespace IxmeLia.Tests
                 Call(F, "menuRCSA_Click", null, EventArgs.Empty);
                 Assert.Single(Seen.OfType<DlgRCSA>());
                 Call(F, "menuRcsaStiffness_Click", null, EventArgs.Empty);
-                Assert.Single(Application.OpenForms.OfType<DlgRcsaConnectionStiffness>());
+                Application.OpenForms.OfType<DlgRcsaConnectionStiffness>().Single().Close();
                 Call(F, "menuRcsaCalculate_Click", null, EventArgs.Empty);
                 Call(F, "menuRcsaDebug_Click", null, EventArgs.Empty);
                 Assert.True(SeriesDrawn(Get<IxmeLiaPlot>(F, "MaxPlot1")) > 0);
