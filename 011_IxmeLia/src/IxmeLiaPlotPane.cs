@@ -255,6 +255,9 @@ namespace IxmeLia
 					Rect.Height - th * 3 - 8);
 				if (PlotBox.Width < 10 || PlotBox.Height < 10) return;
 				G.FillRectangle(Brushes.White, PlotBox);
+				// Titles, ticks and labels stand on the control's background: white ink on a dark one.
+				Brush Ink = !BW && Parent.BackColor.GetBrightness() < 0.5f ? Brushes.White : Brushes.Black;
+				Pen InkPen = Ink == Brushes.White ? Pens.White : Pens.Black;
 
 				StringFormat Center = new StringFormat();
 				Center.Alignment = StringAlignment.Center;
@@ -265,9 +268,9 @@ namespace IxmeLia
 
 				using (Font TF = new Font("Arial", FontSize, FontStyle.Bold))
 				{
-					G.DrawString(Title, TF, Brushes.Black, new RectangleF(PlotBox.X, Rect.Y + 2, PlotBox.Width, th), Center);
+					G.DrawString(Title, TF, Ink, new RectangleF(PlotBox.X, Rect.Y + 2, PlotBox.Width, th), Center);
 				}
-				G.DrawString(XTitle, F, Brushes.Black, new RectangleF(PlotBox.X, PlotBox.Bottom + th, PlotBox.Width, th), Center);
+				G.DrawString(XTitle, F, Ink, new RectangleF(PlotBox.X, PlotBox.Bottom + th, PlotBox.Width, th), Center);
 
 				// ticks, labels and grid
 				int xd = Math.Max(1, AxisRange.XDivs), yd = Math.Max(1, AxisRange.YDivs);
@@ -275,24 +278,24 @@ namespace IxmeLia
 				{
 					float x = PlotBox.Left + (float)PlotBox.Width * k / xd;
 					if (GridLines && k > 0 && k < xd) G.DrawLine(Pens.LightGray, x, PlotBox.Top, x, PlotBox.Bottom);
-					G.DrawLine(Pens.Black, x, PlotBox.Bottom, x, PlotBox.Bottom + 3);
-					G.DrawString(XLabel(PixelToX((int)Math.Round(x))), F, Brushes.Black, new RectangleF(x - 50, PlotBox.Bottom + 3, 100, th), Center);
+					G.DrawLine(InkPen, x, PlotBox.Bottom, x, PlotBox.Bottom + 3);
+					G.DrawString(XLabel(PixelToX((int)Math.Round(x))), F, Ink, new RectangleF(x - 50, PlotBox.Bottom + 3, 100, th), Center);
 				}
 				for (int k = 0; k <= yd; k++)
 				{
 					float y = PlotBox.Top + (float)PlotBox.Height * k / yd;
 					if (GridLines && k > 0 && k < yd) G.DrawLine(Pens.LightGray, PlotBox.Left, y, PlotBox.Right, y);
-					G.DrawLine(Pens.Black, PlotBox.Left - 3, y, PlotBox.Left, y);
-					G.DrawString(Parent.PrintBestFormat(PixelToY((int)Math.Round(y))), F, Brushes.Black,
+					G.DrawLine(InkPen, PlotBox.Left - 3, y, PlotBox.Left, y);
+					G.DrawString(Parent.PrintBestFormat(PixelToY((int)Math.Round(y))), F, Ink,
 						new RectangleF(Rect.X + th, y - th / 2, PlotBox.Left - Rect.X - th - 4, th), Far);
 					if (right)
 					{
 						double yr = AxisRange.YRMax - k * (AxisRange.YRMax - AxisRange.YRMin) / yd;
-						G.DrawString(Parent.PrintBestFormat(yr), F, Brushes.Black, PlotBox.Right + 4, y - th / 2);
+						G.DrawString(Parent.PrintBestFormat(yr), F, Ink, PlotBox.Right + 4, y - th / 2);
 					}
 				}
-				VerticalText(G, YTitle, F, Rect.X + th / 2 + 1, PlotBox.Top + PlotBox.Height / 2);
-				if (right) VerticalText(G, YRTitle, F, Rect.Right - th / 2 - 1, PlotBox.Top + PlotBox.Height / 2);
+				VerticalText(G, YTitle, F, Ink, Rect.X + th / 2 + 1, PlotBox.Top + PlotBox.Height / 2);
+				if (right) VerticalText(G, YRTitle, F, Ink, Rect.Right - th / 2 - 1, PlotBox.Top + PlotBox.Height / 2);
 
 				// series
 				GraphicsState state = G.Save();
@@ -315,7 +318,7 @@ namespace IxmeLia
 			}
 		}
 
-		private static void VerticalText(Graphics G, string Text, Font F, float X, float Y)
+		private static void VerticalText(Graphics G, string Text, Font F, Brush Ink, float X, float Y)
 		{
 			GraphicsState s = G.Save();
 			StringFormat sf = new StringFormat();
@@ -323,7 +326,7 @@ namespace IxmeLia
 			sf.LineAlignment = StringAlignment.Center;
 			G.TranslateTransform(X, Y);
 			G.RotateTransform(270);
-			G.DrawString(Text, F, Brushes.Black, 0, 0, sf);
+			G.DrawString(Text, F, Ink, 0, 0, sf);
 			G.Restore(s);
 			sf.Dispose();
 		}
