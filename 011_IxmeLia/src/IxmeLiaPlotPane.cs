@@ -259,6 +259,9 @@ namespace IxmeLia
 					Rect.Height - th * 3 - 8);
 				if (PlotBox.Width < 10 || PlotBox.Height < 10) return;
 				G.FillRectangle(Brushes.White, PlotBox);
+				// Titles, ticks and labels stand on the control's background: white ink on a dark one.
+				Brush Ink = !BW && Parent.BackColor.GetBrightness() < 0.5f ? Brushes.White : Brushes.Black;
+				Pen InkPen = Ink == Brushes.White ? Pens.White : Pens.Black;
 
 				StringFormat Center = new StringFormat();
 				Center.Alignment = StringAlignment.Center;
