@@ -249,10 +249,6 @@ namespace IxmeLia
 			using (SolidBrush Back = new SolidBrush(BW ? Color.White : Parent.BackColor))
 			{
 				int th = (int)(F.GetHeight(G) + 2);
-				// titles, labels and ticks stand on the plot's back colour (black in the programs)
-				bool Dark = !BW && Parent.BackColor.GetBrightness() < 0.5f;
-				Brush Ink = Dark ? Brushes.White : Brushes.Black;
-				Pen InkPen = Dark ? Pens.White : Pens.Black;
 				G.FillRectangle(Back, Rect);
 				PlotBox = new Rectangle(Rect.X + th * 2 + (int)(FontSize * 6), Rect.Y + th + 4,
 					Rect.Width - th * 2 - (int)(FontSize * 6) - (right ? th * 2 + (int)(FontSize * 6) : (int)(FontSize * 2)),
@@ -338,7 +334,7 @@ namespace IxmeLia
 		/// <summary>
 		/// LineType (taken modulo 100): 0 line, 1 fill above, 2 fill below, 3 dots, 4 data
 		/// markers, 5-7 as 0-2 plus the uncertainty line, 11/12 a line under a red arrow (signal
-		/// too large / too small).
+		/// too large / too small), 22/23 bars and bands of (low, high) point pairs.
 		/// </summary>
 		private void DrawSeries(Graphics G, MaxPlotSeries M, int YAxis, bool BW)
 		{
@@ -357,6 +353,15 @@ namespace IxmeLia
 			using (SolidBrush Dot = new SolidBrush(lc))
 			{
 				int basic = type >= 5 && type <= 7 ? type - 5 : type;
+				if (type == (int)TraceType.ttCenteredBar || type == (int)TraceType.ttVerticalBand)
+				{
+					// points come in (low, high) pairs at one X: a bar at each pair, filled
+					// between neighbouring pairs (heat-map cells, tolerance bands)
+					using (SolidBrush Band = new SolidBrush(Color.FromArgb(128, BW ? Color.LightGray : M.FillColor)))
+						for (int i = 0; i + 3 < n; i += 2) G.FillPolygon(Band, new[] { pts[i], pts[i + 1], pts[i + 3], pts[i + 2] });
+					for (int i = 0; i + 1 < n; i += 2) G.DrawLine(P, pts[i], pts[i + 1]);
+					return;
+				}
 				if ((basic == 1 || basic == 2) && n > 1)
 				{
 					float edge = basic == 1 ? PlotBox.Top : PlotBox.Bottom;
