@@ -283,13 +283,23 @@ namespace IxmeLia.Tests
         /// <summary>
         /// Help: the manual, website and training links go to the desktop's handler (here a
         /// recorder in place of xdg-open); File Identifier and About show their dialogs. User
-        /// Plot opens on the plot's series.
+        /// Plot draws a series the user picks from the program's plot.
         /// </summary>
         [Fact]
         public void HelpJobsOpenThroughTheDesktopHandler()
         {
             var Seen = new System.Collections.Generic.List<Form>();
-            var Tick = CloseDialogs(Seen.Add);
+            double[] UserSeries = null;
+            // User Plot: the first series picked is a series of the X-direction tool's FRF
+            var Tick = CloseDialogs(f =>
+            {
+                Seen.Add(f);
+                if (!(f is DlgUserPlot)) return;
+                var Pick = Get<ComboBox>(f, "cbPlotSeries1");
+                Pick.SelectedIndex = 1;
+                Call(f, "cbPlotSeries1_SelectionChangeCommitted", Pick, EventArgs.Empty);
+                UserSeries = Get<IxmeLiaPlot>(f, "MaxPlot1").S[0].YData;
+            });
             string Bin = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             Directory.CreateDirectory(Bin);
             string Opened = Path.Combine(Bin, "opened");
@@ -311,7 +321,7 @@ namespace IxmeLia.Tests
                 Call(F, "menuAbout_Click", null, EventArgs.Empty);
                 Assert.Single(Seen.OfType<DlgUpdateIxmeLia>());
                 Call(F, "userPlotToolStripMenuItem_Click", null, EventArgs.Empty);
-                Assert.Single(Seen.OfType<DlgUserPlot>());
+                Assert.Contains(UserSeries, y => y != 0);
             }
             finally { Tick.Stop(); F.Dispose(); Environment.SetEnvironmentVariable("PATH", Path0); }
         }
