@@ -142,6 +142,9 @@ namespace IxmeLia.Tests
                 }
                 Assert.True(Plots.Count > 60, Plots.Count.ToString());
                 Assert.Contains(Seen.OfType<IxmeLiaLobing3D>().First().LobeData.Cast<float>(), d => d > 0);
+                // the F-key items open their tabs
+                Call(F, "menuDRAVEVEX_Click", Get<ToolStripMenuItem>(F, "menuLegend"), EventArgs.Empty);
+                Assert.Same(Plot.tabLegend, Plot.tabControl1.SelectedTab);
             }
             finally { Tick.Stop(); F.Dispose(); }
         }
@@ -245,8 +248,6 @@ namespace IxmeLia.Tests
 
                 Call(F, "menuRCSA_Click", null, EventArgs.Empty);
                 Assert.Single(Seen.OfType<DlgRCSA>());
-                Call(F, "menuRcsaStiffness_Click", null, EventArgs.Empty);
-                Application.OpenForms.OfType<DlgRcsaConnectionStiffness>().Single().Close();
                 Call(F, "menuRcsaCalculate_Click", null, EventArgs.Empty);
                 Call(F, "menuRcsaDebug_Click", null, EventArgs.Empty);
                 Assert.True(SeriesDrawn(Get<IxmeLiaPlot>(F, "MaxPlot1")) > 0);
@@ -260,6 +261,16 @@ namespace IxmeLia.Tests
                 Call(F, "menuRcsaCalculate_Click", null, EventArgs.Empty);
                 var S68 = Get<IxmeLiaPlot>(F, "MaxPlot1").S[68].YData;
                 Assert.True(S68[2000] != 0);
+                // a softer holder connection typed into the connection-stiffness window changes it
+                Call(F, "menuRcsaStiffness_Click", null, EventArgs.Empty);
+                var Conn = Application.OpenForms.OfType<DlgRcsaConnectionStiffness>().Single();
+                Get<TextBox>(Conn, "tbKTF0").Text = "1e6";
+                Call(Conn, "tbKTF0_Leave", null, EventArgs.Empty);
+                Call(Conn, "bnUpdateRCSA_Click", Get<Button>(Conn, "bnUpdateRCSA"), EventArgs.Empty);
+                Conn.Close();
+                Assert.Equal(1e6, St.ReceptanceKTF[0]);
+                Assert.NotEqual(S68[2000], Get<IxmeLiaPlot>(F, "MaxPlot1").S[68].YData[2000]);
+                S68 = Get<IxmeLiaPlot>(F, "MaxPlot1").S[68].YData;
                 Call(F, "menuSaveAsRCSA_Click", null, EventArgs.Empty);
                 var Doc = new System.Xml.XmlDocument();
                 Doc.Load(Saved);
