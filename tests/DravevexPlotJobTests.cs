@@ -14,16 +14,25 @@ namespace IxmeLia.Tests
     /// DRAVEVEX's plot, compare, merge, predictive-milling and help jobs, run from the menus of the
     /// form with a measured file open.
     /// </summary>
-    public class DravevexPlotJobTests
+    public class DravevexPlotJobTests : IDisposable
     {
+        // every file a test writes, removed when it ends
+        readonly string Temp = Path.Combine(Path.GetTempPath(), "PlotJobs_" + Guid.NewGuid());
+
+        public void Dispose()
+        {
+            Directory.Delete(Temp, true);
+        }
+
         public DravevexPlotJobTests()
         {
+            Directory.CreateDirectory(Temp);
             Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
         }
 
         // A tap test as the measurement stores it: the X and Y FRFs of the tool (one mode each, 800
         // and 870 Hz), of the workpiece and cross, their coherence, and the tool's fitted modes.
-        internal static string MeasuredFile(double Scale = 1)
+        string MeasuredFile(double Scale = 1)
         {
             var ad = new HolderParams[4];
             for (int i = 0; i < 4; i++) ad[i] = new HolderParams();
@@ -55,7 +64,7 @@ namespace IxmeLia.Tests
             for (int c = 0; c < 6; c++) st.RelFRF[c] = 1;
             var prj = new DravevexProjectData(new DravevexParams(), new MachineParams(), new ToolParams(), ad, new HolderParams(),
                 new MaterialParams(), new CutParams(), data, st, modes, new ModalParams(), new ModalParams(), ch, plot);
-            string file = Path.Combine(Path.GetTempPath(), "PlotJobs_" + Guid.NewGuid() + ".dravevex");
+            string file = Path.Combine(Temp, Guid.NewGuid() + ".dravevex");
             Assert.Equal(0, prj.SaveToFile(file, 0, 0));
             return file;
         }
@@ -162,7 +171,7 @@ namespace IxmeLia.Tests
             string File = MeasuredFile();
             // one file beside the open one, one in another folder
             string Beside = MeasuredFile(1.1);
-            string Other = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            string Other = Path.Combine(Temp, Guid.NewGuid().ToString());
             Directory.CreateDirectory(Other);
             System.IO.File.Move(MeasuredFile(0.9), Path.Combine(Other, "c.dravevex"));
             DRAVEVEX F = Start(File);
@@ -229,7 +238,7 @@ namespace IxmeLia.Tests
         public void PredictiveMillingJobsRunOnTheFile()
         {
             var Seen = new System.Collections.Generic.List<Form>();
-            string Saved = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dravevex");
+            string Saved = Path.Combine(Temp, Guid.NewGuid() + ".dravevex");
             // the RCSA result is saved under the name typed into the save dialog
             var Tick = CloseDialogs(f =>
             {
@@ -254,7 +263,7 @@ namespace IxmeLia.Tests
 
                 // predictive milling: a steel rod each for artifact, holder and tool
                 var St = Get<StabilityParams>(F, "Stability");
-                string Rod = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".spa");
+                string Rod = Path.Combine(Temp, Guid.NewGuid() + ".spa");
                 System.IO.File.WriteAllText(Rod, "[Node] 1 0\r\n[Node] 2 0.1\r\n[Beam] 1 2 0 0.02 Steel\r\n[Material] 7800 2e11 0.3 128 128 128 Steel\r\n");
                 St.ReceptanceArtifact = St.ReceptanceHolder[0] = St.ReceptanceTool = Rod;
                 Call(F, "SetMachineType", 3);
@@ -311,7 +320,7 @@ namespace IxmeLia.Tests
                 Call(f, "cbPlotSeries1_SelectionChangeCommitted", Pick, EventArgs.Empty);
                 UserSeries = Get<IxmeLiaPlot>(f, "MaxPlot1").S[0].YData;
             });
-            string Bin = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            string Bin = Path.Combine(Temp, Guid.NewGuid().ToString());
             Directory.CreateDirectory(Bin);
             string Opened = Path.Combine(Bin, "opened");
             System.IO.File.WriteAllText(Path.Combine(Bin, "xdg-open"), "#!/bin/sh\necho \"$1\" >> " + Opened + "\n");
