@@ -58,7 +58,7 @@ namespace IxmeLia
 			StimOver = 1;
 			StimWindow = 0;
 			StimStart = 0.0;
-			StimDur = 0.002;
+			StimDur = 0.01;						// covers the pre-trigger time and the impact
 			StimDir = 1.0;
 
 			RespSensor = new SensorParams();

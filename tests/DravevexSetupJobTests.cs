@@ -1,0 +1,208 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+using Timer = System.Windows.Forms.Timer;
+
+namespace IxmeLia.Tests
+{
+	/// <summary>
+	/// DRAVEVEX's setup, measuring and settings jobs, run through the main form's handlers as its
+	/// menus, buttons and keys call them. Every modal dialog is answered: message boxes get "Yes"
+	/// (or "No" to the incomplete-form question, to go on), other dialogs are closed.
+	/// </summary>
+	public class DravevexSetupJobTests : IDisposable
+	{
+		DRAVEVEX D;
+		readonly Timer Answer = new Timer { Interval = 100 };
+		readonly List<string> Seen = new List<string>();
+		Action<Form> OnDialog;
+		List<Form> Waiting = new List<Form>();
+
+		DRAVEVEX Start()
+		{
+			Answer.Tick += delegate
+			{
+				// a dialog is answered on the tick after it is first seen, once its Load has run
+				List<Form> Open = new List<Form>();
+				foreach (Form f in Application.OpenForms)
+					if (f.Modal && f.Visible && !f.InvokeRequired && !(f is DlgQualityOfFit)) Open.Add(f);
+				List<Form> Ready = Open.FindAll(Waiting.Contains);
+				Waiting = Open;
+				foreach (Form f in Ready)
+				{
+					Seen.Add(f.GetType().Name + ": " + f.Text);
+					if (OnDialog != null) OnDialog(f);
+					string Want = f.Text == "Incomplete Form" ? "No" : "Yes";
+					foreach (Control c in f.Controls)
+						if (c is Button && c.Text.Replace("&", "") == Want) { ((Button)c).PerformClick(); break; }
+					if (f.Visible) f.Close();
+				}
+			};
+			Answer.Start();
+			D = new DRAVEVEX(new string[0]);
+			D.Show();
+			return D;
+		}
+
+		public void Dispose()
+		{
+			Answer.Stop();
+			if (D != null) D.Dispose();
+		}
+
+		object Call(string Name, params object[] Args)
+		{
+			return typeof(DRAVEVEX).GetMethod(Name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(D, Args);
+		}
+
+		void Click(string Handler, object Sender)
+		{
+			Call(Handler, Sender, EventArgs.Empty);
+		}
+
+		T Field<T>(string Name)
+		{
+			return (T)typeof(DRAVEVEX).GetField(Name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(D);
+		}
+
+		static void Press(object Form, string Handler)
+		{
+			Form.GetType().GetMethod(Handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Form, new object[] { null, EventArgs.Empty });
+		}
+
+		static void Pump(double Seconds)
+		{
+			DateTime End = DateTime.Now.AddSeconds(Seconds);
+			while (DateTime.Now < End) { Application.DoEvents(); Thread.Sleep(10); }
+		}
+
+		[Fact]
+		public void EveryCuttingModuleOpensItsTenSetupPages()
+		{
+			Start();
+			string[] Modules = { "Milling", "Turning", "Boring", "RC", "Small", "Helical", "Plunge", "Trochoidal", "Facing", "Thin", "Blade" };
+			string[] Pages = { "bnSetup_Click", "bnSensors_Click", "bnMeasure_Click", "bnPlotLimits_Click", "bnCutData_Click",
+				"bnStability_Click", "bnMachine_Click", "bnAdvanced_Click", "bnConditions_Click", "bnAltTool_Click" };
+			for (int m = 0; m < Modules.Length; m++)
+			{
+				Click("menuMachine_Click", Field<object>("menuMachine" + Modules[m]));
+				Assert.Equal(m, Field<DravevexParams>("P").MachineType);
+				Click("menuSetup_Click", Field<object>("menuSetup"));
+				DlgDravevexSetup S = Field<DlgDravevexSetup>("SetupDlg");
+				List<string> Opened = new List<string>();
+				foreach (string Page in Pages)
+				{
+					Press(S, Page);
+					Opened.Add(S.Pop.GetType().Name);
+				}
+				Assert.Equal(10, new HashSet<string>(Opened).Count);
+				if (m == 1) Assert.Contains("DlgTurnCutData", Opened);
+				if (m == 2) Assert.Contains("DlgBoreMeasure", Opened);
+				if (m == 6) Assert.Contains("DlgPlungeCutData", Opened);
+				// OK leaves the project page incomplete (no tool, material or machine data): the
+				// page asks, and "No" goes on without them.
+				Press(S, "bnOK_Click");
+				Application.DoEvents();
+				Assert.Null(Field<DlgDravevexSetup>("SetupDlg"));
+			}
+			Assert.Contains("MessageBoxForm: Incomplete Form", Seen);
+		}
+
+		[Fact]
+		public void EachDaqTypeHasItsDriverAndTheSimulatedDaqMeasuresTheFrf()
+		{
+			Start();
+			string[] Drivers = { "DaqBase", "DaqNI6062E", "DaqNI9234", "DaqPhotonPlus", "DaqNI4431", "DaqDT9837B",
+				"DaqArtifact", "DaqQuattro", "DaqKistler5165A4", "DaqMicrophone", "DaqNI9233" };
+			for (int t = 0; t < Drivers.Length; t++)
+			{
+				Call("ChangeDAC", t);
+				Assert.Equal(Drivers[t], Field<DaqBase>("NewDAQ").GetType().Name);
+			}
+			// Preferences: the DT9837 (device "0"); Hardware Test offers to connect, then tests.
+			DravevexPreferenceParams Prefs = Field<DravevexPreferenceParams>("Prefs");
+			Prefs.DaqType = 5;
+			Prefs.DaqName = "0";
+			Call("ChangeDAC", 0);
+			Click("menuCalibrate_Click", Field<object>("menuHardwareTest"));
+			Assert.True(Field<DaqBase>("NewDAQ").IsConnected);
+			Click("menuCalibrate_Click", Field<object>("menuHardwareTest"));
+			Assert.Contains("DlgCalibrate: Hardware Test", Seen);
+
+			// Practice is refused while the setup screen is open.
+			Click("menuSetup_Click", Field<object>("menuSensors"));
+			D.menuPractice_Click(D.MaxPlot1.bnMain4, EventArgs.Empty);
+			Assert.Equal(0, Field<int>("Sampling"));
+			Field<DlgDravevexSetup>("SetupDlg").Close();
+			Application.DoEvents();
+
+			D.menuPractice_Click(D.MaxPlot1.bnMain4, EventArgs.Empty);
+			Pump(3);
+			Assert.True(Field<int>("PracticeHit") > 0);
+			Click("bnDravevexAutoOK_Click", D.MaxPlot1.bnDravevexAutoOK);
+			D.menuMeasure_Click(D.MaxPlot1.bnMain5, EventArgs.Empty);
+			Pump(7);
+			Assert.True(Field<int>("Hit") >= 2);
+			Assert.Equal(0, D.MaxPlot1.S[100].LineType);			// good hits, not flagged
+			Click("bnDravevexOK_Click", D.MaxPlot1.bnDravevexOK);
+
+			// The FRF of the simulated tool peaks at its 800 Hz mode, with full coherence there.
+			DravevexData Data = Field<DravevexData>("Data");
+			int Peak = 1;
+			for (int i = 1; i < 1200 / Data.FreqRes; i++)		// below the impact's first spectral zero
+			{
+				double A = Math.Pow(Data.ComplexG[0, 2 * i], 2) + Math.Pow(Data.ComplexG[0, 2 * i + 1], 2);
+				double B = Math.Pow(Data.ComplexG[0, 2 * Peak], 2) + Math.Pow(Data.ComplexG[0, 2 * Peak + 1], 2);
+				if (A > B) Peak = i;
+			}
+			Assert.InRange(Peak * Data.FreqRes, 780.0, 820.0);
+			Assert.True(Data.Coherence[0, Peak] > 0.9);
+			D.ShowNewMaxPlot(12);
+			Assert.NotNull(D.MaxPlot1.S[24].YData);
+		}
+
+		[Fact]
+		public void HiddenKeysOpenTheirToolsAndCtrlBIsLocked()
+		{
+			Start();
+			OnDialog = delegate (Form f) { if (f is DlgAdvancedDC) ((DlgAdvancedDC)f).ckShowRange.Checked = true; };
+			Call("DataCollector_KeyDown", D, new KeyEventArgs(Keys.Control | Keys.A));
+			Assert.Equal(1, Field<DravevexPreferenceParams>("Prefs").ShowRange);
+			// Ctrl+D tunes the artifact's model: here after an artifact fit that found one mode.
+			Field<ModalParams>("ArtifactDirect").XModes = new ModeShape[] { new ModeShape { Frequency = 800, Stiffness = 1e7, Damping = 0.02 } };
+			Call("DataCollector_KeyDown", D, new KeyEventArgs(Keys.Control | Keys.D));
+			Assert.Contains(Seen, s => s.StartsWith("DlgDebugSpaModel"));
+			// No COM port here: the key reports it and goes on.
+			Call("DataCollector_KeyDown", D, new KeyEventArgs(Keys.Control | Keys.H));
+			Assert.Contains(Seen, s => s.StartsWith("MessageBoxForm") && s.EndsWith(": "));
+			Call("DataCollector_KeyDown", D, new KeyEventArgs(Keys.F12));
+			Assert.Contains(Seen, s => s.StartsWith("DlgPreferences:"));
+			// The hardware lock refuses, so the hidden tools never open.
+			Call("DataCollector_KeyDown", D, new KeyEventArgs(Keys.Control | Keys.B));
+			Assert.Contains("MessageBoxForm: Hardware Lock Error!", Seen);
+			Assert.DoesNotContain(Seen, s => s.StartsWith("DlgHidden"));
+		}
+
+		[Fact]
+		public void WizardStartsStepsAndHides()
+		{
+			Start();
+			Form W = Field<Form>("W");
+			Func<object> State = () => W.GetType().GetField("State").GetValue(W);
+			Click("menuWizardStart_Click", null);
+			Assert.True(W.Visible);
+			Assert.Equal(Wiz.InsertCard, State());
+			Press(W, "bnPrev_Click");
+			Assert.Equal(Wiz.InsertCard, State());
+			for (int i = 0; i < 40; i++) Press(W, "bnNext_Click");
+			Assert.Equal(Wiz.Complete, State());
+			Click("menuWizardDisable_Click", null);
+			Assert.False(W.Visible);
+			Click("menuWizardEnable_Click", null);
+			Assert.True(W.Visible);
+		}
+	}
+}
