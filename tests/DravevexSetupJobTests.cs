@@ -111,8 +111,32 @@ namespace IxmeLia.Tests
 			Assert.Contains("MessageBoxForm: Incomplete Form", Seen);
 		}
 
+		/// <summary>Connects the DT9837 (device "0") as Preferences leaves it, through Hardware Test's offer.</summary>
+		void Connect()
+		{
+			DravevexPreferenceParams Prefs = Field<DravevexPreferenceParams>("Prefs");
+			Prefs.DaqType = 5;
+			Prefs.DaqName = "0";
+			Click("menuCalibrate_Click", Field<object>("menuHardwareTest"));
+			Assert.True(Field<DaqBase>("NewDAQ").IsConnected);
+		}
+
+		/// <summary>Taps channel Chan (an accelerometer) for a few seconds and accepts the measurement.</summary>
+		void Measure(int Chan)
+		{
+			Field<DravevexParams>("P").ActiveChannel = Chan;
+			DravevexChannel C = Field<DravevexChannel[]>("Ch")[Chan];
+			C.Enable = 1;
+			C.Integration = 2;
+			D.menuMeasure_Click(D.MaxPlot1.bnMain5, EventArgs.Empty);
+			Pump(7);
+			Assert.True(Field<int>("Hit") >= 2);
+			Assert.Equal(0, D.MaxPlot1.S[100].LineType);			// good hits, not flagged
+			Click("bnDravevexOK_Click", D.MaxPlot1.bnDravevexOK);
+		}
+
 		[Fact]
-		public void EachDaqTypeHasItsDriverAndTheSimulatedDaqMeasuresTheFrf()
+		public void EachDaqTypeHasItsDriverAndHardwareTestRuns()
 		{
 			Start();
 			string[] Drivers = { "DaqBase", "DaqNI6062E", "DaqNI9234", "DaqPhotonPlus", "DaqNI4431", "DaqDT9837B",
@@ -122,32 +146,37 @@ namespace IxmeLia.Tests
 				Call("ChangeDAC", t);
 				Assert.Equal(Drivers[t], Field<DaqBase>("NewDAQ").GetType().Name);
 			}
-			// Preferences: the DT9837 (device "0"); Hardware Test offers to connect, then tests.
-			DravevexPreferenceParams Prefs = Field<DravevexPreferenceParams>("Prefs");
-			Prefs.DaqType = 5;
-			Prefs.DaqName = "0";
 			Call("ChangeDAC", 0);
-			Click("menuCalibrate_Click", Field<object>("menuHardwareTest"));
-			Assert.True(Field<DaqBase>("NewDAQ").IsConnected);
+			Connect();
 			Click("menuCalibrate_Click", Field<object>("menuHardwareTest"));
 			Assert.Contains("DlgCalibrate: Hardware Test", Seen);
 
-			// Practice is refused while the setup screen is open.
+			// Practice is refused while the setup screen is open, and runs once it is closed.
 			Click("menuSetup_Click", Field<object>("menuSensors"));
 			D.menuPractice_Click(D.MaxPlot1.bnMain4, EventArgs.Empty);
 			Assert.Equal(0, Field<int>("Sampling"));
 			Field<DlgDravevexSetup>("SetupDlg").Close();
 			Application.DoEvents();
-
 			D.menuPractice_Click(D.MaxPlot1.bnMain4, EventArgs.Empty);
 			Pump(3);
 			Assert.True(Field<int>("PracticeHit") > 0);
 			Click("bnDravevexAutoOK_Click", D.MaxPlot1.bnDravevexAutoOK);
-			D.menuMeasure_Click(D.MaxPlot1.bnMain5, EventArgs.Empty);
-			Pump(7);
-			Assert.True(Field<int>("Hit") >= 2);
-			Assert.Equal(0, D.MaxPlot1.S[100].LineType);			// good hits, not flagged
-			Click("bnDravevexOK_Click", D.MaxPlot1.bnDravevexOK);
+		}
+
+		[Fact]
+		public void TapsGiveTheFrfTheModalFitAndTheLobes()
+		{
+			Start();
+			Connect();
+			StabilityParams Stability = Field<StabilityParams>("Stability");
+			Field<DravevexPreferenceParams>("Prefs").LobeFitSetRange = 0;		// fit within the Dynamics page's range
+			for (int c = 0; c < 2; c++)
+			{
+				Stability.RelFRF[c] = 1;
+				Stability.FreqMin[c] = 200;
+				Stability.FreqMax[c] = 1200;
+			}
+			Measure(0);
 
 			// The FRF of the simulated tool peaks at its 800 Hz mode, with full coherence there.
 			DravevexData Data = Field<DravevexData>("Data");
@@ -160,8 +189,28 @@ namespace IxmeLia.Tests
 			}
 			Assert.InRange(Peak * Data.FreqRes, 780.0, 820.0);
 			Assert.True(Data.Coherence[0, Peak] > 0.9);
+
+			// The modal fit of the X direction finds a stiff, lightly damped mode there.
 			D.ShowNewMaxPlot(12);
-			Assert.NotNull(D.MaxPlot1.S[24].YData);
+			Click("bnModalAutoFit_Click", D.MaxPlot1.bnModalAutoFit);
+			ModeShape[] Fit = Field<ModalParams>("Modes").XModes;
+			Assert.Contains(Fit, m => m.Frequency > 780 && m.Frequency < 820 && m.Stiffness > 0 && m.Damping < 0.1);
+
+			// Lobes need both directions: refused with X only, drawn once Y is measured too.
+			Click("menuPlot_Click", Field<object>("menuPlotDOC"));
+			Assert.Contains("MessageBoxForm: There is no data for the Y-Direction Relative FRF.", Seen);
+			Measure(1);
+			Click("menuPlot_Click", Field<object>("menuPlotDOC"));
+			Assert.Equal(28, D.CurrentPlot);
+			Assert.Contains(D.MaxPlot1.S[50].YData, y => y > 0);
+
+			// The Dynamics and Current Conditions pages open on the measured data.
+			Click("menuSetup_Click", Field<object>("menuStability"));
+			Assert.IsType<DlgReceptanceStability>(Field<DlgDravevexSetup>("SetupDlg").Pop);
+			Field<DlgDravevexSetup>("SetupDlg").Close();
+			Application.DoEvents();
+			Click("menuSetup_Click", Field<object>("menuCurrentConditions"));
+			Assert.IsType<DlgMillConditions>(Field<DlgDravevexSetup>("SetupDlg").Pop);
 		}
 
 		[Fact]
