@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -18,7 +19,7 @@ namespace IxmeLia.Tests
 		DRAVEVEX D;
 		readonly Timer Answer = new Timer { Interval = 100 };
 		readonly List<string> Seen = new List<string>();
-		Action<Form> OnDialog;
+		Func<Form, bool> OnDialog;			// true: the test answered the dialog itself
 		List<Form> Waiting = new List<Form>();
 
 		DRAVEVEX Start()
@@ -34,7 +35,7 @@ namespace IxmeLia.Tests
 				foreach (Form f in Ready)
 				{
 					Seen.Add(f.GetType().Name + ": " + f.Text);
-					if (OnDialog != null) OnDialog(f);
+					if (OnDialog != null && OnDialog(f)) continue;
 					string Want = f.Text == "Incomplete Form" ? "No" : "Yes";
 					foreach (Control c in f.Controls)
 						if (c is Button && c.Text.Replace("&", "") == Want) { ((Button)c).PerformClick(); break; }
@@ -217,7 +218,7 @@ namespace IxmeLia.Tests
 		public void HiddenKeysOpenTheirToolsAndCtrlBIsLocked()
 		{
 			Start();
-			OnDialog = delegate (Form f) { if (f is DlgAdvancedDC) ((DlgAdvancedDC)f).ckShowRange.Checked = true; };
+			OnDialog = delegate (Form f) { if (f is DlgAdvancedDC) ((DlgAdvancedDC)f).ckShowRange.Checked = true; return false; };
 			Call("DataCollector_KeyDown", D, new KeyEventArgs(Keys.Control | Keys.A));
 			Assert.Equal(1, Field<DravevexPreferenceParams>("Prefs").ShowRange);
 			// Ctrl+D tunes the artifact's model: here after an artifact fit that found one mode.
@@ -233,6 +234,48 @@ namespace IxmeLia.Tests
 			Call("DataCollector_KeyDown", D, new KeyEventArgs(Keys.Control | Keys.B));
 			Assert.Contains("MessageBoxForm: Hardware Lock Error!", Seen);
 			Assert.DoesNotContain(Seen, s => s.StartsWith("DlgHidden"));
+		}
+
+		// Needs the local FTP server that .ci/run starts, with files.vendor.example pointed at it.
+		[Fact]
+		public void SendDataToSupportAsksForTheFolderAndUploadsTheFile()
+		{
+			Start();
+			DravevexPreferenceParams Prefs = Field<DravevexPreferenceParams>("Prefs");
+			Prefs.FtpFolder = "default";
+			string Folder = "Test_" + Guid.NewGuid().ToString("N");
+			string File = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Folder + ".dravevex");
+			System.IO.File.WriteAllText(File, "<DravevexDataFile/>");
+			string Answer = "";
+			ListBox Listed = null;
+			DateTime End = DateTime.Now.AddSeconds(20);
+			OnDialog = delegate (Form f)
+			{
+				DlgStringQuery Query = f as DlgStringQuery;
+				if (Query != null)
+				{
+					Query.tbAnswer.Text = Answer;
+					Query.DialogResult = DialogResult.OK;
+					return true;
+				}
+				DlgFtp Ftp = f as DlgFtp;
+				if (Ftp == null || Answer == "") return false;		// the first time: closed unused
+				if (Listed == null)
+				{
+					Ftp.FileNames = new string[] { File };
+					Listed = (ListBox)Ftp.Controls.Find("lbFiles", true)[0];
+				}
+				else if (Listed.Items.Contains(Folder + ".dravevex") || DateTime.Now > End) Ftp.Close();
+				return true;
+			};
+			// An empty folder name is kept as "default", so the question comes back next time.
+			Click("menuFtp_Click", D.MaxPlot1.bnMain10);
+			Assert.Equal("default", Prefs.FtpFolder);
+			Answer = Folder;
+			Click("menuFtp_Click", D.MaxPlot1.bnMain10);
+			Assert.Equal(Folder, Prefs.FtpFolder);
+			Assert.Contains(Folder + ".dravevex", Listed.Items.Cast<string>());
+			System.IO.File.Delete(File);
 		}
 
 		[Fact]
