@@ -165,6 +165,36 @@ namespace IxmeLia.Tests
 		}
 
 		[Fact]
+		public void PreferencesChooseTheDaqAndOpenTheFitSettings()
+		{
+			Start();
+			bool Asked = false;
+			OnDialog = delegate (Form f)
+			{
+				if (!(f is DlgPreferences)) return false;
+				if (Asked) return true;			// left open for the steps below
+				Asked = true;
+				// run after this tick, so the dialogs it opens are answered in turn
+				f.BeginInvoke((MethodInvoker)delegate
+				{
+					((ComboBox)f.Controls.Find("cbDaq", true)[0]).SelectedIndex = 2;		// SIM4 (DT9837b)
+					Press(f, "cbDaq_SelectionChangeCommitted");
+					f.Controls.Find("tbDaqNumber", true)[0].Text = "0";
+					Press(f, "tbDaqNumber_Leave");
+					Press(f, "bnModalFitting_Click");
+					Press(f, "bnOK_Click");		// no setup file yet: warns, "Yes" goes on
+				});
+				return true;
+			};
+			Call("DataCollector_KeyDown", D, new KeyEventArgs(Keys.F12));
+			Assert.Equal(5, Field<DravevexPreferenceParams>("Prefs").DaqType);
+			Assert.IsType<DaqDT9837B>(Field<DaqBase>("NewDAQ"));
+			Assert.True(Field<DaqBase>("NewDAQ").IsConnected);
+			Assert.Contains(Seen, s => s.StartsWith("DlgPreferences2"));
+			Assert.Contains("MessageBoxForm: Do you want to continue?", Seen);
+		}
+
+		[Fact]
 		public void TapsGiveTheFrfTheModalFitAndTheLobes()
 		{
 			Start();
@@ -218,9 +248,19 @@ namespace IxmeLia.Tests
 		public void HiddenKeysOpenTheirToolsAndCtrlBIsLocked()
 		{
 			Start();
-			OnDialog = delegate (Form f) { if (f is DlgAdvancedDC) ((DlgAdvancedDC)f).ckShowRange.Checked = true; return false; };
+			// Ctrl+A: show the plot range, then its Database Manager button, which the lock refuses.
+			OnDialog = delegate (Form f)
+			{
+				DlgAdvancedDC A = f as DlgAdvancedDC;
+				if (A == null) return false;
+				A.ckShowRange.Checked = true;
+				foreach (Control c in A.Controls) if (c is Button && c.Text == "Database Manager...") ((Button)c).PerformClick();
+				return true;
+			};
 			Call("DataCollector_KeyDown", D, new KeyEventArgs(Keys.Control | Keys.A));
 			Assert.Equal(1, Field<DravevexPreferenceParams>("Prefs").ShowRange);
+			Assert.Contains("MessageBoxForm: Database Manager Error", Seen);
+			Assert.DoesNotContain(Seen, s => s.StartsWith("DatabaseManager"));
 			// Ctrl+D tunes the artifact's model: here after an artifact fit that found one mode.
 			Field<ModalParams>("ArtifactDirect").XModes = new ModeShape[] { new ModeShape { Frequency = 800, Stiffness = 1e7, Damping = 0.02 } };
 			Call("DataCollector_KeyDown", D, new KeyEventArgs(Keys.Control | Keys.D));
@@ -228,8 +268,6 @@ namespace IxmeLia.Tests
 			// No COM port here: the key reports it and goes on.
 			Call("DataCollector_KeyDown", D, new KeyEventArgs(Keys.Control | Keys.H));
 			Assert.Contains(Seen, s => s.StartsWith("MessageBoxForm") && s.EndsWith(": "));
-			Call("DataCollector_KeyDown", D, new KeyEventArgs(Keys.F12));
-			Assert.Contains(Seen, s => s.StartsWith("DlgPreferences:"));
 			// The hardware lock refuses, so the hidden tools never open.
 			Call("DataCollector_KeyDown", D, new KeyEventArgs(Keys.Control | Keys.B));
 			Assert.Contains("MessageBoxForm: Hardware Lock Error!", Seen);
