@@ -211,10 +211,11 @@ namespace IxmeLia
                     Excel.Workbook workbook = Exceloo.Workbooks[i];
                     for (j = workbook.Worksheets.Count; j > 0; j--)
                     {
-                        Marshal.ReleaseComObject((Excel.Worksheet)workbook.Worksheets[i]);
+                        // The stand-in for Excel (no COM here) hands out plain objects, which hold nothing to release.
+                        if (Marshal.IsComObject(workbook)) Marshal.ReleaseComObject((Excel.Worksheet)workbook.Worksheets[i]);
                     }
                     workbook.Close(false, Type.Missing, Type.Missing);
-                    Marshal.ReleaseComObject(workbook);
+                    if (Marshal.IsComObject(workbook)) Marshal.ReleaseComObject(workbook);
                     workbook = null;
                 }
                 Exceloo.Workbooks.Close();
@@ -230,7 +231,6 @@ namespace IxmeLia
             // Excel may still be running after Quit. Its window handle is used to locate the
             // process and end it.
             int ProcID;
-            SetLastError(0);
             IntPtr ptr = new IntPtr(Exceloo.Hwnd);
             if (Equals(ptr, IntPtr.Zero))
             {
@@ -238,6 +238,7 @@ namespace IxmeLia
             }
             else
             {
+                SetLastError(0);
                 GetWindowThreadProcessId(ptr, out ProcID);
                 if (ProcID == 0)
                 {

@@ -277,7 +277,8 @@ namespace IxmeLia
           {
           }
           // Records 7 to 11 are compared after trailing blanks are cut, so padding to 80
-          // characters is accepted.
+          // characters is accepted; records 8 to 11 end in a 20-character label, which is padded
+          // back to its width.
           rdline = rdline.TrimEnd();
           if (rdline.Length != 69)
           {
@@ -389,7 +390,7 @@ namespace IxmeLia
           catch
           {
           }
-          rdline = rdline.TrimEnd();
+          rdline = rdline.TrimEnd().PadRight(67);
           if (rdline.Length != 67)
           {
             buffer.Append("ERROR: Record 8 length was invalid.\r\n");
@@ -454,7 +455,7 @@ namespace IxmeLia
           catch
           {
           }
-          rdline = rdline.TrimEnd();
+          rdline = rdline.TrimEnd().PadRight(67);
           if (rdline.Length != 67)
           {
             buffer.Append("ERROR: Record 9 length was invalid.\r\n");
@@ -506,7 +507,7 @@ namespace IxmeLia
           catch
           {
           }
-          rdline = rdline.TrimEnd();
+          rdline = rdline.TrimEnd().PadRight(67);
           if (rdline.Length != 67)
           {
             buffer.Append("ERROR: Record 10 length was invalid.\r\n");
@@ -556,7 +557,7 @@ namespace IxmeLia
           catch
           {
           }
-          rdline = rdline.TrimEnd();
+          rdline = rdline.TrimEnd().PadRight(67);
           if (rdline.Length != 67)
           {
             buffer.Append("ERROR: Record 11 length was invalid.\r\n");
