@@ -255,6 +255,9 @@ namespace IxmeLia
 					Rect.Height - th * 3 - 8);
 				if (PlotBox.Width < 10 || PlotBox.Height < 10) return;
 				G.FillRectangle(Brushes.White, PlotBox);
+				// Titles, ticks and labels stand on the control's background: white ink on a dark one.
+				Brush Ink = !BW && Parent.BackColor.GetBrightness() < 0.5f ? Brushes.White : Brushes.Black;
+				Pen InkPen = Ink == Brushes.White ? Pens.White : Pens.Black;
 
 				StringFormat Center = new StringFormat();
 				Center.Alignment = StringAlignment.Center;
@@ -265,9 +268,9 @@ namespace IxmeLia
 
 				using (Font TF = new Font("Arial", FontSize, FontStyle.Bold))
 				{
-					G.DrawString(Title, TF, Brushes.Black, new RectangleF(PlotBox.X, Rect.Y + 2, PlotBox.Width, th), Center);
+					G.DrawString(Title, TF, Ink, new RectangleF(PlotBox.X, Rect.Y + 2, PlotBox.Width, th), Center);
 				}
-				G.DrawString(XTitle, F, Brushes.Black, new RectangleF(PlotBox.X, PlotBox.Bottom + th, PlotBox.Width, th), Center);
+				G.DrawString(XTitle, F, Ink, new RectangleF(PlotBox.X, PlotBox.Bottom + th, PlotBox.Width, th), Center);
 
 				// ticks, labels and grid
 				int xd = Math.Max(1, AxisRange.XDivs), yd = Math.Max(1, AxisRange.YDivs);
@@ -275,24 +278,24 @@ namespace IxmeLia
 				{
 					float x = PlotBox.Left + (float)PlotBox.Width * k / xd;
 					if (GridLines && k > 0 && k < xd) G.DrawLine(Pens.LightGray, x, PlotBox.Top, x, PlotBox.Bottom);
-					G.DrawLine(Pens.Black, x, PlotBox.Bottom, x, PlotBox.Bottom + 3);
-					G.DrawString(XLabel(PixelToX((int)Math.Round(x))), F, Brushes.Black, new RectangleF(x - 50, PlotBox.Bottom + 3, 100, th), Center);
+					G.DrawLine(InkPen, x, PlotBox.Bottom, x, PlotBox.Bottom + 3);
+					G.DrawString(XLabel(PixelToX((int)Math.Round(x))), F, Ink, new RectangleF(x - 50, PlotBox.Bottom + 3, 100, th), Center);
 				}
 				for (int k = 0; k <= yd; k++)
 				{
 					float y = PlotBox.Top + (float)PlotBox.Height * k / yd;
 					if (GridLines && k > 0 && k < yd) G.DrawLine(Pens.LightGray, PlotBox.Left, y, PlotBox.Right, y);
-					G.DrawLine(Pens.Black, PlotBox.Left - 3, y, PlotBox.Left, y);
-					G.DrawString(Parent.PrintBestFormat(PixelToY((int)Math.Round(y))), F, Brushes.Black,
+					G.DrawLine(InkPen, PlotBox.Left - 3, y, PlotBox.Left, y);
+					G.DrawString(Parent.PrintBestFormat(PixelToY((int)Math.Round(y))), F, Ink,
 						new RectangleF(Rect.X + th, y - th / 2, PlotBox.Left - Rect.X - th - 4, th), Far);
 					if (right)
 					{
 						double yr = AxisRange.YRMax - k * (AxisRange.YRMax - AxisRange.YRMin) / yd;
-						G.DrawString(Parent.PrintBestFormat(yr), F, Brushes.Black, PlotBox.Right + 4, y - th / 2);
+						G.DrawString(Parent.PrintBestFormat(yr), F, Ink, PlotBox.Right + 4, y - th / 2);
 					}
 				}
-				VerticalText(G, YTitle, F, Rect.X + th / 2 + 1, PlotBox.Top + PlotBox.Height / 2);
-				if (right) VerticalText(G, YRTitle, F, Rect.Right - th / 2 - 1, PlotBox.Top + PlotBox.Height / 2);
+				VerticalText(G, YTitle, F, Ink, Rect.X + th / 2 + 1, PlotBox.Top + PlotBox.Height / 2);
+				if (right) VerticalText(G, YRTitle, F, Ink, Rect.Right - th / 2 - 1, PlotBox.Top + PlotBox.Height / 2);
 
 				// series
 				GraphicsState state = G.Save();
@@ -315,7 +318,7 @@ namespace IxmeLia
 			}
 		}
 
-		private static void VerticalText(Graphics G, string Text, Font F, float X, float Y)
+		private static void VerticalText(Graphics G, string Text, Font F, Brush Ink, float X, float Y)
 		{
 			GraphicsState s = G.Save();
 			StringFormat sf = new StringFormat();
@@ -323,7 +326,7 @@ namespace IxmeLia
 			sf.LineAlignment = StringAlignment.Center;
 			G.TranslateTransform(X, Y);
 			G.RotateTransform(270);
-			G.DrawString(Text, F, Brushes.Black, 0, 0, sf);
+			G.DrawString(Text, F, Ink, 0, 0, sf);
 			G.Restore(s);
 			sf.Dispose();
 		}
@@ -331,7 +334,7 @@ namespace IxmeLia
 		/// <summary>
 		/// LineType (taken modulo 100): 0 line, 1 fill above, 2 fill below, 3 dots, 4 data
 		/// markers, 5-7 as 0-2 plus the uncertainty line, 11/12 a line under a red arrow (signal
-		/// too large / too small).
+		/// too large / too small), 22/23 bars and bands of (low, high) point pairs.
 		/// </summary>
 		private void DrawSeries(Graphics G, MaxPlotSeries M, int YAxis, bool BW)
 		{
@@ -350,6 +353,15 @@ namespace IxmeLia
 			using (SolidBrush Dot = new SolidBrush(lc))
 			{
 				int basic = type >= 5 && type <= 7 ? type - 5 : type;
+				if (type == (int)TraceType.ttCenteredBar || type == (int)TraceType.ttVerticalBand)
+				{
+					// points come in (low, high) pairs at one X: a bar at each pair, filled
+					// between neighbouring pairs (heat-map cells, tolerance bands)
+					using (SolidBrush Band = new SolidBrush(Color.FromArgb(128, BW ? Color.LightGray : M.FillColor)))
+						for (int i = 0; i + 3 < n; i += 2) G.FillPolygon(Band, new[] { pts[i], pts[i + 1], pts[i + 3], pts[i + 2] });
+					for (int i = 0; i + 1 < n; i += 2) G.DrawLine(P, pts[i], pts[i + 1]);
+					return;
+				}
 				if ((basic == 1 || basic == 2) && n > 1)
 				{
 					float edge = basic == 1 ? PlotBox.Top : PlotBox.Bottom;
@@ -372,6 +384,7 @@ namespace IxmeLia
 				{
 					G.DrawLines(P, pts);
 				}
+				else G.FillEllipse(Dot, pts[0].X - 2 - M.LineThickness, pts[0].Y - 2 - M.LineThickness, 4 + 2 * M.LineThickness, 4 + 2 * M.LineThickness);	// one point: a dot
 				if (type >= 5 && type <= 7 && n > 1)
 				{
 					// the uncertain limit: depth lowered and speeds widened by the owner's uncertainties

@@ -212,7 +212,7 @@ namespace IxmeLia
                     for (j = workbook.Worksheets.Count; j > 0; j--)
                     {
                         // The stand-in for Excel (no COM here) hands out plain objects, which hold nothing to release.
-                        if (Marshal.IsComObject(workbook)) Marshal.ReleaseComObject((Excel.Worksheet)workbook.Worksheets[i]);
+                        if (Marshal.IsComObject(workbook)) Marshal.ReleaseComObject((Excel.Worksheet)workbook.Worksheets[j]);
                     }
                     workbook.Close(false, Type.Missing, Type.Missing);
                     if (Marshal.IsComObject(workbook)) Marshal.ReleaseComObject(workbook);
