@@ -161,7 +161,8 @@ namespace IxmeLia
 			{
 				ok = true;		// Skip the file integrity check if illegal key was loaded
 			}
-			else if (File.ReadAllText(FileName).IndexOf("<DravevexDataFile") < 0)
+			else if (File.ReadAllText(FileName) is string Text && Text.IndexOf("<DravevexDataFile") < 0
+				&& (Text.Contains("<HarmonizerDataFile") || Text.Contains("<SpinScopeDataFile") || Text.Contains("<MilsimDataFile")))
 			{
 				ok = true;		// Harmonizer, SpinScope and MilSim files carry no integrity tag; only their machine, holder, tool and material are read
 			}
