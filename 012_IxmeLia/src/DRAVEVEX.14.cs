@@ -77,9 +77,9 @@ namespace IxmeLia
         {
           try
           {
-            // ReadLine returns null at end of file, and the Trim call after it then throws outside
-            // any catch.
-            rdline = uff.ReadLine();
+            // ReadLine returns null at end of file (an empty file), which counts as a wrong first
+            // line.
+            rdline = uff.ReadLine() ?? "";
           }
           catch
           {
