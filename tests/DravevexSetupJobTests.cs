@@ -158,6 +158,7 @@ namespace IxmeLia.Tests
 			Assert.Equal(0, Field<int>("Sampling"));
 			Field<DlgDravevexSetup>("SetupDlg").Close();
 			Application.DoEvents();
+			D.MaxPlot1.bnMain4.Select();		// a click leaves the focus on the button, on the tab page
 			D.menuPractice_Click(D.MaxPlot1.bnMain4, EventArgs.Empty);
 			Pump(3);
 			Assert.True(Field<int>("PracticeHit") > 0);

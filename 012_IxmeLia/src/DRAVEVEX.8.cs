@@ -47,6 +47,7 @@ namespace IxmeLia
 
 			MaxPlot1.tabControl1.SuspendLayout();
 			
+			MaxPlot1.tabControl1.Select();		// the focus leaves the pages before they go (Mono throws otherwise)
 			MaxPlot1.tabControl1.TabPages.Clear();
 			// Tabs are rebuilt from empty on each call, so the order added here is the order
 			// shown. Layout is suspended until every mode is done.
