@@ -679,6 +679,7 @@ namespace IxmeLia
 				Prefs.Copy(d.Pp);
 				MaxPlot1.tabControl1.Width = Prefs.RHPWidth;
 			}
+			d.Dispose();			// with the message boxes it owns (Mono's finalizer fails on them)
 			// The steps from here run even on Cancel, so plots, tooltips and units are refreshed
 			// from Prefs either way.
 			Sampling = 0;
