@@ -14,16 +14,25 @@ namespace IxmeLia.Tests
     /// DRAVEVEX's plot, compare, merge, predictive-milling and help jobs, run from the menus of the
     /// form with a measured file open.
     /// </summary>
-    public class DravevexPlotJobTests
+    public class DravevexPlotJobTests : IDisposable
     {
+        // every file a test writes, removed when it ends
+        readonly string Temp = Path.Combine(Path.GetTempPath(), "PlotJobs_" + Guid.NewGuid());
+
+        public void Dispose()
+        {
+            Directory.Delete(Temp, true);
+        }
+
         public DravevexPlotJobTests()
         {
+            Directory.CreateDirectory(Temp);
             Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
         }
 
         // A tap test as the measurement stores it: the X and Y FRFs of the tool (one mode each, 800
         // and 870 Hz), of the workpiece and cross, their coherence, and the tool's fitted modes.
-        internal static string MeasuredFile(double Scale = 1)
+        string MeasuredFile(double Scale = 1)
         {
             var ad = new HolderParams[4];
             for (int i = 0; i < 4; i++) ad[i] = new HolderParams();
@@ -55,7 +64,7 @@ namespace IxmeLia.Tests
             for (int c = 0; c < 6; c++) st.RelFRF[c] = 1;
             var prj = new DravevexProjectData(new DravevexParams(), new MachineParams(), new ToolParams(), ad, new HolderParams(),
                 new MaterialParams(), new CutParams(), data, st, modes, new ModalParams(), new ModalParams(), ch, plot);
-            string file = Path.Combine(Path.GetTempPath(), "PlotJobs_" + Guid.NewGuid() + ".dravevex");
+            string file = Path.Combine(Temp, Guid.NewGuid() + ".dravevex");
             Assert.Equal(0, prj.SaveToFile(file, 0, 0));
             return file;
         }
@@ -111,12 +120,13 @@ namespace IxmeLia.Tests
 
         /// <summary>
         /// Each plot item of the Plot menu and of the graph's popup menu, from the file's measured
-        /// FRFs, draws its own plot with series computed from them.
+        /// FRFs, draws its own plot with series computed from them; the 3D item shows the lobes.
         /// </summary>
         [Fact]
         public void PlotMenuItemsDrawTheFilesSeries()
         {
-            var Tick = CloseDialogs();
+            var Seen = new System.Collections.Generic.List<Form>();
+            var Tick = CloseDialogs(Seen.Add);
             DRAVEVEX F = Start(MeasuredFile());
             try
             {
@@ -126,6 +136,10 @@ namespace IxmeLia.Tests
                     .SelectMany(m => m.DropDownItems.Count == 0 ? new[] { m } : m.DropDownItems.OfType<ToolStripMenuItem>().ToArray())
                     .Where(m => m.Name.StartsWith("menuPlot") || (m.Name.StartsWith("menuPop") && !m.Name.StartsWith("menuPopSet")) || m.Name.StartsWith("menuCalc")).ToArray();
                 var Plots = new System.Collections.Generic.HashSet<int>();
+                // the popup menu shows the plot items it took over from PopMenuItems
+                Plot.GraphMenu.Show(Plot, new System.Drawing.Point(50, 50));
+                Assert.Contains(Plot.GraphMenu.Items.Cast<ToolStripItem>(), it => it.Name == "menuPopRI" && it.Available && it.GetCurrentParent() == Plot.GraphMenu);
+                Plot.GraphMenu.Close();
                 foreach (var Item in Items)
                 {
                     Call(F, "menuPlot_Click", Item, EventArgs.Empty);
@@ -136,6 +150,10 @@ namespace IxmeLia.Tests
                     Plots.Add(Get<int>(F, "CurrentPlot"));
                 }
                 Assert.True(Plots.Count > 60, Plots.Count.ToString());
+                Assert.Contains(Seen.OfType<IxmeLiaLobing3D>().First().LobeData.Cast<float>(), d => d > 0);
+                // the F-key items open their tabs
+                Call(F, "menuDRAVEVEX_Click", Get<ToolStripMenuItem>(F, "menuLegend"), EventArgs.Empty);
+                Assert.Same(Plot.tabLegend, Plot.tabControl1.SelectedTab);
             }
             finally { Tick.Stop(); F.Dispose(); }
         }
@@ -153,7 +171,7 @@ namespace IxmeLia.Tests
             string File = MeasuredFile();
             // one file beside the open one, one in another folder
             string Beside = MeasuredFile(1.1);
-            string Other = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            string Other = Path.Combine(Temp, Guid.NewGuid().ToString());
             Directory.CreateDirectory(Other);
             System.IO.File.Move(MeasuredFile(0.9), Path.Combine(Other, "c.dravevex"));
             DRAVEVEX F = Start(File);
@@ -213,13 +231,22 @@ namespace IxmeLia.Tests
         /// <summary>
         /// Predictive milling: the artifact's modal fit gets the file's FRFs, the RCSA and
         /// connection-stiffness dialogs open on the file's objects, the coupler runs and logs, the
-        /// Matlab export lists the artifact's modes, and the Rentero surfaces reach their 3D plot.
+        /// predicted FRF of rod models is saved as a DRAVEVEX file, the Matlab export lists the
+        /// artifact's modes, and the Rentero surfaces reach their 3D plot.
         /// </summary>
         [Fact]
         public void PredictiveMillingJobsRunOnTheFile()
         {
             var Seen = new System.Collections.Generic.List<Form>();
-            var Tick = CloseDialogs(Seen.Add);
+            string Saved = Path.Combine(Temp, Guid.NewGuid() + ".dravevex");
+            // the RCSA result is saved under the name typed into the save dialog
+            var Tick = CloseDialogs(f =>
+            {
+                Seen.Add(f);
+                if (!f.Text.EndsWith("RCSA Results - Save File")) return;
+                f.Controls.OfType<ComboBox>().Last(c => c.Text.EndsWith(".dravevex")).Text = Saved;
+                f.Controls.OfType<Button>().First(c => c.Text == "Save").PerformClick();
+            });
             DRAVEVEX F = Start(MeasuredFile());
             try
             {
@@ -230,12 +257,35 @@ namespace IxmeLia.Tests
 
                 Call(F, "menuRCSA_Click", null, EventArgs.Empty);
                 Assert.Single(Seen.OfType<DlgRCSA>());
-                Call(F, "menuRcsaStiffness_Click", null, EventArgs.Empty);
-                Assert.Single(Application.OpenForms.OfType<DlgRcsaConnectionStiffness>());
                 Call(F, "menuRcsaCalculate_Click", null, EventArgs.Empty);
                 Call(F, "menuRcsaDebug_Click", null, EventArgs.Empty);
                 Assert.True(SeriesDrawn(Get<IxmeLiaPlot>(F, "MaxPlot1")) > 0);
 
+                // predictive milling: a steel rod each for artifact, holder and tool
+                var St = Get<StabilityParams>(F, "Stability");
+                string Rod = Path.Combine(Temp, Guid.NewGuid() + ".spa");
+                System.IO.File.WriteAllText(Rod, "[Node] 1 0\r\n[Node] 2 0.1\r\n[Beam] 1 2 0 0.02 Steel\r\n[Material] 7800 2e11 0.3 128 128 128 Steel\r\n");
+                St.ReceptanceArtifact = St.ReceptanceHolder[0] = St.ReceptanceTool = Rod;
+                Call(F, "SetMachineType", 3);
+                Call(F, "menuRcsaCalculate_Click", null, EventArgs.Empty);
+                var S68 = Get<IxmeLiaPlot>(F, "MaxPlot1").S[68].YData;
+                Assert.True(S68[2000] != 0);
+                // a softer holder connection typed into the connection-stiffness window changes it
+                Call(F, "menuRcsaStiffness_Click", null, EventArgs.Empty);
+                var Conn = Application.OpenForms.OfType<DlgRcsaConnectionStiffness>().Single();
+                Get<TextBox>(Conn, "tbKTF0").Text = "1e6";
+                Call(Conn, "tbKTF0_Leave", null, EventArgs.Empty);
+                Call(Conn, "bnUpdateRCSA_Click", Get<Button>(Conn, "bnUpdateRCSA"), EventArgs.Empty);
+                Conn.Close();
+                Assert.Equal(1e6, St.ReceptanceKTF[0]);
+                Assert.NotEqual(S68[2000], Get<IxmeLiaPlot>(F, "MaxPlot1").S[68].YData[2000]);
+                S68 = Get<IxmeLiaPlot>(F, "MaxPlot1").S[68].YData;
+                Call(F, "menuSaveAsRCSA_Click", null, EventArgs.Empty);
+                var Doc = new System.Xml.XmlDocument();
+                Doc.Load(Saved);
+                var Result = new DravevexData();
+                Assert.Equal(0, Result.FileRead(Doc.GetElementsByTagName("DravevexData")[0], 0, 0));
+                Assert.Equal((float)S68[2000], Result.ComplexG[0, 4000]);
                 Call(F, "menuRcsaMatlab_Click", null, EventArgs.Empty);
                 Assert.Contains("Artifact_fn =             [800.00 ];", Seen.OfType<DlgTextBox>().Single().textBox1.Text);
 
@@ -253,23 +303,47 @@ namespace IxmeLia.Tests
         /// <summary>
         /// Help: the manual, website and training links go to the desktop's handler (here a
         /// recorder in place of xdg-open); File Identifier and About show their dialogs. User
-        /// Plot opens on the plot's series.
+        /// Plot draws a series the user picks from the program's plot.
         /// </summary>
         [Fact]
         public void HelpJobsOpenThroughTheDesktopHandler()
         {
             var Seen = new System.Collections.Generic.List<Form>();
-            var Tick = CloseDialogs(Seen.Add);
+            double[] UserSeries = null;
+            // User Plot: the first series picked is a series of the X-direction tool's FRF
+            var Tick = CloseDialogs(f =>
+            {
+                Seen.Add(f);
+                if (!(f is DlgUserPlot)) return;
+                var Pick = Get<ComboBox>(f, "cbPlotSeries1");
+                Pick.SelectedIndex = 1;
+                Call(f, "cbPlotSeries1_SelectionChangeCommitted", Pick, EventArgs.Empty);
+                UserSeries = Get<IxmeLiaPlot>(f, "MaxPlot1").S[0].YData;
+            });
+            string Bin = Path.Combine(Temp, Guid.NewGuid().ToString());
+            Directory.CreateDirectory(Bin);
+            string Opened = Path.Combine(Bin, "opened");
+            System.IO.File.WriteAllText(Path.Combine(Bin, "xdg-open"), "#!/bin/sh\necho \"$1\" >> " + Opened + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(Bin, "xdg-open")).WaitForExit();
+            string Path0 = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", Bin + ":" + Path0);
             DRAVEVEX F = Start(MeasuredFile());
             try
             {
+                foreach (string Link in new[] { "menuHelpGARVIREL_Click", "menuHelpTraining_Click", "menuHelpTrainingSpeedCast_Click", "menuFAQ_Click", "menuHelpManual_Click" })
+                    Call(F, Link, null, EventArgs.Empty);
+                for (int i = 0; i < 50 && (!System.IO.File.Exists(Opened) || System.IO.File.ReadAllLines(Opened).Length < 5); i++) Thread.Sleep(100);
+                var Lines = System.IO.File.ReadAllLines(Opened);
+                foreach (string Url in new[] { "http://www.vendor.example", "http://partner.example/learning-center.html", "https://www.training.example/training.html", "http://support.partner.example/" })
+                    Assert.Contains(Url, Lines);
+                Assert.Contains(Lines, l => l.EndsWith("/Help/FENLEVEL MillMax(TM) User Manual.pdf"));
                 Call(F, "menuHelpLog_Click", null, EventArgs.Empty);
                 Call(F, "menuAbout_Click", null, EventArgs.Empty);
                 Assert.Single(Seen.OfType<DlgUpdateIxmeLia>());
                 Call(F, "userPlotToolStripMenuItem_Click", null, EventArgs.Empty);
-                Assert.Single(Seen.OfType<DlgUserPlot>());
+                Assert.Contains(UserSeries, y => y != 0);
             }
-            finally { Tick.Stop(); F.Dispose(); }
+            finally { Tick.Stop(); F.Dispose(); Environment.SetEnvironmentVariable("PATH", Path0); }
         }
     }
 }
