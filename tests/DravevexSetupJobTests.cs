@@ -122,13 +122,12 @@ namespace IxmeLia.Tests
 			Assert.True(Field<DaqBase>("NewDAQ").IsConnected);
 		}
 
-		/// <summary>Taps channel Chan (an accelerometer) for a few seconds and accepts the measurement.</summary>
+		/// <summary>Taps channel Chan for a few seconds and accepts the measurement.</summary>
 		void Measure(int Chan)
 		{
 			Field<DravevexParams>("P").ActiveChannel = Chan;
 			DravevexChannel C = Field<DravevexChannel[]>("Ch")[Chan];
 			C.Enable = 1;
-			C.Integration = 2;
 			D.menuMeasure_Click(D.MaxPlot1.bnMain5, EventArgs.Empty);
 			Pump(7);
 			Assert.True(Field<int>("Hit") >= 2);
@@ -213,7 +212,7 @@ namespace IxmeLia.Tests
 			// The FRF of the simulated tool peaks at its 800 Hz mode, with full coherence there.
 			DravevexData Data = Field<DravevexData>("Data");
 			int Peak = 1;
-			for (int i = 1; i < 1200 / Data.FreqRes; i++)		// below the impact's first spectral zero
+			for (int i = 1; i < 5000 / Data.FreqRes; i++)
 			{
 				double A = Math.Pow(Data.ComplexG[0, 2 * i], 2) + Math.Pow(Data.ComplexG[0, 2 * i + 1], 2);
 				double B = Math.Pow(Data.ComplexG[0, 2 * Peak], 2) + Math.Pow(Data.ComplexG[0, 2 * Peak + 1], 2);

@@ -25,7 +25,7 @@ static double Noise(int Input, int64_t Index)
     return (X % 20001) / 10000.0 - 1.0;
 }
 
-/* Input 0: 1 ms half-sine of 2 V; input 1: 800 Hz mode with 2 % damping; others: small sine.
+/* Input 0: 0.2 ms half-sine of 2 V; input 1: 800 Hz mode with 2 % damping; others: small sine.
    First tap 1 s after the start, then every 2 s; 5 mV offset, 2 mV noise. */
 static double Value(int Input, int64_t Index)
 {
@@ -33,7 +33,7 @@ static double Value(int Input, int64_t Index)
     double Since = Time < 1.0 ? -1.0 : fmod(Time - 1.0, 2.0);
     double V = 0.005 + 0.002 * Noise(Input, Index);
     if (Input == 0) {
-        if (Since >= 0 && Since < 0.001) V += 2.0 * sin(M_PI * Since / 0.001);
+        if (Since >= 0 && Since < 0.0002) V += 2.0 * sin(M_PI * Since / 0.0002);
     } else if (Input == 1) {
         if (Since >= 0) V += exp(-Damping * Omega * Since) * sin(Omega * sqrt(1 - Damping * Damping) * Since);
     } else
