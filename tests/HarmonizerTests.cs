@@ -273,6 +273,15 @@ public class HarmonizerTests
     }
 
     [Fact]
+    public void MarkerMovedOnTheSpectrumSetsTheMarkerFrequencyForSsv()
+    {
+        Harmonizer h = Cut(0, 1000);
+        // Bin 1000 of a 16384-point spectrum at 44100 Hz.
+        Field<GraphHarmonizer>(h, "graph1").OnMarkerMoved(null, new MarkerMovedEventArgs(1, 1000));
+        Assert.Equal(1000 * 44100.0 / 16384, h.MarkerFrequency, 6);
+    }
+
+    [Fact]
     public void CompareListsTheRunsOfAHarmonizerFileOnly()
     {
         string f = Path.Combine(Path.GetTempPath(), "HarmonizerCompareTest.hr4");

@@ -244,6 +244,8 @@ namespace IxmeLia
 			this.graph1.Name = "graph1";
 			this.graph1.GraphSetTitle(0, "Sound Spectrum");
 			this.graph1.GraphSetTitle(1, "Sound Signal");
+			this.graph1.MarkerMoved += new IxmeLia.MarkerMovedHandler(this.graph1_MarkerMoved);
+			this.graph1.XScaleChanged += new IxmeLia.XScaleChangedHandler(this.graph1_XScaleChanged);
 			//
 			// tabControl1: Project and Cutting
 			//

@@ -282,6 +282,21 @@ namespace IxmeLia {
 	}
 
 	//******************************************************************************************
+	/// <summary>
+	/// The spectrum's marker moved to a bin: back to MarkerFrequency, the inverse of the bin that
+	/// GraphUpdate hands the graph.
+	/// </summary>
+	private void graph1_MarkerMoved(object sender, MarkerMovedEventArgs e) {
+		int nn = (int)Math.Pow(2,(double)CP[Num].FFTSize);
+		MarkerFrequency = e.MovedPosition*(double)SP[Num].SoundFreq/nn;
+	}
+
+	/// <summary>The spectrum's axis changed between Hz, rpm and harmonics: redraw it in that unit.</summary>
+	private void graph1_XScaleChanged(object sender, EventArgs e) {
+		GraphUpdate(0,1);
+	}
+
+	//******************************************************************************************
 	public void ScreenUpdate(int UpdateAll, int UpdateGraphs) {
 		ScreenUpdate(UpdateAll,UpdateGraphs,0);
 	}
