@@ -547,9 +547,9 @@ namespace IxmeLia
                     Workbook TWorkBook = MyApp.Workbooks[i];
                     int sheets = TWorkBook.Worksheets.Count;
                     for (j = sheets; j > 0; j--)
-                        Marshal.ReleaseComObject(TWorkBook.Worksheets[j]);
+                        if (Marshal.IsComObject(TWorkBook)) Marshal.ReleaseComObject(TWorkBook.Worksheets[j]);
                     TWorkBook.Close(false,Type.Missing, Type.Missing);
-                    Marshal.ReleaseComObject(TWorkBook);
+                    if (Marshal.IsComObject(TWorkBook)) Marshal.ReleaseComObject(TWorkBook);
                     TWorkBook = null;
                 }
                 MyApp.Workbooks.Close();
@@ -564,13 +564,13 @@ namespace IxmeLia
 
             // After Quit, the window handle is used to find the Excel process. If the handle is
             // zero, there is nothing left to close.
-            SetLastError(0);
             IntPtr ipResult = new IntPtr(MyApp.Hwnd);
             if (object.Equals(ipResult, IntPtr.Zero))
             {
                 MyApp = null;
                 return 0;
             }
+            SetLastError(0);
 
             // Get the process ID from the window handle.
             int processID = 0;            
