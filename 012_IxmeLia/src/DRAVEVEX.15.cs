@@ -12,6 +12,22 @@ namespace IxmeLia
     {
         private void menuImportText_Click(object sender, System.EventArgs e)
         {
+            if (CheckCopyProtection() != 0) { return; }
+
+            // -----------------------------------------------
+            //  Don't import to this format if LicenseTier>0
+            // -----------------------------------------------
+            if (Data.LicenseTier > 0)
+            {
+                MessageBox.Show("This data file is not configured to allow import functions.", "Import Error");
+                return;
+            }
+
+            ImportText();
+        }
+
+        private void ImportText()
+        {
             int ii, jj;
             // Fixed capacity of 50000 parsed lines. A longer file makes the store throw, and that
             // line and all later ones are dropped by the catch.
@@ -28,17 +44,6 @@ namespace IxmeLia
             char[] delimiters = new char[] { '\t' };
             String[] LineArray;
             int ReceiverChannel = 0;
-
-            if (CheckCopyProtection() != 0) { return; }
-
-            // -----------------------------------------------
-            //  Don't import to this format if LicenseTier>0
-            // -----------------------------------------------
-            if (Data.LicenseTier > 0)
-            {
-                MessageBox.Show("This data file is not configured to allow import functions.", "Import Error");
-                return;
-            }
 
             // ----------------------------------
             //   Get file to import from
@@ -132,11 +137,10 @@ namespace IxmeLia
 
                 if (eof == false)
                 {
-                    // Whitespace runs are collapsed to one space and the line is trimmed before
-                    // splitting. A space delimiter then works with aligned columns, and
-                    // tab-delimited lines are only split correctly if no whitespace run held the
-                    // tab.
-                    LineArray = Regex.Replace(StringBuffer, @"\s+", " ")
+                    // Whitespace runs are collapsed to one delimiter (one space, or one tab for
+                    // tab-delimited lines) and the line is trimmed before splitting, so aligned
+                    // columns split.
+                    LineArray = Regex.Replace(StringBuffer, @"\s+", delimiters[0] == '\t' ? "\t" : " ")
                                 .Trim()
                                 .Split(delimiters);
                     // Lines with fewer than three fields, and lines whose selected fields fail to
