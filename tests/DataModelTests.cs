@@ -85,7 +85,7 @@ namespace IxmeLia.Tests
             Assert.Equal(812.25, modes.XModes[0].Frequency);
             Assert.Equal(0.031, modes.XModes[0].Damping);
             Assert.Equal(4000, modes.XUpper.Frequency);
-            Assert.Null(modes.YModes);
+            Assert.Empty(modes.YModes);
             Assert.Equal(2, data.LicenseTier);
             Assert.Equal(0.5, data.FreqRes);
             Assert.Equal(new[] { 1, 1, 0, 0, 0, 0 }, data.Enable);

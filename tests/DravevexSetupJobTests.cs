@@ -261,8 +261,7 @@ namespace IxmeLia.Tests
 			Assert.Equal(1, Field<DravevexPreferenceParams>("Prefs").ShowRange);
 			Assert.Contains("MessageBoxForm: Database Manager Error", Seen);
 			Assert.DoesNotContain(Seen, s => s.StartsWith("DatabaseManager"));
-			// Ctrl+D tunes the artifact's model: here after an artifact fit that found one mode.
-			Field<ModalParams>("ArtifactDirect").XModes = new ModeShape[] { new ModeShape { Frequency = 800, Stiffness = 1e7, Damping = 0.02 } };
+			// Ctrl+D tunes the artifact's model: here before any artifact fit.
 			Call("DataCollector_KeyDown", D, new KeyEventArgs(Keys.Control | Keys.D));
 			Assert.Contains(Seen, s => s.StartsWith("DlgDebugSpaModel"));
 			// No COM port here: the key reports it and goes on.

@@ -5,7 +5,7 @@ namespace IxmeLia
 {
 	/// <summary>
 	/// The modal fit of the X, Y and Z directions: the fitted modes and the lower and upper
-	/// residual modes of each direction. A direction with no fit holds null modes. Saved as
+	/// residual modes of each direction. A direction with no fit holds no modes. Saved as
 	/// "ModalParameters" (or the name the caller gives) in the .dravevex file.
 	/// </summary>
 	public partial class ModalParams
@@ -21,13 +21,14 @@ namespace IxmeLia
 		public ModeShape ZUpper;
 
 		/// <summary>
-		/// Constructor: no modes in any direction.
+		/// Constructor: no modes in any direction (empty lists; file readers set them to null
+		/// before reading, so that a direction the file leaves out is null).
 		/// </summary>
 		public ModalParams()
 		{
-			XModes = null;
-			YModes = null;
-			ZModes = null;
+			XModes = new ModeShape[0];
+			YModes = new ModeShape[0];
+			ZModes = new ModeShape[0];
 		}
 
 		/// <summary>
@@ -59,7 +60,7 @@ namespace IxmeLia
 
 		private static void WriteModes(XmlTextWriter w, string Name, ModeShape[] Modes)
 		{
-			if (Modes == null) return;
+			if (Modes == null || Modes.Length == 0) return;
 			w.WriteStartElement("", Name, "");
 			for (int i = 0; i < Modes.Length; i++) Modes[i].FileWrite(w);
 			w.WriteEndElement();
