@@ -245,6 +245,30 @@ namespace IxmeLia.Tests
 		}
 
 		[Fact]
+		public void ModalFitOverTheCoherentBandFindsTheOneMode()
+		{
+			Start();
+			// A tool of one mode, 800 Hz and 2 % damping, clean over the measurement's whole 20 kHz
+			// band; the fitting range comes from the coherence (the default threshold).
+			DravevexData Data = Field<DravevexData>("Data");
+			Data.FreqRes = 1.52587890625;
+			Field<DravevexChannel[]>("Ch")[0].Enable = 1;
+			Field<StabilityParams>("Stability").RelFRF[0] = 1;
+			for (int j = 1; j < 13109; j++)
+			{
+				double r = j * Data.FreqRes / 800, Den = (1 - r * r) * (1 - r * r) + 0.0016 * r * r;
+				Data.ComplexG[0, 2 * j] = (float)(1e-7 * (1 - r * r) / Den);
+				Data.ComplexG[0, 2 * j + 1] = (float)(-1e-7 * 0.04 * r / Den);
+				Data.Coherence[0, j] = 1;
+			}
+			D.ShowNewMaxPlot(12);
+			Click("bnModalAutoFit_Click", D.MaxPlot1.bnModalAutoFit);
+			Assert.Equal(20002, Field<StabilityParams>("Stability").FreqMax[0]);
+			ModeShape[] Fit = Field<ModalParams>("Modes").XModes;
+			Assert.Contains(Fit, m => Math.Abs(m.Frequency - 800) < 5 && Math.Abs(m.Stiffness - 1e7) < 1e5 && Math.Abs(m.Damping - 0.02) < 0.002);
+		}
+
+		[Fact]
 		public void HiddenKeysOpenTheirToolsAndCtrlBIsLocked()
 		{
 			Start();
