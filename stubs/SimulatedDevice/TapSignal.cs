@@ -52,11 +52,17 @@ namespace SimulatedDevice
         }
 
         /// <summary>
-        /// Even noise in -1..1, fixed by input and sample index.
+        /// Counts the acquisitions started (each BlockClock is one), so that every acquisition gets
+        /// noise of its own, as a real sensor's differs from tap to tap.
+        /// </summary>
+        internal static long Run;
+
+        /// <summary>
+        /// Even noise in -1..1, fixed by acquisition, input and sample index.
         /// </summary>
         static double Noise(int Input, long Index)
         {
-            ulong X = (ulong)(Index * 2654435761L + Input * 40503L + 1);
+            ulong X = (ulong)(Index * 2654435761L + Input * 40503L + System.Threading.Interlocked.Read(ref Run) * 7919L + 1);
             X ^= X >> 33; X *= 0xff51afd7ed558ccdUL; X ^= X >> 33; X *= 0xc4ceb9fe1a85ec53UL; X ^= X >> 33;
             return (X % 20001) / 10000.0 - 1.0;
         }
@@ -69,6 +75,8 @@ namespace SimulatedDevice
     public class BlockClock
     {
         readonly DateTime StartTime = DateTime.UtcNow;
+
+        public BlockClock() { System.Threading.Interlocked.Increment(ref TapSignal.Run); }
 
         public int WaitFor(long LastSample, double Frequency)
         {
