@@ -1045,11 +1045,18 @@ namespace IxmeLia
 			System.Diagnostics.Process process = new System.Diagnostics.Process();
 			process.StartInfo.FileName = "http://www.vendor.example";	// the scheme lets every desktop handler, not only Windows' shell, see a web address
 			process.StartInfo.Arguments = "";
-			// Mono on Linux tries to run a shell-executed page instead of opening it; the desktop's
-			// opener does what the Windows shell does.
-			if (Environment.OSVersion.Platform == PlatformID.Unix) { process.StartInfo.Arguments = "\"" + process.StartInfo.FileName.Replace('\\', '/') + "\""; process.StartInfo.FileName = "xdg-open"; }
+			UseDesktopOpener(process.StartInfo);
 			process.Start();
 			process.Dispose();
+		}
+
+		/// <summary>
+		/// Mono on Linux tries to run a shell-executed page instead of opening it; the desktop's
+		/// opener does what the Windows shell does.
+		/// </summary>
+		private static void UseDesktopOpener(System.Diagnostics.ProcessStartInfo StartInfo)
+		{
+			if (Environment.OSVersion.Platform == PlatformID.Unix) { StartInfo.Arguments = "\"" + StartInfo.FileName.Replace('\\', '/') + "\""; StartInfo.FileName = "xdg-open"; }
 		}
 
 		/// <summary>
@@ -1062,7 +1069,7 @@ namespace IxmeLia
 			System.Diagnostics.Process process = new System.Diagnostics.Process();
 			process.StartInfo.FileName = "http://support.partner.example/";
 			process.StartInfo.Arguments = "";
-			if (Environment.OSVersion.Platform == PlatformID.Unix) { process.StartInfo.Arguments = "\"" + process.StartInfo.FileName.Replace('\\', '/') + "\""; process.StartInfo.FileName = "xdg-open"; }
+			UseDesktopOpener(process.StartInfo);
 			process.Start();
 			process.Dispose();
 		}
@@ -1079,7 +1086,7 @@ namespace IxmeLia
 			System.Diagnostics.Process process = new System.Diagnostics.Process();
 			process.StartInfo.FileName = "http://partner.example/learning-center.html";
 			process.StartInfo.Arguments = "";
-			if (Environment.OSVersion.Platform == PlatformID.Unix) { process.StartInfo.Arguments = "\"" + process.StartInfo.FileName.Replace('\\', '/') + "\""; process.StartInfo.FileName = "xdg-open"; }
+			UseDesktopOpener(process.StartInfo);
 			process.Start();
 			process.Dispose();
 		}
@@ -1096,7 +1103,7 @@ namespace IxmeLia
 			System.Diagnostics.Process process = new System.Diagnostics.Process();
 			process.StartInfo.FileName = "https://www.training.example/training.html";
 			process.StartInfo.Arguments = "";
-			if (Environment.OSVersion.Platform == PlatformID.Unix) { process.StartInfo.Arguments = "\"" + process.StartInfo.FileName.Replace('\\', '/') + "\""; process.StartInfo.FileName = "xdg-open"; }
+			UseDesktopOpener(process.StartInfo);
 			process.Start();
 			process.Dispose();
 		}
@@ -1112,7 +1119,7 @@ namespace IxmeLia
 			System.Diagnostics.Process process = new System.Diagnostics.Process();
 			process.StartInfo.FileName = System.IO.Path.GetDirectoryName(Application.ExecutablePath) + "\\Help\\FENLEVEL MillMax(TM) User Manual.pdf";
 			process.StartInfo.Arguments = "";
-			if (Environment.OSVersion.Platform == PlatformID.Unix) { process.StartInfo.Arguments = "\"" + process.StartInfo.FileName.Replace('\\', '/') + "\""; process.StartInfo.FileName = "xdg-open"; }
+			UseDesktopOpener(process.StartInfo);
 			// A missing manual file makes Start throw, so the path is shown to the user instead.
 			try
 			{
