@@ -27,9 +27,6 @@ namespace MPFitLib
 
     public class mp_result
     {
-        public double bestnorm;     // final chi-square
-        public double orignorm;     // starting chi-square
-        public int niter;           // iterations done
         public int status;          // > 0 converged, < 0 error
 
         public mp_result(int npar)
@@ -69,7 +66,6 @@ namespace MPFitLib
             if (funct(xall, r, null, prv) < 0)
                 return result.status = -2;
             double chi = SumSq(r);
-            result.orignorm = chi;
             double lambda = 1e-3;
             Matrix<double> J = Matrix<double>.Build.Dense(m, npar);
             int status = 5;
@@ -127,8 +123,6 @@ namespace MPFitLib
                     break;
                 }
             }
-            result.bestnorm = chi;
-            result.niter = Math.Min(iter, MaxIter);
             return result.status = status;
         }
 

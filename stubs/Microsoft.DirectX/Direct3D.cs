@@ -74,7 +74,7 @@ namespace Microsoft.DirectX.Direct3D
 
     public struct Material
     {
-        public Color Diffuse, Ambient, Specular, Emissive;
+        public Color Diffuse, Ambient, Specular;
         public float SpecularSharpness;
     }
 
@@ -82,7 +82,7 @@ namespace Microsoft.DirectX.Direct3D
     {
         public LightType Type;
         public Color Ambient, Specular, Diffuse;
-        public float InnerConeAngle, OuterConeAngle, Range, Falloff, Attenuation0;
+        public float InnerConeAngle, OuterConeAngle;
         public Vector3 Direction, Position;
         public bool Enabled;
         public void Update() { }

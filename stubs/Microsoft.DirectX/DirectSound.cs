@@ -30,14 +30,13 @@ namespace Microsoft.DirectX.DirectSound
     {
         public Guid DriverGuid;
         public string Description;
-        public string ModuleName;
     }
 
     public class CaptureDevicesCollection : IEnumerable
     {
         private readonly DeviceInformation[] devices =
         {
-            new DeviceInformation { DriverGuid = Guid.Empty, Description = "Primary Sound Capture Driver", ModuleName = "" }
+            new DeviceInformation { DriverGuid = Guid.Empty, Description = "Primary Sound Capture Driver" }
         };
         public int Count { get { return devices.Length; } }
         public IEnumerator GetEnumerator() { return devices.GetEnumerator(); }

@@ -117,13 +117,5 @@ namespace Microsoft.DirectX
             m.M11 = 2f / w; m.M22 = 2f / h; m.M33 = 1f / (zf - zn); m.M43 = zn / (zn - zf);
             return m;
         }
-
-        public static Matrix PerspectiveFovLH(float fovy, float aspect, float zn, float zf)
-        {
-            float yScale = (float)(1.0 / Math.Tan(fovy / 2.0));
-            Matrix m = new Matrix();
-            m.M11 = yScale / aspect; m.M22 = yScale; m.M33 = zf / (zf - zn); m.M34 = 1f; m.M43 = -zn * zf / (zf - zn);
-            return m;
-        }
     }
 }

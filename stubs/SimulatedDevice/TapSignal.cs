@@ -1,6 +1,7 @@
 // Stand-in: the signal that the simulated acquisition devices in stubs/ deliver in place of real
-// sensors (shared by the NationalInstruments.DAQmx, OpenLayers.Base, DP210, ME4RLib engine and
-// Kistler coupler stand-ins). Not a real package.
+// sensors (shared by the NationalInstruments.DAQmx, OpenLayers.Base, ME4RLib engine, Kistler coupler,
+// automated artifact and DirectSound capture stand-ins; DP210's C code repeats the formula). Not a
+// real package.
 using System;
 
 namespace SimulatedDevice
