@@ -5,9 +5,7 @@ using Xunit;
 namespace IxmeLia.Tests
 {
     /// <summary>
-    /// The SPA beam model and the receptance coupling of SpaCalculations. Left out of
-    /// IxmeLia.Tests.csproj until 012_IxmeLia/DRAVEVEX.csproj compiles and the test project can
-    /// reference it.
+    /// The SPA beam model and the receptance coupling of SpaCalculations.
     /// </summary>
     public class RcsaDravevexTests
     {

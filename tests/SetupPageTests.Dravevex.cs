@@ -7,8 +7,7 @@ using Xunit;
 namespace IxmeLia.Tests
 {
     /// <summary>
-    /// The DRAVEVEX setup pages and preferences. Left out of IxmeLia.Tests.csproj until
-    /// 012_IxmeLia/DRAVEVEX.csproj compiles and the test project can reference it.
+    /// The DRAVEVEX setup pages and preferences.
     /// </summary>
     public class SetupPageDravevexTests
     {
