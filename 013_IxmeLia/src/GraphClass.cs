@@ -1195,7 +1195,7 @@ public class GraphClass {
 				   // draw harmonics of the fundamental
 
 				   if (HarmonicFilters == 0) {
-					// The 2nd through 20th spindle harmonics are marked only in the mode without
+					// The 2nd through MaxHarmonics-th spindle harmonics are marked only in the mode without
 					// harmonic filters.
 					for (int hi = 2; hi <= MaxHarmonics; hi++) {
 					     i = (int) (0.5 + (SpindleSpeed * hi / 60.0 - Parent.Data[I1].XOffset) / Parent.Data[I1].XScale);
