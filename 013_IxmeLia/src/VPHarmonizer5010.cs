@@ -128,7 +128,7 @@ namespace IxmeLia
 					return 0;
 			return 3;
 		}
-		// The model first, so that the short list name (Model) begins the long one.
+		// The manufacturer (unless the model already begins with it), the model and the customer's name.
 		public string LongName()
 		{
 			string Long = Model;
