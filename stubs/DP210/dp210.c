@@ -17,7 +17,8 @@ static double Now(void)
     return T.tv_sec + T.tv_nsec * 1e-9;
 }
 
-/* Even noise in -1..1, fixed by input and sample index (as TapSignal.Noise). */
+/* Even noise in -1..1, fixed by input and sample index (TapSignal.Noise without its count of
+   acquisitions, so every acquisition of this stand-in has the same noise). */
 static double Noise(int Input, int64_t Index)
 {
     uint64_t X = (uint64_t)(Index * 2654435761LL + Input * 40503LL + 1);

@@ -1,7 +1,7 @@
 // Stand-in: the signal that the simulated acquisition devices in stubs/ deliver in place of real
 // sensors (shared by the NationalInstruments.DAQmx, OpenLayers.Base, ME4RLib engine, Kistler coupler,
-// automated artifact and DirectSound capture stand-ins; DP210's C code repeats the formula). Not a
-// real package.
+// automated artifact and DirectSound capture stand-ins; DP210's C code repeats the formula, with
+// the same noise in every acquisition). Not a real package.
 using System;
 
 namespace SimulatedDevice
