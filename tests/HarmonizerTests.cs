@@ -10,6 +10,13 @@ public class HarmonizerTests
 {
     const int Rate = 44100;
 
+    // The NI driver of the simulated-module test checks the registry value that DaqTests sets;
+    // without it, it shows a message box that nothing answers.
+    static HarmonizerTests()
+    {
+        System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(IxmeLia.Tests.DaqTests).TypeHandle);
+    }
+
     // A 10000 rpm, 4-flute cut: tooth passing at 666.7 Hz, a 16384-point spectrum.
     static Harmonizer Cut(double ChatterAmplitude, double Threshold)
     {
