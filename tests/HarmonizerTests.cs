@@ -94,10 +94,14 @@ public class HarmonizerTests
         Assert.Equal(Rate, g.SP[0].SoundDataA.Length);
         Assert.Equal(1, g.CP[0].ChatterStatus);
 
-        // Another program's XML is refused and the runs stay.
-        File.WriteAllText(f, "<SpinScopeDataFile/>");
-        Call(g, "FileOpen", f, 0);
-        Assert.StartsWith("FILE FORMAT ERROR", g.labelMessage.Text);
+        // Another program's XML is refused and the runs stay; so are a text file and an empty one,
+        // which end before the binary header string.
+        foreach (string Text in new[] { "<SpinScopeDataFile/>", "not a Harmonizer file\n", "" })
+        {
+            File.WriteAllText(f, Text);
+            Call(g, "FileOpen", f, 0);
+            Assert.StartsWith("FILE FORMAT ERROR", g.labelMessage.Text);
+        }
         Assert.Equal(1, g.CP[0].ChatterStatus);
         File.Delete(f);
     }

@@ -552,7 +552,10 @@ public partial class Harmonizer : Form {
 
 	// An empty string clears any previous error display.
 	ErrorMessage("");
-	if (reader.ReadString() == "Harmonizer Version 4.00 Data File") {
+	// A short or foreign file ends before its header string does; it gets the format error below.
+	string Header = "";
+	try { Header = reader.ReadString(); } catch { }
+	if (Header == "Harmonizer Version 4.00 Data File") {
 		/* This is an Version 4 Binary File */
 		HP.FileRead(reader);
 		BF.FileRead(reader);
