@@ -15,7 +15,8 @@ namespace IxmeLia
 		{
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
-			Application.Run(new DRAVEVEX(args));
+			DRAVEVEX Form = new DRAVEVEX(args);
+			if (!Form.IsDisposed) Application.Run(Form);		//  the start screen's Shut Down closed it
 		}
 
 		/// <summary>

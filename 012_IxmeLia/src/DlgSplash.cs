@@ -6,8 +6,8 @@ namespace IxmeLia
 {
 	/// <summary>
 	/// Start screen: the program, its year, the file to open and the data acquisition device with
-	/// its serial number. When a device is chosen in the preferences but not connected, the user
-	/// may shut down (ShutDown 1) instead of continuing offline. Closes itself after Timeout tenths
+	/// its serial number. It connects the device chosen in the preferences; when that fails, the
+	/// user may shut down (ShutDown 1) instead of continuing offline. Closes itself after Timeout tenths
 	/// of a second when Timeout is above 0. DefaultFileName is the default setup file to start from.
 	/// </summary>
 	public class DlgSplash : Form
@@ -74,7 +74,7 @@ namespace IxmeLia
 			if (StartupFileName.Length > 0) lbFile.Text = "Opening " + StartupFileName;
 			if (NI == null || Prefs.DaqType == 0)
 				lbDevice.Text = "Working offline";
-			else if (NI.IsConnected)
+			else if (NI.IsConnected || NI.Connect(Prefs.DaqName, out string Message) == 0)
 				lbDevice.Text = "Data acquisition serial number: " + NI.GetSerialNumber().ToString();
 			else
 			{
