@@ -208,5 +208,17 @@ namespace IxmeLia.Tests
             Assert.Equal(0, back.Balloons);
             Assert.Equal(1, back.NetworkDongle);
         }
+
+        /// <summary>
+        /// Without a shared documents folder (Mono), the default databases go to the user's folder.
+        /// </summary>
+        [Fact]
+        public void DefaultDatabasesGoToTheUsersFolderWithoutSharedDocuments()
+        {
+            var d = new DlgPreferences { Pp = new DravevexPreferenceParams() };
+            typeof(DlgPreferences).GetMethod("bnDefaultDB_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(d, new object[] { null, System.EventArgs.Empty });
+            Assert.Equal(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\IxmeLia\\Shared\\Databases", d.Pp.MachineFilename);
+        }
     }
 }

@@ -581,6 +581,15 @@ namespace AssemblyViewer
         }
 
         /// <summary>
+        /// The shared Documents folder; where the runtime has none (Mono), the user's application data.
+        /// </summary>
+        static string CommonDocuments()
+        {
+            string Folder = Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments);
+            return Folder.Length > 0 ? Folder : Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+        }
+
+        /// <summary>
         /// Writes the settings to the shared Documents folder. Booleans are written as 0/1 and
         /// modes as integers, because PrefsLoad reads every value with Convert.ToInt32. A write
         /// failure only shows a message and does not stop the form from closing.
@@ -588,7 +597,7 @@ namespace AssemblyViewer
         public void PrefsSave()
         {
             string ProgDataDir;
-            ProgDataDir = Environment.GetFolderPath(System.Environment.SpecialFolder.CommonDocuments) + "\\IxmeLia\\DccViewer";
+            ProgDataDir = CommonDocuments() + "\\IxmeLia\\DccViewer";
             if (!Directory.Exists(ProgDataDir))
             {
                 Directory.CreateDirectory(ProgDataDir);
@@ -597,7 +606,7 @@ namespace AssemblyViewer
 
 
             string Filename = "";
-            Filename = Environment.GetFolderPath(System.Environment.SpecialFolder.CommonDocuments) + "\\IxmeLia\\DccViewer\\DccViewerPrefs.xml";
+            Filename = CommonDocuments() + "\\IxmeLia\\DccViewer\\DccViewerPrefs.xml";
             try
             {
                 if (!Directory.Exists(Path.GetDirectoryName(Filename)))
@@ -655,7 +664,7 @@ namespace AssemblyViewer
         {
             XmlNodeList entryList;
             string Filename = "";
-            Filename = Environment.GetFolderPath(System.Environment.SpecialFolder.CommonDocuments) + "\\IxmeLia\\DccViewer\\DccViewerPrefs.xml";
+            Filename = CommonDocuments() + "\\IxmeLia\\DccViewer\\DccViewerPrefs.xml";
             if (File.Exists(Filename))
             {
                 try

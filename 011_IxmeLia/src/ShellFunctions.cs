@@ -29,9 +29,14 @@ namespace IxmeLia
 			IntPtr NullPointer = IntPtr.Zero;
 
 			// The return code is ignored, so on failure an empty string is returned. Where the
-			// shell library is missing (not Windows) the runtime's folder of the same CSIDL is used.
+			// shell library is missing (not Windows) the runtime's folder of the same CSIDL is used,
+			// or, where the runtime has none (Mono's shared documents), the user's application data.
 			try { SHGetFolderPath(NullPointer, FolderEnumToGet, NullPointer, 0, sbPath); }
-			catch (DllNotFoundException) { return Environment.GetFolderPath((Environment.SpecialFolder)FolderEnumToGet); }
+			catch (DllNotFoundException)
+			{
+				string Folder = Environment.GetFolderPath((Environment.SpecialFolder)FolderEnumToGet);
+				return (Folder.Length > 0 ? Folder : Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData));
+			}
 
 			return(sbPath.ToString());  // File System path of common folder.
 		}
