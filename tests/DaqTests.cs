@@ -64,8 +64,8 @@ namespace IxmeLia.Tests
                 using (Form Window = new Form())
                 {
                     IntPtr Handle = Window.Handle;
-                    DaqBase[] Drivers = { new DaqNI6062E(), new DaqNI9234(), new DaqNI4431(), new DaqPhotonPlus(), new DaqDT9837B(), new DaqQuattro(), new DaqKistler5165A4(), new DaqNI9233(), new DaqArtifact() };
-                    string[] Devices = { "Dev1", "cDAQ1Mod1", "Dev2", "0", "0", "0", Coupler, "cDAQ1Mod2", "COM1" };
+                    DaqBase[] Drivers = { new DaqNI6062E(), new DaqNI9234(), new DaqNI4431(), new DaqPhotonPlus(), new DaqDT9837B(), new DaqQuattro(), new DaqKistler5165A4(), new DaqNI9233(), new DaqArtifact(), new DaqMicrophone() };
+                    string[] Devices = { "Dev1", "cDAQ1Mod1", "Dev2", "0", "0", "0", Coupler, "cDAQ1Mod2", "COM1", "0" };
                     for (int i = 0; i < Drivers.Length; i++)
                     {
                         Drivers[i].Parent = Window;
@@ -156,8 +156,8 @@ namespace IxmeLia.Tests
             Daq.GetChannelData(1, out Response);
             Assert.Equal((int)Daq.Samples, Force.Length);
             Assert.True(Array.IndexOf(Force, Max(Force)) > 0);
-            Assert.True(Max(Force) > 1.5);
-            Assert.True(Max(Response) > 0.5);
+            Assert.InRange(Max(Force), 1.5, 2.5);
+            Assert.InRange(Max(Response), 0.8, 1.2);
         }
 
         static double Max(double[] X)

@@ -1,8 +1,9 @@
 // Stand-in for Microsoft.DirectX.DirectSound (the sound device of the Managed DirectX 1.1
 // assemblies). There is no sound device here: the capture list holds only the primary capture
 // driver entry, whose capture buffer fills in real time with the simulated signal the other
-// device stand-ins deliver (SimulatedDevice.TapSignal, inputs 1 and 2 on the left and right
-// channels), and nothing is heard: a buffer made to be played plays for its length in silence. Loading a wave file into a SecondaryBuffer is real work and
+// device stand-ins deliver (SimulatedDevice.TapSignal: in stereo, as through an ICP conditioner,
+// the hammer, input 0, on the left and the response, input 1, on the right, 10 V at full scale;
+// in mono, as from a microphone, the response at 2 V full scale), and nothing is heard: a buffer made to be played plays for its length in silence. Loading a wave file into a SecondaryBuffer is real work and
 // hands on to NAudio's WaveFileReader.
 using System;
 using System.Collections;
@@ -183,8 +184,9 @@ namespace Microsoft.DirectX.DirectSound
                 int at = (int)(s % frames) * format.BlockAlign;
                 for (int c = 0; c < format.Channels; c++)
                 {
-                    double v = SimulatedDevice.TapSignal.Value(c + 1, s, format.SamplesPerSecond) / 2.0;
-                    short pcm = (short)Math.Max(-32768, Math.Min(32767, Math.Round(v * 32767)));
+                    double v = format.Channels == 2 ? SimulatedDevice.TapSignal.Value(c, s, format.SamplesPerSecond) / 10.0 * 32768
+                        : SimulatedDevice.TapSignal.Value(c + 1, s, format.SamplesPerSecond) / 2.0 * 32767;
+                    short pcm = (short)Math.Max(-32768, Math.Min(32767, Math.Round(v)));
                     data[at + 2 * c] = (byte)pcm;
                     data[at + 2 * c + 1] = (byte)(pcm >> 8);
                 }
