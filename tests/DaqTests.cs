@@ -96,17 +96,17 @@ namespace IxmeLia.Tests
             Assert.Equal(2, Daq.Sampling);
             Assert.Equal(1, Completes);
             // Blocks of 2500 samples: blocks 0-3 only give the DC offset, the tap comes at sample
-            // 10000 (the first sample above 0.5 + offset is 10001) and 100 samples are kept before it.
+            // 11250 (the first sample above 0.5 + offset is 11251) and 100 samples are kept before it.
             Assert.Equal(4, Offsets);
             Assert.InRange(Daq.DCOffset[0], 0.004, 0.006);
-            Assert.Equal(10001 - 100, Daq.TriggerOffset);
+            Assert.Equal(11251 - 100, Daq.TriggerOffset);
             uint Retrieved;
             Daq.GetPosition(out Retrieved);
             Assert.True(Retrieved >= Daq.Samples);
             double[] Force, Response;
             Daq.GetChannelData(0, out Force);
             Daq.GetChannelData(1, out Response);
-            // The record runs across the end of the ring (9901 % 4000 = 1901).
+            // The record runs across the end of the ring (11151 % 4000 = 3151).
             for (int i = 0; i < Force.Length; i++)
             {
                 Assert.Equal(SimulatedDevice.TapSignal.Value(0, Daq.TriggerOffset + i, 10000), Force[i], 12);
@@ -155,7 +155,7 @@ namespace IxmeLia.Tests
             Daq.GetChannelData(0, out Force);
             Daq.GetChannelData(1, out Response);
             Assert.Equal((int)Daq.Samples, Force.Length);
-            Assert.True(Array.IndexOf(Force, Max(Force)) > 0);
+            Assert.True(Array.IndexOf(Force, Max(Force)) >= Daq.TrigPreSamples, Daq.GetType().Name + ": tap at " + Array.IndexOf(Force, Max(Force)));
             Assert.InRange(Max(Force), 1.5, 2.5);
             Assert.InRange(Max(Response), 0.8, 1.2);
         }

@@ -27,11 +27,11 @@ static double Noise(int Input, int64_t Index)
 }
 
 /* Input 0: 0.2 ms half-sine of 2 V; input 1: 800 Hz mode with 2 % damping; others: small sine.
-   First tap 1 s after the start, then every 2 s; 5 mV offset, 2 mV noise. */
+   First tap 1.125 s after the start, then every 2 s; 5 mV offset, 2 mV noise. */
 static double Value(int Input, int64_t Index)
 {
     double Time = Index / Rate, Omega = 2.0 * M_PI * 800.0, Damping = 0.02;
-    double Since = Time < 1.0 ? -1.0 : fmod(Time - 1.0, 2.0);
+    double Since = Time < 1.125 ? -1.0 : fmod(Time - 1.125, 2.0);
     double V = 0.005 + 0.002 * Noise(Input, Index);
     if (Input == 0) {
         if (Since >= 0 && Since < 0.0002) V += 2.0 * sin(M_PI * Since / 0.0002);

@@ -10,11 +10,12 @@ namespace SimulatedDevice
     /// A repeated hammer tap on a lightly damped structure, computed from the sample index: input 0
     /// is the force (a 0.2 ms half-sine of 2 V, flat over the 5 kHz band), input 1 the response (an 800 Hz mode with 2 %
     /// damping), the further inputs a small sine each. Every input carries a 5 mV offset and 2 mV
-    /// of noise. The first tap comes 1 s after the start, then one every 2 s.
+    /// of noise. The first tap comes 1.125 s after the start, then one every 2 s: inside the
+    /// drivers' 0.2 s and 0.25 s blocks, as a real tap falls anywhere in a block.
     /// </summary>
     public static class TapSignal
     {
-        public const double FirstTap = 1.0;
+        public const double FirstTap = 1.125;
         public const double TapPeriod = 2.0;
         const double PulseWidth = 0.0002, ForcePeak = 2.0, ResponsePeak = 1.0;
         const double ModeFrequency = 800.0, Damping = 0.02, Offset = 0.005, NoiseLevel = 0.002;
