@@ -9,6 +9,16 @@ namespace IxmeLia
     public class DaqNI9233 : DaqNI9234
     {
         /// <summary>
+        /// Connects as the NI 9234 does; the message names the NI9233.
+        /// </summary>
+        public override int Connect2(string DeviceNumber, out string ConnectMessage)
+        {
+            int Result = base.Connect2(DeviceNumber, out ConnectMessage);
+            ConnectMessage = ConnectMessage.Replace("NI9234", "NI9233");
+            return Result;
+        }
+
+        /// <summary>
         /// Takes the lowest rate at or above the request; 44100 gives 50000, 2000 gives 2000.
         /// </summary>
         public override double SetFrequency(double NewFreq)
