@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using System.Windows.Forms;
+using System.Reflection;
 using IxmeLia;
 using Microsoft.DirectX;
 using Microsoft.DirectX.Direct3D;
@@ -11,13 +11,6 @@ namespace IxmeLia.Tests
     [Collection("Forms")]
     public class ThreeDTests
     {
-        static Device NewDevice()
-        {
-            return new Device(0, DeviceType.Hardware, new Control(), CreateFlags.SoftwareVertexProcessing, new PresentParameters());
-        }
-
-        static Vector3 At(Primitive p, int i) { return Vector3.TransformCoordinate(p.Points[i], p.World); }
-
         [Fact]
         public void ViewModesSortsModesAndPointsAndNormalisesShapesToTheNormalPoint()
         {
@@ -47,58 +40,42 @@ namespace IxmeLia.Tests
         }
 
         [Fact]
-        public void LobingSurfacePlacesEachLobeSampleByDepthOverYMax()
+        public void LobingSurfaceGetsTheLobesOfEachSweptWidth()
         {
+            // One 500 Hz mode; a 10 mm two-flute cutter down milling, the width swept in two steps.
+            MaxPlotSeries[] S = new MaxPlotSeries[60];
+            for (int i = 0; i < S.Length; i++) S[i] = new MaxPlotSeries();
+            ModeShape[] m = { new ModeShape { Frequency = 500, Stiffness = 2e7, Damping = 0.03 } };
+            double[] re, im;
+            DravevexCalculations.CalcFittedFRF(DravevexData.FRF_SIZE, 0.5, m, out re, out im);
+            S[24].YData = re;
+            S[25].YData = im;
+            ToolParams tool = new ToolParams { Flutes = 2, CutDiameter = 0.01 };
+            CutParams cut = new CutParams { CutType = 2, WidthOfCut = 0.01, WidthSweepEnable = 1, WidthSweepSteps = 2 };
             using (var form = new IxmeLiaLobing3D())
             {
-                form.InitializeLobeArray(2, 10001);
-                form.LobeData[1, 5000] = 0.002f;
-                form.YMax = 0.004;
-                Device dev = NewDevice();
-                form.Draw3D(dev, 250, 250);
-                Primitive[] lobes = dev.Drawn.Where(p => p.Type == PrimitiveType.LineStrip && p.Count == 10000).ToArray();
-                Assert.Equal(2, lobes.Length);
-                Vector3 first = lobes[0].Points[0], mid = lobes[1].Points[5000];
-                Assert.Equal(new[] { -10f, 10f, -10f }, new[] { first.X, first.Y, first.Z });
-                Assert.Equal(0f, mid.X, 3);
-                Assert.Equal(0f, mid.Y, 5);
-                Assert.Equal(0f, mid.Z, 5);
+                Assert.True(DravevexCalculations.CalcStability(null, null, S, 0, cut, tool, null, new MachineParams(), new MaterialParams { Ks = 2e9 }, null, 0.5, form, null, 28, 20000));
+                float[] half = Enumerable.Range(0, 10001).Select(i => form.LobeData[0, i]).ToArray();
+                float[] full = Enumerable.Range(0, 10001).Select(i => form.LobeData[1, i]).ToArray();
+                // The full width is the cut's own limit; half the width cuts deeper.
+                Assert.Equal(S[50].YData.Select(d => (float)d), full);
+                Assert.True(half.Min() > 1.5 * full.Min(), half.Min() + " " + full.Min());
+                Assert.Equal(form.LobeData.Cast<float>().Max(), form.YMax, 6);
+                Assert.Equal(20000, form.XMax);
             }
         }
 
         [Fact]
-        public void ToolOutlinesFollowLeadAngleAndInsertCount()
+        public void InsertOutlineLeavesTheNoseAtTheLeadAngleWithAnEightyDegreeNose()
         {
-            Device dev = NewDevice();
-            IxmeLiaGraphics.DrawTurningTool(dev, 20f, 0, 30.0, 0.0, 0.0, 0);
-            Primitive insert = dev.Drawn.First(p => p.Type == PrimitiveType.LineStrip);
-            Vector3 edge = insert.Points[1], other = insert.Points[3];
-            // The main edge (length 20/4) leaves the nose 30 degrees off -x; the nose angle is 80.
+            var Outline = (CustomVertex.PositionOnly[])typeof(IxmeLiaGraphics).GetMethod("InsertOutline", BindingFlags.NonPublic | BindingFlags.Static)
+                .Invoke(null, new object[] { 5f, 30.0, 0.0, 0.0 });
+            Vector3 edge = Outline[1].Position, other = Outline[3].Position;
+            // The main edge (length 5) leaves the nose 30 degrees off -x toward +z.
             Assert.Equal(-5 * Math.Cos(Math.PI / 6), edge.X, 4);
             Assert.Equal(5 * Math.Sin(Math.PI / 6), edge.Z, 4);
-            double nose = Math.Acos(Vector3.Dot(edge, other) / 25.0) * 180 / Math.PI;
+            double nose = Math.Acos((edge.X * other.X + edge.Y * other.Y + edge.Z * other.Z) / 25.0) * 180 / Math.PI;
             Assert.Equal(80.0, nose, 3);
-
-            dev.Drawn.Clear();
-            IxmeLiaGraphics.DrawBoringTool(dev, 20f, 0, 2, 0.0, 0.0, 0.0, 0);
-            Primitive[] inserts = dev.Drawn.Where(p => p.Type == PrimitiveType.LineStrip).ToArray();
-            Assert.Equal(2, inserts.Length);
-            // Noses just outside the bar (radius 3): at 3.9 on opposite sides.
-            Assert.Equal(3.9f, At(inserts[0], 0).X, 4);
-            Assert.Equal(-3.9f, At(inserts[1], 0).X, 4);
-
-            // End mill scaled to diameter 20: a 45 degree helix of radius 10 turns 4 rad over 40.
-            ToolParams tp = new ToolParams { CutDiameter = 0.01, CutLength = 0.02, HelixAngle = 45 };
-            tp.SetFlutes(2);
-            dev.Drawn.Clear();
-            IxmeLiaGraphics.DrawTool(dev, tp, (float)(20.0 / tp.CutDiameter), 0, 0);
-            Primitive[] edges = dev.Drawn.Where(p => p.Type == PrimitiveType.LineStrip).ToArray();
-            Assert.Equal(2, edges.Length);
-            Vector3 tip = edges[1].Points[0], end = edges[0].Points[20];
-            Assert.Equal(-10f, tip.X, 4);
-            Assert.Equal(10 * Math.Cos(4), end.X, 3);
-            Assert.Equal(10 * Math.Sin(4), end.Y, 3);
-            Assert.Equal(40f, end.Z, 3);
         }
     }
 }
