@@ -1,8 +1,6 @@
 // Stand-in for Microsoft.DirectX.Direct3D (the renderer of the Managed DirectX 1.1 assemblies).
-// Nothing is rasterised: the device accepts the calls the project makes, keeps the transforms and
-// render states it is given, and lists the primitives of the current frame in Drawn (positions
-// as handed in, with the world matrix in force), so the 3D views run and what they draw can be
-// read back.
+// Nothing is rasterised: the device accepts the calls the project makes and keeps the transforms
+// and render states it is given, so the 3D views run.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -118,48 +116,33 @@ namespace Microsoft.DirectX.Direct3D
 
     public class BaseTexture { }
 
-    /// <summary>One primitive batch of a frame: positions as handed in, and the world matrix then in force.</summary>
-    public class Primitive
-    {
-        public PrimitiveType Type;
-        public int Count;
-        public Vector3[] Points;
-        public Matrix World;
-    }
-
-    interface IVertex { Vector3 Point { get; } }
-
     public sealed class CustomVertex
     {
-        public struct PositionOnly : IVertex
+        public struct PositionOnly
         {
             public float X, Y, Z;
             public Vector3 Position { get { return new Vector3(X, Y, Z); } set { X = value.X; Y = value.Y; Z = value.Z; } }
-            Vector3 IVertex.Point { get { return Position; } }
         }
 
-        public struct PositionNormal : IVertex
+        public struct PositionNormal
         {
             public float X, Y, Z, Nx, Ny, Nz;
             public Vector3 Position { get { return new Vector3(X, Y, Z); } set { X = value.X; Y = value.Y; Z = value.Z; } }
             public Vector3 Normal { get { return new Vector3(Nx, Ny, Nz); } set { Nx = value.X; Ny = value.Y; Nz = value.Z; } }
-            Vector3 IVertex.Point { get { return Position; } }
         }
 
-        public struct PositionNormalColored : IVertex
+        public struct PositionNormalColored
         {
             public float X, Y, Z, Nx, Ny, Nz;
             public int Color;
             public Vector3 Position { get { return new Vector3(X, Y, Z); } set { X = value.X; Y = value.Y; Z = value.Z; } }
             public Vector3 Normal { get { return new Vector3(Nx, Ny, Nz); } set { Nx = value.X; Ny = value.Y; Nz = value.Z; } }
-            Vector3 IVertex.Point { get { return Position; } }
         }
 
-        public struct TransformedColored : IVertex
+        public struct TransformedColored
         {
             public float X, Y, Z, Rhw;
             public int Color;
-            Vector3 IVertex.Point { get { return new Vector3(X, Y, Z); } }
         }
     }
 
@@ -174,13 +157,10 @@ namespace Microsoft.DirectX.Direct3D
         public readonly LightsCollection Lights = new LightsCollection();
         public Material Material;
         public VertexFormats VertexFormat;
-        /// <summary>The primitives drawn since the last Clear.</summary>
-        public readonly List<Primitive> Drawn = new List<Primitive>();
-        private VertexBuffer stream;
 
         public Device(int adapter, DeviceType deviceType, Control renderWindow, CreateFlags behaviorFlags, params PresentParameters[] presentationParameters) { }
 
-        public void Clear(ClearFlags flags, Color color, float zdepth, int stencil) { Drawn.Clear(); }
+        public void Clear(ClearFlags flags, Color color, float zdepth, int stencil) { }
         public void BeginScene() { }
         public void EndScene() { }
         public void Present() { }
@@ -189,35 +169,9 @@ namespace Microsoft.DirectX.Direct3D
         public bool CheckCooperativeLevel(out int result) { result = (int)ResultCode.Success; return true; }
         public void Reset(params PresentParameters[] presentationParameters) { if (DeviceReset != null) DeviceReset(this, EventArgs.Empty); }
         public void SetTexture(int stage, BaseTexture texture) { }
-        public void SetStreamSource(int streamNumber, VertexBuffer streamData, int offsetInBytes) { stream = streamData; }
-
-        public void DrawUserPrimitives(PrimitiveType primitiveType, int primitiveCount, object vertexStreamZeroData)
-        {
-            Record(primitiveType, 0, primitiveCount, (Array)vertexStreamZeroData);
-        }
-
-        public void DrawPrimitives(PrimitiveType primitiveType, int startVertex, int primitiveCount)
-        {
-            if (stream != null) Record(primitiveType, startVertex, primitiveCount, stream.Data);
-        }
-
-        internal void Record(PrimitiveType type, int start, int count, Array data)
-        {
-            int n;
-            switch (type)
-            {
-                case PrimitiveType.LineList: n = 2 * count; break;
-                case PrimitiveType.LineStrip: n = count + 1; break;
-                case PrimitiveType.TriangleList: n = 3 * count; break;
-                case PrimitiveType.TriangleStrip:
-                case PrimitiveType.TriangleFan: n = count + 2; break;
-                default: n = count; break;
-            }
-            n = Math.Max(0, Math.Min(n, data.Length - start));
-            Vector3[] points = new Vector3[n];
-            for (int i = 0; i < n; i++) points[i] = ((IVertex)data.GetValue(start + i)).Point;
-            Drawn.Add(new Primitive { Type = type, Count = count, Points = points, World = Transform.World });
-        }
+        public void SetStreamSource(int streamNumber, VertexBuffer streamData, int offsetInBytes) { }
+        public void DrawUserPrimitives(PrimitiveType primitiveType, int primitiveCount, object vertexStreamZeroData) { }
+        public void DrawPrimitives(PrimitiveType primitiveType, int startVertex, int primitiveCount) { }
 
         public void Dispose() { }
     }
@@ -239,43 +193,13 @@ namespace Microsoft.DirectX.Direct3D
         public float BlackBoxX, BlackBoxY, CellIncX, CellIncY;
     }
 
-    /// <summary>
-    /// A mesh made by the D3DX shape helpers. Only its outline points are kept; DrawSubset lists
-    /// them as one primitive of the device's frame.
-    /// </summary>
+    /// <summary>A mesh made by the D3DX shape helpers; it keeps no geometry and draws nothing.</summary>
     public class Mesh : IDisposable
     {
-        private readonly Device device;
-        private readonly Vector3[] points;
-        private Mesh(Device device, Vector3[] points) { this.device = device; this.points = points; }
+        public static Mesh Cylinder(Device device, float radius1, float radius2, float length, int slices, int stacks) { return new Mesh(); }
+        public static Mesh Polygon(Device device, float length, int sides) { return new Mesh(); }
 
-        /// <summary>Cylinder along z, centred on the origin: a ring of slices points at each end.</summary>
-        public static Mesh Cylinder(Device device, float radius1, float radius2, float length, int slices, int stacks)
-        {
-            Vector3[] p = new Vector3[2 * slices];
-            for (int i = 0; i < slices; i++)
-            {
-                double a = 2 * Math.PI * i / slices;
-                p[i] = new Vector3((float)(radius1 * Math.Cos(a)), (float)(radius1 * Math.Sin(a)), -length / 2);
-                p[slices + i] = new Vector3((float)(radius2 * Math.Cos(a)), (float)(radius2 * Math.Sin(a)), length / 2);
-            }
-            return new Mesh(device, p);
-        }
-
-        /// <summary>Regular polygon in the xy plane with the given side length.</summary>
-        public static Mesh Polygon(Device device, float length, int sides)
-        {
-            double r = length / (2 * Math.Sin(Math.PI / sides));
-            Vector3[] p = new Vector3[sides];
-            for (int i = 0; i < sides; i++)
-            {
-                double a = 2 * Math.PI * i / sides;
-                p[i] = new Vector3((float)(r * Math.Cos(a)), (float)(r * Math.Sin(a)), 0);
-            }
-            return new Mesh(device, p);
-        }
-
-        /// <summary>Text mesh: no outline is kept, but the glyph metrics are measured from the font, in em units.</summary>
+        /// <summary>Text mesh: the glyph metrics are measured from the font, in em units.</summary>
         public static Mesh TextFromFont(Device device, Font font, string text, float deviation, float extrusion, out GlyphMetricsFloat[] glyphMetrics)
         {
             glyphMetrics = new GlyphMetricsFloat[text.Length];
@@ -290,13 +214,10 @@ namespace Microsoft.DirectX.Direct3D
                     glyphMetrics[i] = new GlyphMetricsFloat { BlackBoxX = w, BlackBoxY = ascent, CellIncX = w, CellIncY = 0 };
                 }
             }
-            return new Mesh(device, new Vector3[0]);
+            return new Mesh();
         }
 
-        public void DrawSubset(int attributeId)
-        {
-            device.Drawn.Add(new Primitive { Type = PrimitiveType.TriangleList, Count = 0, Points = points, World = device.Transform.World });
-        }
+        public void DrawSubset(int attributeId) { }
 
         public void Dispose() { }
     }
