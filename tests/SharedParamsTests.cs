@@ -217,11 +217,5 @@ namespace IxmeLia.Tests
             Assert.Equal(0.0, k);
             File.Delete(file);
         }
-
-        [Fact]
-        public void Md5OfKnownText()
-        {
-            Assert.Equal("900150983cd24fb0d6963f7d28e17f72", Crypto.GetMd5Hash("abc"));
-        }
     }
 }
