@@ -75,22 +75,17 @@ namespace IxmeLia.Tests
             Assert.Equal(-1, new ToolDatabase().Load(file));
         }
 
-        public class Holder { public string Name; public double Length; public double[] Runout = new double[3]; public int Flutes; }
-
         [Fact]
-        public void ParseDataReadsAndWritesFieldsByName()
+        public void ParseDataReadsAndWritesToolFieldsByName()
         {
-            var h = new Holder();
-            ParseData.FromString(h, "Name", "Collet", "");
-            ParseData.FromString(h, "Length", "2.5", "F2");
-            ParseData.FromString(h, "Runout1", "0.01", "F3");
-            ParseData.FromString(h, "Flutes", "4", "");
-            Assert.Equal("Collet", h.Name);
-            Assert.Equal(2.5, h.Length);
-            Assert.Equal(0.01, h.Runout[1]);
-            Assert.Equal(4, h.Flutes);
-            Assert.Equal("2.50", ParseData.ToString(h, "Length", "Length", "F2"));
-            Assert.Equal("0.010", ParseData.ToString(h, "Runout1", "Runout", "F3"));
+            // Field names and formats as ToolDatabase.Mapping hands them to the table import and the export.
+            var t = new ToolParams { Name = "EM 12", CutDiameter = 0.012, Flutes = 3 };
+            ParseData.FromString(t, "BodyDiameter1", "0.02", "F6");
+            Assert.Equal(0.02, t.BodyDiameter[1]);
+            Assert.Equal("0.020000", ParseData.ToString(t, "BodyDiameter1", "BodyDiameter2_m", "F6"));
+            Assert.Equal("0.012000", ParseData.ToString(t, "CutDiameter", "Diameter_m", "F6"));
+            Assert.Equal("3", ParseData.ToString(t, "Flutes", "Flutes", ""));
+            Assert.Equal("EM 12", ParseData.ToString(t, "Name", "Name", ""));
         }
 
         [Fact]
