@@ -327,9 +327,10 @@ namespace IxmeLia.Tests
             System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(Bin, "xdg-open")).WaitForExit();
             string Path0 = Environment.GetEnvironmentVariable("PATH");
             Environment.SetEnvironmentVariable("PATH", Bin + ":" + Path0);
-            DRAVEVEX F = Start(MeasuredFile());
+            DRAVEVEX F = null;
             try
             {
+                F = Start(MeasuredFile());
                 foreach (string Link in new[] { "menuHelpGARVIREL_Click", "menuHelpTraining_Click", "menuHelpTrainingSpeedCast_Click", "menuFAQ_Click", "menuHelpManual_Click" })
                     Call(F, Link, null, EventArgs.Empty);
                 for (int i = 0; i < 50 && (!System.IO.File.Exists(Opened) || System.IO.File.ReadAllLines(Opened).Length < 5); i++) Thread.Sleep(100);
@@ -343,7 +344,7 @@ namespace IxmeLia.Tests
                 Call(F, "userPlotToolStripMenuItem_Click", null, EventArgs.Empty);
                 Assert.Contains(UserSeries, y => y != 0);
             }
-            finally { Tick.Stop(); F.Dispose(); Environment.SetEnvironmentVariable("PATH", Path0); }
+            finally { Tick.Stop(); if (F != null) F.Dispose(); Environment.SetEnvironmentVariable("PATH", Path0); }
         }
     }
 }
