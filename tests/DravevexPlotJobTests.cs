@@ -301,6 +301,34 @@ namespace IxmeLia.Tests
         }
 
         /// <summary>
+        /// Rentero tab: a sweep chosen after another sweep's plot computes its own 41 lines.
+        /// </summary>
+        [Fact]
+        public void RenteroSweepAfterAnotherSweepComputesItsLines()
+        {
+            var Tick = CloseDialogs();
+            DRAVEVEX F = Start(MeasuredFile());
+            try
+            {
+                var Tab = Get<IxmeLiaPlotTabRentero>(F, "RenteroTab");
+                var S = Get<IxmeLiaPlot>(F, "MaxPlot1").S;
+                // a steel's cutting stiffness, so the depths lie below the depth limit
+                Get<MaterialParams>(F, "Material").Ks = 2e9;
+                Tab.rbSingle.Checked = true;
+                Call(F, "tbRentero_ChangePlot", Tab.rbSingle, EventArgs.Empty);
+                Tab.rbSpeeds.Checked = true;
+                Call(F, "tbRentero_ChangePlot", Tab.rbSpeeds, EventArgs.Empty);
+                var Speeds = Enumerable.Range(0, 41).Select(i => S[110 + 2 * i].YData).ToArray();
+                Assert.All(Speeds, y => Assert.Contains(y, d => d > 0));
+                // directions after speeds: the same number of lines, but the directions' own
+                Tab.rbDirections.Checked = true;
+                Call(F, "tbRentero_ChangePlot", Tab.rbDirections, EventArgs.Empty);
+                Assert.NotEqual(Speeds[40], S[190].YData);
+            }
+            finally { Tick.Stop(); F.Dispose(); }
+        }
+
+        /// <summary>
         /// Help: the manual, website and training links go to the desktop's handler (here a
         /// recorder in place of xdg-open); File Identifier and About show their dialogs. User
         /// Plot draws a series the user picks from the program's plot.

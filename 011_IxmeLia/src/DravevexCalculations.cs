@@ -926,7 +926,8 @@ namespace IxmeLia
 		/// to RenteroSweepSS2, else Cut.SpindleSpeed) and each direction of the direction sweep
 		/// (41 from RenteroSweepDir1 to RenteroSweepDir2, else Cut.CutDirection), from the
 		/// relative FRFs. DepthArray holds them as [mill, speed, direction, immersion], held at or
-		/// below the smaller of flute length and depth limit.
+		/// below the smaller of flute length and depth limit, followed by the sweep's speeds and
+		/// directions.
 		/// </summary>
 		public static void CalcRentero(DravevexParams P, MaxPlotSeries[] S, int Offset, CutParams Cut, ToolParams Tool, HolderParams Holder,
 			MachineParams Machine, MaterialParams Material, StabilityParams Stability, double FreqRes, int NewPlot, ref double[] DepthArray)
@@ -934,7 +935,9 @@ namespace IxmeLia
 			double[] Speeds = RenteroSpeeds(Cut);
 			double[] Dirs = RenteroDirections(Cut);
 			int NS = Speeds.Length, ND = Dirs.Length;
-			DepthArray = new double[2 * NS * ND * 101];
+			DepthArray = new double[2 * NS * ND * 101 + NS + ND];
+			Speeds.CopyTo(DepthArray, 2 * NS * ND * 101);
+			Dirs.CopyTo(DepthArray, 2 * NS * ND * 101 + NS);
 			double Cap = DepthCap(Tool, Cut);
 			int N = Math.Max(1, Tool.Flutes);
 
@@ -984,7 +987,8 @@ namespace IxmeLia
 		/// Rentero lines into S[110+2i] (up milling) and S[111+2i] (down milling), one per step i
 		/// of the active sweep (speed, direction or chip load from 0 to Cut.ChipLoad; one line
 		/// without a sweep), over immersion percent: depth when Graph is 0, removal rate (m^3/s)
-		/// when 1. The best points found by CalcRenteroMinMax go into S[196] and S[198].
+		/// when 1. The best points found by CalcRenteroMinMax go into S[196] and S[198]. When
+		/// DepthArray holds another sweep's depths, CalcRentero computes this sweep's first.
 		/// </summary>
 		public static void CalcRentero2(DravevexParams P, MaxPlotSeries[] S, int Graph, CutParams Cut, ToolParams Tool, HolderParams Holder,
 			MachineParams Machine, MaterialParams Material, ref double[] DepthArray)
@@ -992,7 +996,7 @@ namespace IxmeLia
 			double[] Speeds = RenteroSpeeds(Cut);
 			double[] Dirs = RenteroDirections(Cut);
 			int NS = Speeds.Length, ND = Dirs.Length;
-			if (DepthArray == null || DepthArray.Length != 2 * NS * ND * 101) return;
+			if (!Holds(DepthArray, Speeds, Dirs)) CalcRentero(P, S, 0, Cut, Tool, Holder, Machine, Material, null, S[24].XScale, 55, ref DepthArray);
 			int N = Math.Max(1, Tool.Flutes);
 			int Lines = (NS > 1 || ND > 1 || Cut.RenteroSweepChip == 1) ? 41 : 1;
 
@@ -1042,7 +1046,7 @@ namespace IxmeLia
 			double[] Speeds = RenteroSpeeds(Cut);
 			double[] Dirs = RenteroDirections(Cut);
 			int NS = Speeds.Length, ND = Dirs.Length;
-			if (DepthArray == null || DepthArray.Length != 2 * NS * ND * 101) return;
+			if (!Holds(DepthArray, Speeds, Dirs)) return;
 			int N = Math.Max(1, Tool.Flutes);
 
 			for (int ud = 0; ud < 2; ud++)
@@ -1104,6 +1108,16 @@ namespace IxmeLia
 			double[] v = new double[41];
 			for (int i = 0; i <= 40; i++) v[i] = Cut.RenteroSweepDir1 + (Cut.RenteroSweepDir2 - Cut.RenteroSweepDir1) * (i / 40.0);
 			return v;
+		}
+
+		/// <summary>Whether DepthArray holds the depths of the sweep over Speeds and Dirs.</summary>
+		static bool Holds(double[] DepthArray, double[] Speeds, double[] Dirs)
+		{
+			int n = 2 * Speeds.Length * Dirs.Length * 101;
+			if (DepthArray == null || DepthArray.Length != n + Speeds.Length + Dirs.Length) return false;
+			for (int i = 0; i < Speeds.Length + Dirs.Length; i++)
+				if (DepthArray[n + i] != (i < Speeds.Length ? Speeds[i] : Dirs[i - Speeds.Length])) return false;
+			return true;
 		}
 
 		static int RenteroIndex(int ud, int sp, int d, int w, int NS, int ND)
