@@ -301,6 +301,28 @@ namespace IxmeLia.Tests
         }
 
         /// <summary>
+        /// The stability plots and the dashboard name each series they show by what it holds.
+        /// </summary>
+        [Fact]
+        public void StabilityPlotsNameTheirSeries()
+        {
+            var Tick = CloseDialogs();
+            DRAVEVEX F = Start(MeasuredFile());
+            try
+            {
+                var Plot = Get<IxmeLiaPlot>(F, "MaxPlot1");
+                foreach (var Item in Get<ToolStripMenuItem>(F, "menuPlotStability").DropDownItems.OfType<ToolStripMenuItem>().Where(m => m.Name != "menuPlot3D"))
+                {
+                    Call(F, "menuPlot_Click", Item, EventArgs.Empty);
+                    foreach (IxmeLiaPlotPane G in Plot.G)
+                        foreach (int s in G.Ser.Where(s => s >= 0 && Plot.S[s].YData != null))
+                            Assert.DoesNotMatch("^Series ", Plot.S[s].Name);
+                }
+            }
+            finally { Tick.Stop(); F.Dispose(); }
+        }
+
+        /// <summary>
         /// Rentero tab: a sweep chosen after another sweep's plot computes its own 41 lines.
         /// </summary>
         [Fact]

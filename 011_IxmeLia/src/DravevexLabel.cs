@@ -12,6 +12,10 @@ namespace IxmeLia
 		private static readonly string[] Channel = {
 			"X-Direction Tool", "Y-Direction Tool", "X-Direction Workpiece",
 			"Y-Direction Workpiece", "X-Direction Cross", "Y-Direction Cross" };
+		// the stability plots' process limits, in threes (depth, power, removal rate): 56-67, 82-90
+		private static readonly string[] Limit = {
+			"Torque Limit", "Flute Length", "Speed Limit", "Interface Limit",
+			"Shrink Fit Limit", "Tool Bending Limit", "Spindle Bending Limit" };
 
 		/// <summary>
 		/// The plot's name as the menus show it.
@@ -73,7 +77,9 @@ namespace IxmeLia
 		/// <summary>
 		/// The name of a plot series. Series 0-11 are the real and imaginary parts of the six
 		/// channels, 12-23 their coherence and flexibility, 24-35 the relative FRFs and 36-37
-		/// the oriented FRF; real parts start with "Real ", which the magnitude view drops.
+		/// the oriented FRF; real parts start with "Real ", which the magnitude view drops. The
+		/// stability plots show 50-67 and 78-96: chatter limits and frequencies, process limits,
+		/// resonance lines, the cut's and current conditions' points, SLE and cutter displacement.
 		/// </summary>
 		public static string DataSeries(int MachineType, int Series)
 		{
@@ -83,6 +89,12 @@ namespace IxmeLia
 				return((Series % 2 == 0 ? "Coherence " : "Flexibility ") + Channel[(Series - 12) / 2]);
 			if (Series >= 24 && Series <= 35)
 				return((Series % 2 == 0 ? "Real " : "Imag ") + "Relative FRF " + ((Series - 24) / 2 + 1).ToString());
+			if (Series >= 50 && Series <= 55)
+				return(Series % 2 == 0 ? "Chatter Limit" : "Chatter Frequency");
+			if (Series >= 56 && Series <= 67)
+				return(Limit[(Series - 56) / 3]);
+			if (Series >= 82 && Series <= 90)
+				return(Limit[(Series - 82) / 3 + 4]);
 			switch (Series)
 			{
 				case 36: return("Real Oriented FRF");
@@ -91,6 +103,16 @@ namespace IxmeLia
 				case 49: return("Response Window");
 				case 76: return("Real Modal Fit");
 				case 77: return("Imag Modal Fit");
+				case 78: return("Natural Frequencies");
+				case 79: return("Tooth Passing Harmonics");
+				case 80: return("Resonance Bands");
+				case 81: return("Cutting Parameters");
+				case 91: return("Current Conditions");
+				case 92: return("Surface Location Error");
+				case 93:
+				case 94: return("Average Force");
+				case 95: return("Chatter Limit");
+				case 96: return("Cutter Dynamic Displacement");
 			}
 			return("Series " + Series.ToString());
 		}
