@@ -301,6 +301,47 @@ namespace IxmeLia.Tests
         }
 
         /// <summary>
+        /// Depth of Cut: each resonance band (a start/end speed pair) covers its speeds from the
+        /// top of each graph to the bottom, and nothing is drawn outside the bands.
+        /// </summary>
+        [Fact]
+        public void ResonanceBandsCoverTheirSpeedsOnly()
+        {
+            var Tick = CloseDialogs();
+            DRAVEVEX F = Start(MeasuredFile());
+            try
+            {
+                Call(F, "menuPlot_Click", Get<ToolStripMenuItem>(F, "menuPlotDOC"), EventArgs.Empty);
+                var Plot = Get<IxmeLiaPlot>(F, "MaxPlot1");
+                MaxPlotSeries R = Plot.S[80];
+                foreach (IxmeLiaPlotPane G in Plot.G)
+                {
+                    // the graph without any series, then with the bands alone
+                    var Image = new System.Drawing.Bitmap[2];
+                    for (int b = 0; b < 2; b++)
+                    {
+                        for (int k = 0; k < IxmeLiaPlotPane.MAXSLOTS; k++) G.Ena[k] = b == 1 && G.Ser[k] == 80;
+                        Image[b] = new System.Drawing.Bitmap(800, 400);
+                        using (var g = System.Drawing.Graphics.FromImage(Image[b])) G.Draw(g, new System.Drawing.Rectangle(0, 0, 800, 400), 9, false);
+                    }
+                    var Box = G.PlotBox;
+                    Func<int, int, bool> Drawn = (x, y) => Image[0].GetPixel(x, y) != Image[1].GetPixel(x, y);
+                    var Bands = Enumerable.Range(0, R.YData.Length / 2).Select(i => new[] { G.XToPixel(R.XValue(2 * i)), G.XToPixel(R.XValue(2 * i + 1)) }).ToArray();
+                    foreach (var Band in Bands.Where(a => a[1] - a[0] > 4))
+                    {
+                        int x = (int)((Band[0] + Band[1]) / 2);
+                        Assert.True(Drawn(x, Box.Top + 2) && Drawn(x, Box.Bottom - 2), "band at " + x + " in graph " + G.Index);
+                    }
+                    // (the legend takes the top left corner)
+                    for (int x = Box.Left + 2; x < Box.Right - 2; x++)
+                        if (!Bands.Any(a => x >= a[0] - 2 && x <= a[1] + 2))
+                            Assert.False(Enumerable.Range(Box.Top + 30, Box.Height - 32).Any(y => Drawn(x, y)), "drawn at " + x + " in graph " + G.Index);
+                }
+            }
+            finally { Tick.Stop(); F.Dispose(); }
+        }
+
+        /// <summary>
         /// The stability plots and the dashboard name each series they show by what it holds.
         /// </summary>
         [Fact]

@@ -814,7 +814,8 @@ namespace IxmeLia
 		/// Resonance lines for the lobe plot, over the speed range of S[50]: the fitted natural
 		/// frequencies (S[78], point triples), the tooth-passing harmonics k N speed / 60 (S[79],
 		/// point triples) and the speed bands where a harmonic meets a natural frequency within
-		/// Stability.UncertainResonance (S[80], start/end pairs).
+		/// Stability.UncertainResonance (S[80], start/end pairs from -infinity to +infinity, so
+		/// each spans the graph's height).
 		/// </summary>
 		public static void CalcCampbell(int NewPlot, MaxPlotSeries[] S, ToolParams Tool, StabilityParams Stability, ModalParams Modes)
 		{
@@ -854,7 +855,7 @@ namespace IxmeLia
 					double c = 60.0 * f / (k * N);
 					if (c * (1 - u) > Max) continue;
 					if (c * (1 + u) < 0.02 * Max) break;
-					X.Add(c * (1 - u)); Y.Add(f); X.Add(Math.Min(Max, c * (1 + u))); Y.Add(f);
+					X.Add(c * (1 - u)); Y.Add(double.NegativeInfinity); X.Add(Math.Min(Max, c * (1 + u))); Y.Add(double.PositiveInfinity);
 				}
 			if (X.Count > 0) SetPoints(S[80], X, Y);
 		}

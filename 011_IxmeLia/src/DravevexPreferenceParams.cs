@@ -113,7 +113,7 @@ namespace IxmeLia
 			StackupNaming = 0;
 
 			// Series of one channel pair share a colour; the even (real) one is a line, the odd
-			// (imaginary) one dots.
+			// (imaginary) one dots. The resonance bands (80) are bands over their speed ranges.
 			PlotSeries = new MaxPlotSeries[PlotSeriesCount];
 			for (i = 0; i < PlotSeriesCount; i++)
 			{
@@ -122,6 +122,7 @@ namespace IxmeLia
 				PlotSeries[i].FillColor = PlotSeries[i].LineColor;
 				PlotSeries[i].LineType = i % 2 == 0 ? 0 : 3;
 			}
+			PlotSeries[80].LineType = (int)TraceType.ttVerticalBand;
 			CompareSeries = new MaxPlotSeries[CompareFiles, CompareSeriesCount];
 			for (i = 0; i < CompareFiles; i++)
 			{

@@ -355,11 +355,14 @@ namespace IxmeLia
 				int basic = type >= 5 && type <= 7 ? type - 5 : type;
 				if (type == (int)TraceType.ttCenteredBar || type == (int)TraceType.ttVerticalBand)
 				{
-					// points come in (low, high) pairs at one X: a bar at each pair, filled
-					// between neighbouring pairs (heat-map cells, tolerance bands)
+					// points come in (low, high) pairs: a pair at one X is a bar, filled to the next
+					// pair (heat-map cells, tolerance bands); a pair at two X fills the box between
+					// its points (resonance bands over a speed range)
 					using (SolidBrush Band = new SolidBrush(Color.FromArgb(128, BW ? Color.LightGray : M.FillColor)))
-						for (int i = 0; i + 3 < n; i += 2) G.FillPolygon(Band, new[] { pts[i], pts[i + 1], pts[i + 3], pts[i + 2] });
-					for (int i = 0; i + 1 < n; i += 2) G.DrawLine(P, pts[i], pts[i + 1]);
+						for (int i = 0; i + 1 < n; i += 2)
+							if (pts[i].X != pts[i + 1].X) G.FillPolygon(Band, new[] { pts[i], new PointF(pts[i + 1].X, pts[i].Y), pts[i + 1], new PointF(pts[i].X, pts[i + 1].Y) });
+							else if (i + 3 < n) G.FillPolygon(Band, new[] { pts[i], pts[i + 1], pts[i + 3], pts[i + 2] });
+					for (int i = 0; i + 1 < n; i += 2) if (pts[i].X == pts[i + 1].X) G.DrawLine(P, pts[i], pts[i + 1]);
 					return;
 				}
 				if ((basic == 1 || basic == 2) && n > 1)
