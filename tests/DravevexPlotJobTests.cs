@@ -301,6 +301,97 @@ namespace IxmeLia.Tests
         }
 
         /// <summary>
+        /// Depth of Cut: each resonance band (a start/end speed pair) covers its speeds from the
+        /// top of each graph to the bottom, and nothing is drawn outside the bands.
+        /// </summary>
+        [Fact]
+        public void ResonanceBandsCoverTheirSpeedsOnly()
+        {
+            var Tick = CloseDialogs();
+            DRAVEVEX F = Start(MeasuredFile());
+            try
+            {
+                Call(F, "menuPlot_Click", Get<ToolStripMenuItem>(F, "menuPlotDOC"), EventArgs.Empty);
+                var Plot = Get<IxmeLiaPlot>(F, "MaxPlot1");
+                MaxPlotSeries R = Plot.S[80];
+                foreach (IxmeLiaPlotPane G in Plot.G)
+                {
+                    // the graph without any series, then with the bands alone
+                    var Image = new System.Drawing.Bitmap[2];
+                    for (int b = 0; b < 2; b++)
+                    {
+                        for (int k = 0; k < IxmeLiaPlotPane.MAXSLOTS; k++) G.Ena[k] = b == 1 && G.Ser[k] == 80;
+                        Image[b] = new System.Drawing.Bitmap(800, 400);
+                        using (var g = System.Drawing.Graphics.FromImage(Image[b])) G.Draw(g, new System.Drawing.Rectangle(0, 0, 800, 400), 9, false);
+                    }
+                    var Box = G.PlotBox;
+                    Func<int, int, bool> Drawn = (x, y) => Image[0].GetPixel(x, y) != Image[1].GetPixel(x, y);
+                    var Bands = Enumerable.Range(0, R.YData.Length / 2).Select(i => new[] { G.XToPixel(R.XValue(2 * i)), G.XToPixel(R.XValue(2 * i + 1)) }).ToArray();
+                    foreach (var Band in Bands.Where(a => a[1] - a[0] > 4))
+                    {
+                        int x = (int)((Band[0] + Band[1]) / 2);
+                        Assert.True(Drawn(x, Box.Top + 2) && Drawn(x, Box.Bottom - 2), "band at " + x + " in graph " + G.Index);
+                    }
+                    // (the legend takes the top left corner)
+                    for (int x = Box.Left + 2; x < Box.Right - 2; x++)
+                        if (!Bands.Any(a => x >= a[0] - 2 && x <= a[1] + 2))
+                            Assert.False(Enumerable.Range(Box.Top + 30, Box.Height - 32).Any(y => Drawn(x, y)), "drawn at " + x + " in graph " + G.Index);
+                }
+            }
+            finally { Tick.Stop(); F.Dispose(); }
+        }
+
+        /// <summary>
+        /// The stability plots and the dashboard name each series they show by what it holds.
+        /// </summary>
+        [Fact]
+        public void StabilityPlotsNameTheirSeries()
+        {
+            var Tick = CloseDialogs();
+            DRAVEVEX F = Start(MeasuredFile());
+            try
+            {
+                var Plot = Get<IxmeLiaPlot>(F, "MaxPlot1");
+                foreach (var Item in Get<ToolStripMenuItem>(F, "menuPlotStability").DropDownItems.OfType<ToolStripMenuItem>().Where(m => m.Name != "menuPlot3D"))
+                {
+                    Call(F, "menuPlot_Click", Item, EventArgs.Empty);
+                    foreach (IxmeLiaPlotPane G in Plot.G)
+                        foreach (int s in G.Ser.Where(s => s >= 0 && Plot.S[s].YData != null))
+                            Assert.DoesNotMatch("^Series ", Plot.S[s].Name);
+                }
+            }
+            finally { Tick.Stop(); F.Dispose(); }
+        }
+
+        /// <summary>
+        /// Rentero tab: a sweep chosen after another sweep's plot computes its own 41 lines.
+        /// </summary>
+        [Fact]
+        public void RenteroSweepAfterAnotherSweepComputesItsLines()
+        {
+            var Tick = CloseDialogs();
+            DRAVEVEX F = Start(MeasuredFile());
+            try
+            {
+                var Tab = Get<IxmeLiaPlotTabRentero>(F, "RenteroTab");
+                var S = Get<IxmeLiaPlot>(F, "MaxPlot1").S;
+                // a steel's cutting stiffness, so the depths lie below the depth limit
+                Get<MaterialParams>(F, "Material").Ks = 2e9;
+                Tab.rbSingle.Checked = true;
+                Call(F, "tbRentero_ChangePlot", Tab.rbSingle, EventArgs.Empty);
+                Tab.rbSpeeds.Checked = true;
+                Call(F, "tbRentero_ChangePlot", Tab.rbSpeeds, EventArgs.Empty);
+                var Speeds = Enumerable.Range(0, 41).Select(i => S[110 + 2 * i].YData).ToArray();
+                Assert.All(Speeds, y => Assert.Contains(y, d => d > 0));
+                // directions after speeds: the same number of lines, but the directions' own
+                Tab.rbDirections.Checked = true;
+                Call(F, "tbRentero_ChangePlot", Tab.rbDirections, EventArgs.Empty);
+                Assert.NotEqual(Speeds[40], S[190].YData);
+            }
+            finally { Tick.Stop(); F.Dispose(); }
+        }
+
+        /// <summary>
         /// Help: the manual, website and training links go to the desktop's handler (here a
         /// recorder in place of xdg-open); File Identifier and About show their dialogs. User
         /// Plot draws a series the user picks from the program's plot.
