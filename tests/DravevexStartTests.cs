@@ -8,12 +8,9 @@ namespace IxmeLia.Tests
 	public class DravevexStartTests
 	{
 		/// <summary>
-		/// DRAVEVEX starts as on a new machine: the start screen and the first-run request for a
-		/// setup file are answered by closing them, the main window has its menus and plot, and the
-		/// licence gate refuses (the hardware lock stand-in has no key).
+		/// Answers every dialog that opens beside the main window: On sees it, then it is closed.
 		/// </summary>
-		[Fact]
-		public void StartsWithMenusAndPlotAndTheLockRefuses()
+		static Timer AnswerDialogs(System.Action<Form> On)
 		{
 			Timer Answer = new Timer();
 			Answer.Interval = 200;
@@ -21,9 +18,25 @@ namespace IxmeLia.Tests
 			{
 				List<Form> Open = new List<Form>();
 				foreach (Form f in Application.OpenForms) if (!(f is DRAVEVEX) && !f.InvokeRequired) Open.Add(f);
-				foreach (Form f in Open) f.Close();
+				foreach (Form f in Open)
+				{
+					On(f);
+					if (f.Visible) f.Close();
+				}
 			};
 			Answer.Start();
+			return Answer;
+		}
+
+		/// <summary>
+		/// DRAVEVEX starts as on a new machine: the start screen and the first-run request for a
+		/// setup file are answered by closing them, the main window has its menus and plot, and the
+		/// licence gate refuses (the hardware lock stand-in has no key).
+		/// </summary>
+		[Fact]
+		public void StartsWithMenusAndPlotAndTheLockRefuses()
+		{
+			Timer Answer = AnswerDialogs(delegate { });
 			DRAVEVEX d = new DRAVEVEX(new string[0]);
 			Answer.Stop();
 
@@ -48,20 +61,12 @@ namespace IxmeLia.Tests
 			byte[] Kept = System.IO.File.Exists(PrefsFile) ? System.IO.File.ReadAllBytes(PrefsFile) : null;
 			string Number = "0";
 			List<string> Seen = new List<string>();
-			Timer Answer = new Timer();
-			Answer.Interval = 200;
-			Answer.Tick += delegate
+			Timer Answer = AnswerDialogs(delegate (Form f)
 			{
-				List<Form> Open = new List<Form>();
-				foreach (Form f in Application.OpenForms) if (!(f is DRAVEVEX) && !f.InvokeRequired) Open.Add(f);
-				foreach (Form f in Open)
-				{
-					foreach (Control c in f.Controls) Seen.Add(c.Text);
-					if (f is DlgSplash && Number == "7")
-						foreach (Control c in f.Controls) if (c.Text == "Shut Down") ((Button)c).PerformClick();
-					if (f.Visible) f.Close();
-				}
-			};
+				foreach (Control c in f.Controls) Seen.Add(c.Text);
+				if (f is DlgSplash && Number == "7")
+					foreach (Control c in f.Controls) if (c.Text == "Shut Down") ((Button)c).PerformClick();
+			});
 			DravevexPreferenceParams Prefs = new DravevexPreferenceParams();
 			Prefs.FileRead(1);
 			Prefs.DaqType = 5;
@@ -69,7 +74,6 @@ namespace IxmeLia.Tests
 			{
 				Prefs.DaqName = Number;
 				Prefs.FileWrite(0);
-				Answer.Start();
 				DRAVEVEX d = new DRAVEVEX(new string[0]);
 				// the initialization button says so while the device is initialized
 				d.MaxPlot1.bnMain2.TextChanged += delegate { Seen.Add(d.MaxPlot1.bnMain2.Text); };
