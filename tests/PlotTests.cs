@@ -110,6 +110,32 @@ namespace IxmeLia.Tests
         }
 
         [Fact]
+        public void DataMarkerAndUncertaintyLooksDrawAsThePreferencesStoreThem()
+        {
+            var plot = PlotOfSquares();
+            RangeStruct r;
+            plot.GraphComputeRange(0, out r);
+            plot.GraphSetRange(0, 0, r);
+            var pane = plot.G[0];
+            foreach (int look in new[] { 7, 100, 101, 102 })
+            {
+                plot.SetSeriesLook(3, look, Color.Blue, 1, Color.Black);
+                using (var bmp = new Bitmap(pane.GraphBox.Width, pane.GraphBox.Height))
+                using (var g = Graphics.FromImage(bmp))
+                {
+                    pane.GraphBox_Paint(pane.GraphBox, new PaintEventArgs(g, pane.GraphBox.ClientRectangle));
+                    // 7: the top left corner of the marker at point 30; 100-102: the dashed line's
+                    // point 30 (speed 1 % up, depth 20 % down), well off the series' line
+                    float x = look == 7 ? pane.XToPixel(30) - 4 : pane.XToPixel(30.3), y = pane.YToPixel(look == 7 ? 900 : 720, 0) - (look == 7 ? 4 : 0);
+                    bool blue = false;
+                    for (int dx = -2; dx <= 2; dx++)
+                        for (int dy = -2; dy <= 2; dy++) blue |= IsColor(bmp, (int)x + dx, (int)y + dy, Color.Blue);
+                    Assert.True(blue, "look " + look);
+                }
+            }
+        }
+
+        [Fact]
         public void ExportAsTextWritesTheShownSeriesValues()
         {
             var plot = PlotOfSquares();

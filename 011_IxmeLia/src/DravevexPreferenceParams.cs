@@ -113,7 +113,8 @@ namespace IxmeLia
 			StackupNaming = 0;
 
 			// Series of one channel pair share a colour; the even (real) one is a line, the odd
-			// (imaginary) one dots. The resonance bands (80) are bands over their speed ranges.
+			// (imaginary) one dots. The tooth passing harmonics (79) are lines; the resonance bands
+			// (80) are bands over their speed ranges.
 			PlotSeries = new MaxPlotSeries[PlotSeriesCount];
 			for (i = 0; i < PlotSeriesCount; i++)
 			{
@@ -122,6 +123,7 @@ namespace IxmeLia
 				PlotSeries[i].FillColor = PlotSeries[i].LineColor;
 				PlotSeries[i].LineType = i % 2 == 0 ? 0 : 3;
 			}
+			PlotSeries[79].LineType = 0;
 			PlotSeries[80].LineType = (int)TraceType.ttVerticalBand;
 			CompareSeries = new MaxPlotSeries[CompareFiles, CompareSeriesCount];
 			for (i = 0; i < CompareFiles; i++)

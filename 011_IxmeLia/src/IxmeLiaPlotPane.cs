@@ -332,14 +332,14 @@ namespace IxmeLia
 		}
 
 		/// <summary>
-		/// LineType (taken modulo 100): 0 line, 1 fill above, 2 fill below, 3 dots, 4 data
-		/// markers, 5-7 as 0-2 plus the uncertainty line, 11/12 a line under a red arrow (signal
-		/// too large / too small), 22/23 bars and bands of (low, high) point pairs.
+		/// LineType: 0 line, 1 fill above, 2 fill below, 3 dots, 7 data markers, 100-102 as 0-2
+		/// plus the uncertainty line, 6 resonant-speed bands (as 23), 11/12 a line under a red arrow
+		/// (signal too large / too small), 22/23 bars and bands of (low, high) point pairs.
 		/// </summary>
 		private void DrawSeries(Graphics G, MaxPlotSeries M, int YAxis, bool BW)
 		{
 			if (M.YData == null || M.YData.Length == 0) return;
-			int type = M.LineType % 100;
+			int type = M.LineType == 6 ? (int)TraceType.ttVerticalBand : M.LineType % 100;
 			int n = M.YData.Length;
 			if (M.XData != null) n = Math.Min(n, M.XData.Length);
 			PointF[] pts = new PointF[n];
@@ -352,7 +352,7 @@ namespace IxmeLia
 			using (SolidBrush B = new SolidBrush(BW ? Color.LightGray : M.FillColor))
 			using (SolidBrush Dot = new SolidBrush(lc))
 			{
-				int basic = type >= 5 && type <= 7 ? type - 5 : type;
+				int basic = type == 7 ? 4 : type;
 				if (type == (int)TraceType.ttCenteredBar || type == (int)TraceType.ttVerticalBand)
 				{
 					// points come in (low, high) pairs: a pair at one X is a bar, filled to the next
@@ -388,7 +388,7 @@ namespace IxmeLia
 					G.DrawLines(P, pts);
 				}
 				else G.FillEllipse(Dot, pts[0].X - 2 - M.LineThickness, pts[0].Y - 2 - M.LineThickness, 4 + 2 * M.LineThickness, 4 + 2 * M.LineThickness);	// one point: a dot
-				if (type >= 5 && type <= 7 && n > 1)
+				if (M.LineType >= 100 && n > 1)
 				{
 					// the uncertain limit: depth lowered and speeds widened by the owner's uncertainties
 					PointF[] u = new PointF[n];
