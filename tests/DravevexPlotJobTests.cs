@@ -379,6 +379,11 @@ namespace IxmeLia.Tests
                 Get<MaterialParams>(F, "Material").Ks = 2e9;
                 Tab.rbSingle.Checked = true;
                 Call(F, "tbRentero_ChangePlot", Tab.rbSingle, EventArgs.Empty);
+                // the MRR graph in cm^3/min: 1.7094 mm x 5 mm x 0.1 mm x 4 x 10,000 /min at 50 %
+                Tab.rbGraphMRR.Checked = true;
+                Call(F, "tbRentero_Leave", null, EventArgs.Empty);
+                Assert.InRange(S[110].YData[50] * S[110].YScale, 33.85, 34.53);
+                Tab.rbGraphDOC.Checked = true;
                 Tab.rbSpeeds.Checked = true;
                 Call(F, "tbRentero_ChangePlot", Tab.rbSpeeds, EventArgs.Empty);
                 var Speeds = Enumerable.Range(0, 41).Select(i => S[110 + 2 * i].YData).ToArray();

@@ -987,7 +987,7 @@ namespace IxmeLia
 		/// <summary>
 		/// Rentero lines into S[110+2i] (up milling) and S[111+2i] (down milling), one per step i
 		/// of the active sweep (speed, direction or chip load from 0 to Cut.ChipLoad; one line
-		/// without a sweep), over immersion percent: depth when Graph is 0, removal rate (m^3/s)
+		/// without a sweep), over immersion percent: depth when Graph is 0, removal rate (L/min)
 		/// when 1. The best points found by CalcRenteroMinMax go into S[196] and S[198]. When
 		/// DepthArray holds another sweep's depths, CalcRentero computes this sweep's first.
 		/// </summary>
@@ -1012,7 +1012,7 @@ namespace IxmeLia
 					for (int w = 0; w <= 100; w++)
 					{
 						y[w] = DepthArray[RenteroIndex(ud, sp, d, w, NS, ND)];
-						if (Graph == 1) y[w] *= w / 100.0 * Tool.CutDiameter * Chip * N * Speeds[sp] / 60.0;
+						if (Graph == 1) y[w] *= w / 100.0 * Tool.CutDiameter * Chip * N * Speeds[sp] * 1000.0;
 					}
 					MaxPlotSeries L = S[110 + i * 2 + ud];
 					L.XData = null;
@@ -1022,9 +1022,9 @@ namespace IxmeLia
 				}
 			}
 			if (Cut.RenteroUpBestSS > 0)
-				SetBest(S[196], Cut.RenteroUpBestWidth, Graph == 0 ? Cut.RenteroUpBestDepth : Cut.RenteroUpBestMRR, Tool);
+				SetBest(S[196], Cut.RenteroUpBestWidth, Graph == 0 ? Cut.RenteroUpBestDepth : Cut.RenteroUpBestMRR * 60000.0, Tool);
 			if (Cut.RenteroDownBestSS > 0)
-				SetBest(S[198], Cut.RenteroDownBestWidth, Graph == 0 ? Cut.RenteroDownBestDepth : Cut.RenteroDownBestMRR, Tool);
+				SetBest(S[198], Cut.RenteroDownBestWidth, Graph == 0 ? Cut.RenteroDownBestDepth : Cut.RenteroDownBestMRR * 60000.0, Tool);
 		}
 
 		static void SetBest(MaxPlotSeries S, double Width, double Value, ToolParams Tool)
