@@ -207,7 +207,14 @@ namespace IxmeLia.Tests
 				Stability.FreqMin[c] = 200;
 				Stability.FreqMax[c] = 1200;
 			}
+			DravevexChannel X = Field<DravevexChannel[]>("Ch")[0];
+			X.StimSensor.CalFactor = 444.4;			// 2.25 mV/N hammer
+			X.RespSensor.CalFactor = 98.1;			// 100 mV/g accelerometer
 			Measure(0);
+			// The calibration is applied once: 4.387 (m/s^2)/N at 800 Hz (1.736e-7 m/N integrated twice).
+			D.ShowNewMaxPlot(0);
+			D.MaxPlot1.G[0].SetCursorX(800);
+			Assert.InRange(D.MaxPlot1.G[0].CursorYValue, 4.2, 4.6);
 
 			// The FRF of the simulated tool peaks at its 800 Hz mode, with full coherence there.
 			DravevexData Data = Field<DravevexData>("Data");

@@ -181,11 +181,12 @@ namespace IxmeLia
 			if (Good == 0) return;
 
 			Data.FreqRes = SAMPFREQ / DECFACTOR[P.Bandwidth] / FFT_SIZE;
+			double Volts = Ch[Chan].StimSensor.CalFactor / Ch[Chan].RespSensor.CalFactor;
 			for (i = 0; i < FRF_SIZE; i++)
 			{
-				// H1 estimate: cross spectrum over the stimulus power
-				Data.ComplexG[Chan, i * 2] = (float)(Cross[0, i] / StimPower[i]);
-				Data.ComplexG[Chan, i * 2 + 1] = (float)(Cross[1, i] / StimPower[i]);
+				// H1 estimate: cross spectrum over the stimulus power; the hits are calibrated, ComplexG holds volts over volts
+				Data.ComplexG[Chan, i * 2] = (float)(Cross[0, i] / StimPower[i] * Volts);
+				Data.ComplexG[Chan, i * 2 + 1] = (float)(Cross[1, i] / StimPower[i] * Volts);
 				Data.Coherence[Chan, i] = (float)((Cross[0, i] * Cross[0, i] + Cross[1, i] * Cross[1, i]) / (StimPower[i] * RespPower[i]));
 				if (Shown > 0)
 				{
