@@ -364,6 +364,29 @@ namespace IxmeLia.Tests
         }
 
         /// <summary>
+        /// Modal tab in English units: Add at 800 Hz on plot 12's imaginary pane reads the peak in
+        /// m/N, so the file's mode (k 2.5e7 N/m, zeta 0.03) comes back as 1.5e7 N/m at 5 %.
+        /// </summary>
+        [Fact]
+        public void ModalAddInEnglishUnitsReadsThePeakInMetresPerNewton()
+        {
+            var Tick = CloseDialogs();
+            DRAVEVEX F = Start(MeasuredFile());
+            try
+            {
+                Get<DravevexPreferenceParams>(F, "Prefs").MetricUnits = 0;
+                F.ShowNewMaxPlot(12);
+                var Plot = Get<IxmeLiaPlot>(F, "MaxPlot1");
+                Plot.MaxPlotClass_SetActivePlotPane(Plot.G[1], EventArgs.Empty);
+                Plot.G[1].SetCursorX(800);
+                Call(Plot, "bnModalDelete_Click", Plot.bnModalDeleteAll, EventArgs.Empty);
+                Call(Plot, "bnModalAdd_Click", Plot.bnModalAdd, EventArgs.Empty);
+                Assert.InRange(Get<ModalParams>(F, "Modes").XModes[0].Stiffness, 1.48e7, 1.52e7);
+            }
+            finally { Tick.Stop(); F.Dispose(); }
+        }
+
+        /// <summary>
         /// Rentero tab: a sweep chosen after another sweep's plot computes its own 41 lines.
         /// </summary>
         [Fact]

@@ -1409,7 +1409,7 @@ namespace IxmeLia
 
         /// <summary>
         /// A mode at the active pane's cursor: the cursor X is its frequency and the cursor Y,
-        /// read as the peak flexibility, gives its stiffness at 5% damping.
+        /// read unscaled as the peak flexibility in m/N, gives its stiffness at 5% damping.
         /// </summary>
         private ModeShape ModeAtCursor(double Damping)
         {
@@ -1417,7 +1417,7 @@ namespace IxmeLia
             IxmeLiaPlotPane P = G[ActivePane];
             M.Frequency = P.CursorXValue;
             M.Damping = Damping;
-            double peak = Math.Abs(P.CursorYValue);
+            double peak = Math.Abs(P.CursorYValue / S[P.CursorSeriesNumber()].YScale);
             M.Stiffness = peak > 0 ? 1.0 / (2.0 * Damping * peak) : 1.0e7;
             M.Enabled = 1;
             M.UpperBound = M.Frequency * 1.1;
