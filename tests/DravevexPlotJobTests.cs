@@ -382,6 +382,7 @@ namespace IxmeLia.Tests
                 Call(Plot, "bnModalDelete_Click", Plot.bnModalDeleteAll, EventArgs.Empty);
                 Call(Plot, "bnModalAdd_Click", Plot.bnModalAdd, EventArgs.Empty);
                 Assert.InRange(Get<ModalParams>(F, "Modes").XModes[0].Stiffness, 1.48e7, 1.52e7);
+                Assert.StartsWith("1.5E+07", Plot.lbModes.Items[0].ToString().Substring(10).Trim());  // under the stiffness header
             }
             finally { Tick.Stop(); F.Dispose(); }
         }

@@ -1377,8 +1377,8 @@ namespace IxmeLia
         // ---------- modal fit ---------------------------------------------------------------------
 
         /// <summary>
-        /// Lists the modes (frequency, mass, stiffness, damping in percent and peak flexibility
-        /// 1/(2 k zeta)); a disabled mode is marked with *. Also shows the count and the static
+        /// Lists the modes under the header's columns (frequency, stiffness, damping in percent, mass
+        /// and peak flexibility 1/(2 k zeta)); a disabled mode is marked with *. Also shows the count and the static
         /// stiffness of the enabled modes in series.
         /// </summary>
         private void UpdateModes()
@@ -1391,8 +1391,8 @@ namespace IxmeLia
             {
                 ModeShape M = Modes[m];
                 double peak = M.Stiffness > 0 && M.Damping > 0 ? 1.0 / (2.0 * M.Stiffness * M.Damping) : 0;
-                lbModes.Items.Add(string.Format("{0}{1,8:F1} {2,9:G3} {3,9:G3} {4,6:F2} {5,9:G3}",
-                    M.Enabled != 0 ? " " : "*", M.Frequency, M.Mass, M.Stiffness, M.Damping * 100.0, peak));
+                lbModes.Items.Add(string.Format("{0}{1,8:F1} {2,9:G3} {3,6:F2} {4,9:G3} {5,9:G3}",
+                    M.Enabled != 0 ? " " : "*", M.Frequency, M.Stiffness, M.Damping * 100.0, M.Mass, peak));
                 if (M.Enabled != 0 && M.Stiffness > 0) flex += 1.0 / M.Stiffness;
             }
             if (sel < lbModes.Items.Count) lbModes.SelectedIndex = sel;
