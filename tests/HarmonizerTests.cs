@@ -205,7 +205,26 @@ public class HarmonizerTests
         h.DAC.StopNow();
         Assert.Equal(2, h.SP[0].RecordingComplete);
         Assert.Equal((int)h.DAC.Frequency, h.SP[0].SoundFreq);
-        Assert.Equal((int)h.DAC.Samples, h.SP[0].SoundDataA.Length);
+        // RecordTime seconds at the module's own rate (51200 Hz for the 44100 asked).
+        Assert.Equal((int)(h.DAC.Frequency * h.HP.RecordTime), h.SP[0].SoundDataA.Length);
+    }
+
+    [Fact]
+    public void ModuleRecordingShowsTheSensorsBaseUnits()
+    {
+        Harmonizer h = new Harmonizer();
+        h.PP.DaqType = 2;                                   // NI 9234, simulated, two 50 mV/Pa microphones
+        h.PP.DaqName = "cDAQ1Mod1";
+        h.PP.DaqChannels = 2;
+        for (int i = 0; i < 2; i++) { h.PP.Sensor[i].UnitNum = 0; h.PP.Sensor[i].UnitDen = 21; h.PP.Sensor[i].SetUserCalibration(50); }
+        h.DacSetup();
+        h.HP.RecordLooping = 0;
+        Call(h, "RecordMenu_Click", null, EventArgs.Empty);
+        Wait(() => h.Recording == 0);
+        // The hammer's 2.004 V and the response's 0.9726 V peaks at 20 Pa/V, in Pa on the time graph.
+        GraphHarmonizer g = Field<GraphHarmonizer>(h, "graph1");
+        Assert.Equal(20 * 2.004, Enumerable.Range(0, g.Data[1].YData.Length).Max(i => g.Data[1].GetYValue(i)), 0.02);
+        Assert.Equal(20 * 0.9726, Enumerable.Range(0, g.Data[3].YData.Length).Max(i => g.Data[3].GetYValue(i)), 0.02);
     }
 
     [Fact]
@@ -284,6 +303,44 @@ public class HarmonizerTests
     }
 
     [Fact]
+    public void SpectrumAxisInRpmTakesItsRangeInRpm()
+    {
+        Harmonizer h = Cut(8000, 1000);
+        h.CalculateAllAlarms();
+        GraphClass g = Field<GraphHarmonizer>(h, "graph1").Graph[0];
+        Call(g, "ButtonHScale_Click", null, EventArgs.Empty);
+        Assert.Equal("Frequency (RPM)", g.ButtonHScale.Text);
+        Assert.Equal(8000 * 60, g.RangeCurrent.XMax);
+        Assert.Equal(Rate / 2 * 60, g.RangeLimit.XMax);
+        Call(g, "ButtonHScale_Click", null, EventArgs.Empty);   // harmonics, then Hz again
+        Call(g, "ButtonHScale_Click", null, EventArgs.Empty);
+        Assert.Equal(8000, g.RangeCurrent.XMax);
+    }
+
+    [Fact]
+    public void MaterialDialogKeepsKsAndSurfaceSpeedOnAnUneditedOk()
+    {
+        Harmonizer h = new Harmonizer();
+        h.Material[0].Ks = 1234.6e6;
+        h.Material[0].SurfaceSpeed = 3.8;
+        string Speed = null;
+        System.Windows.Forms.Timer Tick = new System.Windows.Forms.Timer { Interval = 50 };
+        Tick.Tick += (s, e) =>
+        {
+            IxmeLiaMaterialsForDravevex d = System.Windows.Forms.Application.OpenForms.OfType<IxmeLiaMaterialsForDravevex>().FirstOrDefault();
+            if (d == null || !d.Visible) return;
+            Tick.Stop();
+            Speed = Field<System.Windows.Forms.TextBox>(d, "tbSurfaceSpeed").Text;
+            d.AcceptButton.PerformClick();
+        };
+        Tick.Start();
+        Call(h, "bnCutMaterialDetails_Click", null, EventArgs.Empty);
+        Assert.Equal("3.8 m/s", Speed);
+        Assert.Equal(1234.6e6, h.Material[0].Ks);
+        Assert.Equal(3.8, h.Material[0].SurfaceSpeed);
+    }
+
+    [Fact]
     public void MarkerMovedOnTheSpectrumSetsTheMarkerFrequencyForSsv()
     {
         Harmonizer h = Cut(0, 1000);
@@ -335,6 +392,8 @@ public class HarmonizerTests
         h.HP.RecordTime = 0.3;
         h.HP.RecordLooping = 0;
         h.ResetData(0);
+        h.CP[0].DynamicThreshold = 1;
+        h.CP[0].ThresholdValues = new double[] { 1e12 };
         Call(h, "PlayMenu_Click", null, EventArgs.Empty);         // nothing recorded yet
         Assert.StartsWith("PLAYBACK ERROR", h.labelMessage.Text);
 
@@ -344,6 +403,7 @@ public class HarmonizerTests
         Assert.Equal(1, h.SP[0].RecordingComplete);
         Assert.Equal((int)(h.HP.RecordFrequency * 0.3), h.SP[0].SoundDataA.Length);
         Assert.Contains(h.SP[0].SoundDataA, s => s != 0);
+        Assert.InRange(h.CP[0].ThresholdValues[0], 1e-9, 1e11);  // estimated on the recording
 
         Call(h, "PlayMenu_Click", null, EventArgs.Empty);
         Assert.Equal(1, h.Playing);

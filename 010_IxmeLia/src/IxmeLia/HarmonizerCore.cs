@@ -291,8 +291,9 @@ namespace IxmeLia {
 		MarkerFrequency = e.MovedPosition*(double)SP[Num].SoundFreq/nn;
 	}
 
-	/// <summary>The spectrum's axis changed between Hz, rpm and harmonics: redraw it in that unit.</summary>
+	/// <summary>The spectrum's axis changed between Hz, rpm and harmonics: range and redraw it in that unit.</summary>
 	private void graph1_XScaleChanged(object sender, EventArgs e) {
+		ScaleFFTGraph();
 		GraphUpdate(0,1);
 	}
 

@@ -45,13 +45,13 @@ namespace IxmeLia {
 	}
 
 	/// <summary>
-	/// Sets the connected module up for a recording of HP.RecordTime seconds at
+	/// Sets the connected module up for a recording of HP.RecordTime seconds at its rate nearest
 	/// HP.RecordFrequency. Returns 0 when it is ready, -1 when there is no module.
 	/// </summary>
 	public int DacPrepare() {
 		if (DAC == null || !DAC.IsConnected) return -1;
 		DAC.SetFrequency(HP.RecordFrequency);
-		DAC.Samples = (uint)Math.Max(256,HP.RecordFrequency*HP.RecordTime);
+		DAC.Samples = (uint)Math.Max(256,DAC.Frequency*HP.RecordTime);
 		DAC.Looping = HP.RecordLooping;
 		DAC.TrigUsed = 0;
 		DAC.Sampling = 0;
@@ -63,8 +63,9 @@ namespace IxmeLia {
 	}
 
 	/// <summary>
-	/// A block arrived: the enabled channels 0 and 1 become the current run's sound (16-bit,
-	/// full scale at the channel's range), and the alarms, graphs and window follow.
+	/// A block arrived: the enabled channels 0 and 1 become the current run's sound in the sensor's
+	/// base units (16-bit, full scale at the channel's range; SoundScaling is the count shown as
+	/// ChannelScaling), and the alarms, graphs and window follow.
 	/// </summary>
 	private void DacUpdated(object sender, EventArgs e) {
 		double[] R;
@@ -78,10 +79,10 @@ namespace IxmeLia {
 			if (DAC.ChanEnable[ch]) {
 				DAC.GetChannelData(ch,out R);
 				if (R != null) {
-					Full = Math.Max(Math.Abs(DAC.RangeMax[DAC.ChanRange[ch]]),0.000001);
-					SP[Num].SoundScaling[ch] = 32767.0/Full;
+					Full = Math.Max(Math.Abs(DAC.RangeMax[DAC.ChanRange[ch]]*DAC.ChanSensor[ch].CalFactor)+Math.Abs(DAC.ChanSensor[ch].BaseOffset()),0.000001);
+					SP[Num].SoundScaling[ch] = 32767.0/Full*CP[Num].ChannelScaling[ch];
 					S = new short[R.Length];
-					for (i=0;i<R.Length;i++) S[i] = (short)Math.Max(-32768,Math.Min(32767,R[i]*SP[Num].SoundScaling[ch]));
+					for (i=0;i<R.Length;i++) S[i] = (short)Math.Max(-32768,Math.Min(32767,(R[i]*DAC.ChanSensor[ch].CalFactor+DAC.ChanSensor[ch].BaseOffset())*32767.0/Full));
 				}
 			}
 			if (ch == 0) SP[Num].SoundDataA = S;

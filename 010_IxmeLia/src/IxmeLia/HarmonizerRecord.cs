@@ -205,6 +205,11 @@ namespace IxmeLia {
 				SP[Num].Time = DateTime.Now;
 				Modified = 1;
 				if (HP.RecordLooping == 0) StopMenu_Click(null,null);
+				if (CP[Num].DynamicThreshold == 1) {
+					GetFFTFromSoundArray();
+					FilterData();
+					EstimateChatterThreshold();
+				}
 				CalculateAllAlarms();
 				ScaleFFTGraph();
 				GraphUpdate(1,1);

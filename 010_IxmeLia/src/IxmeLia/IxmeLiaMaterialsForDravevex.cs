@@ -25,14 +25,14 @@ namespace IxmeLia
 		{
 			tbName.Text = Material.Name;
 			tbGroup.Text = Material.Group;
-			tbKs.Text = (Material.Ks / 1000000.0).ToString("F0");
-			tbSurfaceSpeed.Text = Material.SurfaceSpeed.ToString("F0");
+			tbKs.Text = (Material.Ks / 1000000.0).ToString();
+			tbSurfaceSpeed.Text = Material.SurfaceSpeed.ToString() + " m/s";
 		}
 
 		protected override bool ReadControls()
 		{
 			double Ks = Convert.ToDouble(tbKs.Text.Trim()) * 1000000.0;
-			double V = Convert.ToDouble(tbSurfaceSpeed.Text.Trim());
+			double V = Convert.ToDouble(tbSurfaceSpeed.Text.Replace("m/s", "").Trim());
 			if (Ks <= 0 || V < 0) return false;
 			Material.Name = tbName.Text;
 			Material.Group = tbGroup.Text;
