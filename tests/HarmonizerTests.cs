@@ -107,6 +107,31 @@ public class HarmonizerTests
     }
 
     [Fact]
+    public void OpenTakesTheSpindleSpeedAndTheMachinesLimitsWhereTheRunHasNone()
+    {
+        string f = Path.Combine(Path.GetTempPath(), "HarmonizerSpeedTagsTest.hr4");
+        Harmonizer h = new Harmonizer();
+        h.MP[0].SpindleSpeed = 8000;
+        h.Machine[0].MinSpeed = 500;
+        h.Machine[0].MaxSpeed = 12000;
+        h.MP[0].TunedSpeed = 9000;                          // this build's writer: its tags are read
+        h.MP[0].MinSpeed = 700;
+        h.MP[0].MaxSpeed = 11000;
+        h.FileSaveDefaultSettings(f, 1);
+        Harmonizer g = new Harmonizer();
+        int Flag;
+        Func<string[]> Shown = () => new[] { Field<System.Windows.Forms.TextBox>(g, "textBoxSpindleSpeed").Text,
+            g.HistoryValue(0, 7, out Flag), g.HistoryValue(0, 12, out Flag), g.HistoryValue(0, 13, out Flag) };
+        Call(g, "FileOpen", f, 0);
+        Assert.Equal(new[] { "9000", "9000", "700", "11000" }, Shown());
+        // A file without them, as the first commit's writers make it.
+        File.WriteAllText(f, System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(f), "<(TunedSpeed|MinSpeed|MaxSpeed)_rpm>.*", ""));
+        Call(g, "FileOpen", f, 0);
+        Assert.Equal(new[] { "8000", "8000", "500", "12000" }, Shown());
+        File.Delete(f);
+    }
+
+    [Fact]
     public void OpenReadsTheOlderBinaryFileAndMakesAnAbsoluteFilterWidthAPercentage()
     {
         string f = Path.Combine(Path.GetTempPath(), "HarmonizerBinaryTest.hr4");

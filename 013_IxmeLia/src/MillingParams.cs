@@ -99,7 +99,7 @@ namespace IxmeLia
 		/// <summary>
 		/// Reads the CuttingParameters element at position Index. Returns 0 on success, 1 if any
 		/// child failed to parse, and -1 if there is no such element. Fields that are missing or
-		/// cannot be parsed keep their current values.
+		/// cannot be parsed keep their current values, but for the tuned speed and speed limits.
 		/// </summary>
 		public int FileRead(XmlDocument Doc, int Index)
 		{
@@ -156,6 +156,17 @@ namespace IxmeLia
 					{
 						Status = 1;
 					}
+				}
+				// A run without a tuned speed takes its spindle speed, one without speed limits its
+				// machine's (the binary reader and the machine dialog do the same).
+				if (NodeList[Index]["TunedSpeed_rpm"] == null) this.TunedSpeed = this.SpindleSpeed;
+				XmlNodeList Machines = Doc.GetElementsByTagName("MachineParameters");
+				if (NodeList[Index]["MaxSpeed_rpm"] == null && Machines.Count > Index)
+				{
+					MachineParams M = new MachineParams();
+					M.FileRead(Machines[Index]);
+					this.MinSpeed = M.MinSpeed;
+					this.MaxSpeed = M.MaxSpeed;
 				}
 			}
 			else
