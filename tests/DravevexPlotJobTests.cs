@@ -364,6 +364,25 @@ namespace IxmeLia.Tests
         }
 
         /// <summary>
+        /// The stability tab's boxes show the cut that a stability plot hands over.
+        /// </summary>
+        [Fact]
+        public void StabilityTabShowsThePlottedCut()
+        {
+            var Tick = CloseDialogs();
+            DRAVEVEX F = Start(MeasuredFile());
+            try
+            {
+                var Plot = Get<IxmeLiaPlot>(F, "MaxPlot1");
+                Plot.SetUnits(1);
+                Get<CutParams>(F, "Cut").DepthOfCut = 0.002;
+                Call(F, "menuPlot_Click", Get<ToolStripMenuItem>(F, "menuPlotDOC"), EventArgs.Empty);
+                Assert.Equal("2.00", Plot.tbLobeDepthOfCut.Text);
+            }
+            finally { Tick.Stop(); F.Dispose(); }
+        }
+
+        /// <summary>
         /// Rentero tab: a sweep chosen after another sweep's plot computes its own 41 lines.
         /// </summary>
         [Fact]

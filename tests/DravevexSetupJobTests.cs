@@ -112,6 +112,19 @@ namespace IxmeLia.Tests
 			Assert.Contains("MessageBoxForm: Incomplete Form", Seen);
 		}
 
+		[Fact]
+		public void SensorsPageShowsTheCalibrationInItsUnitPair()
+		{
+			Start();
+			SensorParams Hammer = Field<DravevexChannel[]>("Ch")[0].StimSensor;
+			Hammer.UnitDen = 2;					// V/N
+			Hammer.SetUserCalibration(0.00225);
+			Click("menuSetup_Click", Field<object>("menuSensors"));
+			UserControl Page = Field<DlgDravevexSetup>("SetupDlg").Pop;
+			Assert.Equal("0.00225", Page.Controls.Find("tbStimCal", true)[0].Text);
+			Assert.Equal("V/N", Page.Controls.Find("lbStimUnits", true)[0].Text);
+		}
+
 		/// <summary>Connects the DT9837 (device "0") as Preferences leaves it, through Hardware Test's offer.</summary>
 		void Connect()
 		{

@@ -657,6 +657,7 @@ namespace IxmeLia
         /// </summary>
         public void RedrawAll(bool Full)
         {
+            WriteToStability(0);        // the stability tab shows the lobe settings the program set
             if (G == null) return;
             if (Full)
             {

@@ -292,7 +292,7 @@ namespace IxmeLia
 		private PopMenuItems Pop;
 		private DravevexData Data;
 		private MachineParams Machine;
-		private int[] DECFACTOR;
+		public int[] DECFACTOR;
 		private IxmeLiaPlotTabRentero RenteroTab;
 		private MaterialParams Material;
 		private HolderParams Holder;

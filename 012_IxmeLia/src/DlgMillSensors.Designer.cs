@@ -250,15 +250,15 @@ namespace IxmeLia
             this.cbBandwidth.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbBandwidth.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cbBandwidth.Items.AddRange(new object[] {
-            "0 (widest)",
-            "1",
-            "2",
-            "3",
-            "4",
-            "5",
-            "6",
-            "7",
-            "8 (narrowest)"});
+            "20000 Hz",
+            "10000 Hz",
+            "5000 Hz",
+            "2000 Hz",
+            "1000 Hz",
+            "500 Hz",
+            "200 Hz",
+            "100 Hz",
+            "8000 Hz"});
             this.cbBandwidth.Location = new System.Drawing.Point(210, 316);
             this.cbBandwidth.Name = "cbBandwidth";
             this.cbBandwidth.Size = new System.Drawing.Size(200, 24);

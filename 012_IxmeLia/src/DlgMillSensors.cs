@@ -69,6 +69,10 @@ namespace IxmeLia
                 }
             }
             tbStimCal.ReadOnly = tbRespCal.ReadOnly = (DataCollector == 1);
+            // The bands of the device that DRAVEVEX has set up, in Hz as its printout names them.
+            DlgDravevexSetup Setup = ParentForm as DlgDravevexSetup;
+            for (int i = 0; Setup != null && i < 9; i++)
+                cbBandwidth.Items[i] = string.Format("{0:F0} Hz", 40000d / Setup.DravevexParent.DECFACTOR[i]);
             Sel = DravevexP.ActiveChannel;
             Set();
         }
@@ -107,7 +111,7 @@ namespace IxmeLia
             }
             cb.SelectedIndex = Found;
             tb.Text = Sensor.GetUserCalibration().ToString("G5");
-            lb.Text = "mV/" + Sensor.GetUserUnits();
+            lb.Text = SensorInfo.Units[Sensor.UnitNum] + "/" + SensorInfo.Units[Sensor.UnitDen];
         }
 
         public void Get()

@@ -15,9 +15,9 @@ namespace IxmeLia
             this.lbSLE.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lbSLE.Location = new System.Drawing.Point(320, 340);
             this.lbSLE.Name = "lbSLE";
-            this.lbSLE.Size = new System.Drawing.Size(150, 22);
+            this.lbSLE.Size = new System.Drawing.Size(70, 22);
             this.lbSLE.TabIndex = 0;
-            this.lbSLE.Text = "Surface Location Error";
+            this.lbSLE.Text = "SLE/CDD";
             this.lbSLE.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // cbSLE
@@ -26,11 +26,11 @@ namespace IxmeLia
             this.cbSLE.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cbSLE.Items.AddRange(new object[] {
             "Off",
-            "On",
-            "On, both directions"});
-            this.cbSLE.Location = new System.Drawing.Point(476, 340);
+            "Surface Location Error",
+            "Cutter Dynamic Displacement"});
+            this.cbSLE.Location = new System.Drawing.Point(396, 340);
             this.cbSLE.Name = "cbSLE";
-            this.cbSLE.Size = new System.Drawing.Size(138, 24);
+            this.cbSLE.Size = new System.Drawing.Size(218, 24);
             this.cbSLE.TabIndex = 1;
             this.cbSLE.SelectionChangeCommitted += new System.EventHandler(this.cb_SelectionChangeCommitted);
             // 
