@@ -112,17 +112,25 @@ namespace IxmeLia.Tests
 			Assert.Contains("MessageBoxForm: Incomplete Form", Seen);
 		}
 
+		/// <summary>With Y active the Sensors page shows and edits channel 0, which OK copies to all.</summary>
 		[Fact]
-		public void SensorsPageShowsTheCalibrationInItsUnitPair()
+		public void SensorsPageEditsChannelZeroInItsUnitPair()
 		{
 			Start();
-			SensorParams Hammer = Field<DravevexChannel[]>("Ch")[0].StimSensor;
-			Hammer.UnitDen = 2;					// V/N
-			Hammer.SetUserCalibration(0.00225);
+			DravevexChannel[] Ch = Field<DravevexChannel[]>("Ch");
+			Ch[0].StimSensor.UnitDen = 2;			// V/N
+			Ch[0].StimSensor.SetUserCalibration(0.00225);
+			Ch[1].Enable = 1;
+			Field<DravevexParams>("P").ActiveChannel = 1;
 			Click("menuSetup_Click", Field<object>("menuSensors"));
-			UserControl Page = Field<DlgDravevexSetup>("SetupDlg").Pop;
-			Assert.Equal("0.00225", Page.Controls.Find("tbStimCal", true)[0].Text);
-			Assert.Equal("V/N", Page.Controls.Find("lbStimUnits", true)[0].Text);
+			DlgDravevexSetup S = Field<DlgDravevexSetup>("SetupDlg");
+			Assert.Equal("0.00225", S.Pop.Controls.Find("tbStimCal", true)[0].Text);
+			Assert.Equal("V/N", S.Pop.Controls.Find("lbStimUnits", true)[0].Text);
+			S.Pop.Controls.Find("tbTrigger", true)[0].Text = "200";
+			((CheckBox)S.Pop.Controls.Find("ckDoubleHit", true)[0]).Checked = false;
+			Press(S, "bnOK_Click");
+			Assert.Equal(200.0, Ch[1].Trigger);
+			Assert.Equal(0, Ch[1].StimDouble);
 		}
 
 		/// <summary>Connects the DT9837 (device "0") as Preferences leaves it, through Hardware Test's offer.</summary>
@@ -172,8 +180,9 @@ namespace IxmeLia.Tests
 			Application.DoEvents();
 			D.MaxPlot1.bnMain4.Select();		// a click leaves the focus on the button, on the tab page
 			D.menuPractice_Click(D.MaxPlot1.bnMain4, EventArgs.Empty);
-			Pump(3);
-			Assert.True(Field<int>("PracticeHit") > 0);
+			Pump(6);
+			// each hit re-arms, and each start sees its first tap after 1.125 s: one hit per tap
+			Assert.InRange(Field<int>("PracticeHit"), 1, 4);
 			Click("bnDravevexAutoOK_Click", D.MaxPlot1.bnDravevexAutoOK);
 		}
 

@@ -53,6 +53,7 @@ namespace IxmeLia
             // cbChannel
             // 
             this.cbChannel.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbChannel.Enabled = false;
             this.cbChannel.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cbChannel.Location = new System.Drawing.Point(140, 12);
             this.cbChannel.Name = "cbChannel";

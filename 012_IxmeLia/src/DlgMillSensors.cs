@@ -6,8 +6,8 @@ namespace IxmeLia
 {
     /// <summary>
     /// The Sensors page: the stimulus and response sensors of each measured channel, picked from
-    /// SensorDB or calibrated by hand, the trigger, and the bandwidth (DravevexP.Bandwidth). Like
-    /// DlgMillAdvanced it edits Channel[Sel], the channel chosen at the top. A data collector
+    /// SensorDB or calibrated by hand, the trigger, and the bandwidth (DravevexP.Bandwidth). It
+    /// edits Channel[0], whose settings DRAVEVEX copies to every channel after OK. A data collector
     /// picks sensors from the database only.
     /// </summary>
     public partial class DlgMillSensors : UserControl
@@ -73,7 +73,7 @@ namespace IxmeLia
             DlgDravevexSetup Setup = ParentForm as DlgDravevexSetup;
             for (int i = 0; Setup != null && i < 9; i++)
                 cbBandwidth.Items[i] = string.Format("{0:F0} Hz", 40000d / Setup.DravevexParent.DECFACTOR[i]);
-            Sel = DravevexP.ActiveChannel;
+            Sel = 0;
             Set();
         }
 

@@ -142,7 +142,8 @@ namespace OpenLayers.Base
 
     /// <summary>
     /// Fills one queued buffer after another with interleaved frames (one value per channel list
-    /// entry) while running. The counter entry counts 20 tachometer pulses a second.
+    /// entry) while running, on the worker of the latest Start. The counter entry counts 20
+    /// tachometer pulses a second.
     /// </summary>
     public class AnalogInputSubsystem : SubsystemBase
     {
@@ -191,7 +192,7 @@ namespace OpenLayers.Base
             BlockClock Timer = new BlockClock();
             long Position = 0;
             double Rate = Clock.Frequency;
-            while (State == SubsystemState.Running)
+            while (State == SubsystemState.Running && Worker == Thread.CurrentThread)
             {
                 OlBuffer Buffer = BufferQueue.Next();
                 if (Buffer == null)
@@ -211,7 +212,7 @@ namespace OpenLayers.Base
                     }
                 Position += Frames;
                 Thread.Sleep(Timer.WaitFor(Position, Rate));
-                if (State != SubsystemState.Running)
+                if (State != SubsystemState.Running || Worker != Thread.CurrentThread)
                     return;
                 Buffer.ValidSamples = Buffer.Values.Length;
                 RaiseBufferDone(Buffer);
