@@ -6,8 +6,8 @@ namespace IxmeLia
 {
     /// <summary>
     /// The Sensors page: the stimulus and response sensors of each measured channel, picked from
-    /// SensorDB or calibrated by hand, the trigger, and the bandwidth (DravevexP.Bandwidth). Like
-    /// DlgMillAdvanced it edits Channel[Sel], the channel chosen at the top. A data collector
+    /// SensorDB or calibrated by hand, the trigger, and the bandwidth (DravevexP.Bandwidth). It
+    /// edits Channel[0], whose settings DRAVEVEX copies to every channel after OK. A data collector
     /// picks sensors from the database only.
     /// </summary>
     public partial class DlgMillSensors : UserControl
@@ -69,7 +69,13 @@ namespace IxmeLia
                 }
             }
             tbStimCal.ReadOnly = tbRespCal.ReadOnly = (DataCollector == 1);
-            Sel = DravevexP.ActiveChannel;
+            // The bands of the device that DRAVEVEX has set up, in Hz as its printout names them
+            // (with no device set up, the DT9837B's of the designer).
+            DlgDravevexSetup Setup = ParentForm as DlgDravevexSetup;
+            for (int i = 0; Setup != null && i < 9; i++)
+                if (Setup.DravevexParent.DECFACTOR[i] > 0)
+                    cbBandwidth.Items[i] = string.Format("{0:F0} Hz", 40000d / Setup.DravevexParent.DECFACTOR[i]);
+            Sel = 0;
             Set();
         }
 
@@ -107,7 +113,7 @@ namespace IxmeLia
             }
             cb.SelectedIndex = Found;
             tb.Text = Sensor.GetUserCalibration().ToString("G5");
-            lb.Text = "mV/" + Sensor.GetUserUnits();
+            lb.Text = SensorInfo.Units[Sensor.UnitNum] + "/" + SensorInfo.Units[Sensor.UnitDen];
         }
 
         public void Get()
