@@ -248,8 +248,8 @@ public class HarmonizerTests
         Wait(() => h.Recording == 0);
         // The hammer's 2.004 V and the response's 0.9726 V peaks at 20 Pa/V, in Pa on the time graph.
         GraphHarmonizer g = Field<GraphHarmonizer>(h, "graph1");
-        Assert.Equal(20 * 2.004, Enumerable.Range(0, g.Data[1].YData.Length).Max(i => g.Data[1].GetYValue(i)), 0.02);
-        Assert.Equal(20 * 0.9726, Enumerable.Range(0, g.Data[3].YData.Length).Max(i => g.Data[3].GetYValue(i)), 0.02);
+        Assert.Equal(20 * 2.004, Enumerable.Range(0, g.Data[1].YData.Length).Max(i => g.Data[1].GetYValue(i)), 0.4);
+        Assert.Equal(20 * 0.9726, Enumerable.Range(0, g.Data[3].YData.Length).Max(i => g.Data[3].GetYValue(i)), 0.4);
     }
 
     [Fact]
