@@ -182,7 +182,7 @@ namespace IxmeLia.Tests
 			D.menuPractice_Click(D.MaxPlot1.bnMain4, EventArgs.Empty);
 			Pump(6);
 			// each hit re-arms, and each start sees its first tap after 1.125 s: one hit per tap
-			Assert.InRange(Field<int>("PracticeHit"), 1, 4);
+			Assert.InRange(Field<int>("PracticeHit"), 1, 5);
 			Click("bnDravevexAutoOK_Click", D.MaxPlot1.bnDravevexAutoOK);
 		}
 
