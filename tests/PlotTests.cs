@@ -58,6 +58,15 @@ namespace IxmeLia.Tests
             return plot;
         }
 
+        /// <summary>The pane painted through its own paint handler, into a bitmap of its size.</summary>
+        static Bitmap Painted(IxmeLiaPlotPane pane)
+        {
+            var bmp = new Bitmap(pane.GraphBox.Width, pane.GraphBox.Height);
+            using (var g = Graphics.FromImage(bmp))
+                pane.GraphBox_Paint(pane.GraphBox, new PaintEventArgs(g, pane.GraphBox.ClientRectangle));
+            return bmp;
+        }
+
         [Fact]
         public void PaneSeriesIsRangedAndDrawnInsideItsAxisBox()
         {
@@ -97,11 +106,7 @@ namespace IxmeLia.Tests
             plot.GraphComputeRange(0, out r);
             plot.GraphSetRange(0, 0, r);
             var pane = plot.G[0];
-            using (var bmp = new Bitmap(pane.GraphBox.Width, pane.GraphBox.Height))
-            using (var g = Graphics.FromImage(bmp))
-            {
-                pane.GraphBox_Paint(pane.GraphBox, new PaintEventArgs(g, pane.GraphBox.ClientRectangle));
-            }
+            Painted(pane).Dispose();
             int px = (int)System.Math.Round(pane.XToPixel(30));
             pane.GraphBox_MouseDown(pane.GraphBox, new MouseEventArgs(MouseButtons.Left, 1, px, pane.PlotBox.Top + 5, 0));
             pane.GraphBox_MouseUp(pane.GraphBox, new MouseEventArgs(MouseButtons.Left, 1, px, pane.PlotBox.Top + 5, 0));
@@ -120,10 +125,8 @@ namespace IxmeLia.Tests
             foreach (int look in new[] { 7, 100, 101, 102 })
             {
                 plot.SetSeriesLook(3, look, Color.Blue, 1, Color.Black);
-                using (var bmp = new Bitmap(pane.GraphBox.Width, pane.GraphBox.Height))
-                using (var g = Graphics.FromImage(bmp))
+                using (var bmp = Painted(pane))
                 {
-                    pane.GraphBox_Paint(pane.GraphBox, new PaintEventArgs(g, pane.GraphBox.ClientRectangle));
                     // 7: the top left corner of the marker at point 30; 100-102: the dashed line's
                     // point 30 (speed 1 % up, depth 20 % down), well off the series' line
                     float x = look == 7 ? pane.XToPixel(30) - 4 : pane.XToPixel(30.3), y = pane.YToPixel(look == 7 ? 900 : 720, 0) - (look == 7 ? 4 : 0);
@@ -162,9 +165,7 @@ namespace IxmeLia.Tests
             plot.GraphSetRange(0, 0, r);
             plot.LinkXAxes = 1;
             var pane = plot.G[0];
-            using (var bmp = new Bitmap(pane.GraphBox.Width, pane.GraphBox.Height))
-            using (var g = Graphics.FromImage(bmp))
-                pane.GraphBox_Paint(pane.GraphBox, new PaintEventArgs(g, pane.GraphBox.ClientRectangle));
+            Painted(pane).Dispose();
             int x1 = (int)pane.XToPixel(10), x2 = (int)pane.XToPixel(20);
             pane.GraphBox_MouseDown(pane.GraphBox, new MouseEventArgs(MouseButtons.Left, 1, x1, pane.PlotBox.Top + 10, 0));
             pane.GraphBox_MouseUp(pane.GraphBox, new MouseEventArgs(MouseButtons.Left, 1, x2, pane.PlotBox.Top + 60, 0));
