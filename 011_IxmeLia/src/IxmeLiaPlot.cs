@@ -1379,8 +1379,8 @@ namespace IxmeLia
 
         /// <summary>
         /// Lists the modes under the header's columns (frequency, stiffness, damping in percent, mass
-        /// and peak flexibility 1/(2 k zeta)); a disabled mode is marked with *. Also shows the count and the static
-        /// stiffness of the enabled modes in series.
+        /// and peak flexibility 1/(2 k zeta)); a disabled mode is marked with *. Also shows the count
+        /// and the static stiffness of the enabled modes in series.
         /// </summary>
         private void UpdateModes()
         {
