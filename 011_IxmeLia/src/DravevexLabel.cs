@@ -47,6 +47,12 @@ namespace IxmeLia
 			switch (Plot)
 			{
 				case 18: return("Oriented FRF");
+				case 19: return("Hammer and Accelerometer Input");
+				case 20: return("Hammer and Accelerometer Input: Frequency");
+				case 21: return("Single Hit");
+				case 22: return("Each Hit");
+				case 23: return("Each Hit: Spectrum");
+				case 24: return("Each Hit: PSD");
 				case 25: return("Real/Imag All");
 				case 26: return("Coherence/Flexibility All");
 				case 27: return("Relative FRF All");
@@ -77,7 +83,9 @@ namespace IxmeLia
 		/// <summary>
 		/// The name of a plot series. Series 0-11 are the real and imaginary parts of the six
 		/// channels, 12-23 their coherence and flexibility, 24-35 the relative FRFs and 36-37
-		/// the oriented FRF; real parts start with "Real ", which the magnitude view drops. The
+		/// the oriented FRF; real parts start with "Real ", which the magnitude view drops. 38-47
+		/// are the hammer and response inputs of the hit plots 19-24, 68-75 the tool tip's real,
+		/// imaginary, flexibility and phase in X and Y (RCSA plots 62-67). The
 		/// stability plots show 50-67 and 78-96: chatter limits and frequencies, process limits,
 		/// resonance lines, the cut's and current conditions' points, SLE and cutter displacement.
 		/// </summary>
@@ -89,6 +97,12 @@ namespace IxmeLia
 				return((Series % 2 == 0 ? "Coherence " : "Flexibility ") + Channel[(Series - 12) / 2]);
 			if (Series >= 24 && Series <= 35)
 				return((Series % 2 == 0 ? "Real " : "Imag ") + "Relative FRF " + ((Series - 24) / 2 + 1).ToString());
+			if (Series >= 38 && Series <= 47)
+				return(new string[] { "Hammer Input", "Accelerometer Input", "Hammer Spectrum", "Accelerometer Spectrum",
+					"Stimulus", "Response", "Stimulus Spectrum", "Response Spectrum", "Stimulus PSD", "Response PSD" }[Series - 38]);
+			if (Series >= 68 && Series <= 75)
+				return((Series < 72 ? (Series % 2 == 0 ? "Real " : "Imag ") : (Series % 2 == 0 ? "Flexibility " : "Phase "))
+					+ "Tool Tip " + ((Series / 2) % 2 == 0 ? "X-Direction" : "Y-Direction"));
 			if (Series >= 50 && Series <= 55)
 				return(Series % 2 == 0 ? "Chatter Limit" : "Chatter Frequency");
 			if (Series >= 56 && Series <= 67)
