@@ -18,7 +18,7 @@ public class HarmonizerTests
     }
 
     // A 10000 rpm, 4-flute cut: tooth passing at 666.7 Hz, a 16384-point spectrum.
-    static Harmonizer Cut(double ChatterAmplitude, double Threshold)
+    static Harmonizer Cut(double ChatterAmplitude, double Threshold, double Noise = 2000)
     {
         Harmonizer h = new Harmonizer();
         h.MP[0].SpindleSpeed = 10000;
@@ -34,7 +34,7 @@ public class HarmonizerTests
         h.SP[0].SoundDataA = new short[Rate];
         for (int i = 0; i < Rate; i++)
             h.SP[0].SoundDataA[i] = (short)(3000 * Math.Sin(2 * Math.PI * 10000 * 4 / 60.0 * i / Rate)
-                + ChatterAmplitude * Math.Sin(2 * Math.PI * 2345 * i / Rate) + 2000 * (r.NextDouble() - 0.5));
+                + ChatterAmplitude * Math.Sin(2 * Math.PI * 2345 * i / Rate) + Noise * (r.NextDouble() - 0.5));
         return h;
     }
 
@@ -60,6 +60,10 @@ public class HarmonizerTests
         int Flag;
         Assert.Equal("CHATTER", h.HistoryValue(0, 28, out Flag));
         Assert.Equal(1, Flag);
+        // Chatter at 3.5 x tooth passing is beyond a highest stable lobe of 3: the process-damping speed, 0.9 x 10000 rpm.
+        h.CP[0].MaxLobe = 3;
+        h.CalculateAllAlarms();
+        Assert.Equal(9000, h.CP[0].HarmonizerSpeed);
 
         // The tooth-passing tone, over the threshold too, is filtered out: without chatter the cut is stable.
         h = Cut(0, 1000);
@@ -70,15 +74,15 @@ public class HarmonizerTests
     [Fact]
     public void ThresholdEstimatedOnAStableCutCatchesChatter()
     {
-        Harmonizer h = Cut(0, 1e12);
-        h.CP[0].EstimationFactor = 20;
+        // A quiet cut; the default EstimationFactor of 100 % puts the threshold on the recording's peak.
+        Harmonizer h = Cut(0, 1e12, 30);
         h.CalculateAllAlarms();
         h.EstimateChatterThreshold();
         double t = h.CP[0].ThresholdValues[0];
         Assert.True(t > 0 && t < 1e12);
         Assert.Equal(0, h.CalculateAllAlarms());
 
-        Harmonizer c = Cut(8000, t);
+        Harmonizer c = Cut(8000, t, 30);
         Assert.Equal(1, c.CalculateAllAlarms());
     }
 

@@ -151,9 +151,9 @@ namespace IxmeLia {
 	}
 
 	/// <summary>
-	/// Dynamic threshold: each band of ThresholdValues becomes EstimationFactor times the mean
-	/// filtered magnitude in that band, so the spectrum just recorded (taken as stable) stays
-	/// below it.
+	/// Dynamic threshold: each band of ThresholdValues becomes the peak filtered magnitude in that
+	/// band scaled by EstimationFactor percent, so the spectrum just recorded (taken as stable)
+	/// stays below it at 100 or more.
 	/// </summary>
 	public void EstimateChatterThreshold() {
 		int i,k,n,Lo,Hi,Bands;
@@ -166,17 +166,17 @@ namespace IxmeLia {
 		Hi = Math.Min(n/2-1,(int)(CP[Num].ChatterMax/dF));
 		if (Hi <= Lo) return;
 		Bands = (CP[Num].ThresholdValues == null || CP[Num].ThresholdValues.Length == 0) ? 1 : CP[Num].ThresholdValues.Length;
-		double[] Sum = new double[Bands];
+		double[] Peak = new double[Bands];
 		int[] Count = new int[Bands];
 		for (i=Lo;i<=Hi;i++) {
 			if (FFT_Chatter[i] == 0) continue;		/* notched out */
 			k = Math.Min(Bands-1,(i-Lo)*Bands/(Hi-Lo+1));
-			Sum[k] += FFT_Chatter[i];
+			Peak[k] = Math.Max(Peak[k],FFT_Chatter[i]);
 			Count[k]++;
 		}
 		CP[Num].ThresholdValues = new double[Bands];
 		for (k=0;k<Bands;k++) {
-			if (Count[k] > 0) CP[Num].ThresholdValues[k] = CP[Num].EstimationFactor*Sum[k]/Count[k];
+			if (Count[k] > 0) CP[Num].ThresholdValues[k] = CP[Num].EstimationFactor/100.0*Peak[k];
 			else CP[Num].ThresholdValues[k] = (k > 0) ? CP[Num].ThresholdValues[k-1] : 0;
 		}
 		Modified = 1;
@@ -282,6 +282,7 @@ namespace IxmeLia {
 
 		if (ChatterFreq <= 0 || Tool[Num].Flutes <= 0 || MP[Num].TunedSpeed <= 0) return 0;
 		Best = 0;
+		if (60.0*ChatterFreq/(MP[Num].TunedSpeed*Tool[Num].Flutes) <= Math.Max(1,CP[Num].MaxLobe))
 		for (N=1;N<=Math.Max(1,CP[Num].MaxLobe);N++) {
 			s = 60.0*ChatterFreq/(Tool[Num].Flutes*N)*CP[Num].LobeSizeMax;
 			if (MP[Num].MaxSpeed > 0 && s > MP[Num].MaxSpeed) continue;
