@@ -450,7 +450,7 @@ namespace IxmeLia
 			if (MaxSpeed < 10) MaxSpeed = 10000;
 			double Step = MaxSpeed / (LobePoints - 1);
 			double[] Depth, Chatter;
-			if (!LimitCurve(S, Offset, Cut, Tool, Material, FreqRes, Modes, Step, out Depth, out Chatter)) return false;
+			if (!LimitCurve(S, Offset, Cut, Tool, Material, FreqRes, Modes, Step, P.MachineType, out Depth, out Chatter)) return false;
 
 			int N = Math.Max(1, Tool.Flutes);
 			double[] Power = new double[LobePoints];
@@ -484,7 +484,7 @@ namespace IxmeLia
 						C.Copy(Cut);
 						if (Type == 0) C.WidthOfCut = Tool.CutDiameter * (k + 1) / Count;
 						else C.CutDirection = 360.0 * k / Count;
-						if (!LimitCurve(S, Offset, C, Tool, Material, FreqRes, Modes, Step, out D, out F)) continue;
+						if (!LimitCurve(S, Offset, C, Tool, Material, FreqRes, Modes, Step, P.MachineType, out D, out F)) continue;
 					}
 					for (int i = 0; i < LobePoints; i++)
 					{
@@ -526,16 +526,21 @@ namespace IxmeLia
 			S.XOffset = 0;
 		}
 
-		/// <summary>The limiting depth and chatter frequency of one cut over the lobe speeds.</summary>
+		/// <summary>
+		/// The limiting depth and chatter frequency of one cut over the lobe speeds. Plunge milling
+		/// (Machine 6) takes its engaged angles from Cut.PlungeStartAngle..PlungeEndAngle; turning
+		/// (1) has one edge always in the cut, whatever Tool.Flutes holds.
+		/// </summary>
 		static bool LimitCurve(MaxPlotSeries[] S, int Offset, CutParams Cut, ToolParams Tool, MaterialParams Material,
-			double FreqRes, ModalParams Modes, double Step, out double[] Depth, out double[] Chatter)
+			double FreqRes, ModalParams Modes, double Step, int Machine, out double[] Depth, out double[] Chatter)
 		{
 			double Start, Exit;
 			ToothAngles(Cut, Tool, out Start, out Exit);
+			if (Machine == 6) { Start = Cut.PlungeStartAngle + 90; Exit = Cut.PlungeEndAngle + 90; }
 			double A, B, C, D;
 			OrientationFactors(Start, Exit, Cut.CutDirection, out A, out B, out C, out D);
-			int N = Math.Max(1, Tool.Flutes);
-			double Nt = N * Math.Abs(Exit - Start) / 360.0;
+			int N = (Machine == 1) ? 1 : Math.Max(1, Tool.Flutes);
+			double Nt = (Machine == 1) ? 1 : N * Math.Abs(Exit - Start) / 360.0;
 
 			MaxPlotSeries R = new MaxPlotSeries();
 			MaxPlotSeries I = new MaxPlotSeries();

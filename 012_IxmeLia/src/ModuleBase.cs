@@ -71,7 +71,7 @@ namespace IxmeLia
 
 	public class ModuleBoring : ModuleBase
 	{
-		public ModuleBoring() { TwoDirections("Depth of Cut", "Diametral Stock Removal"); }
+		public ModuleBoring() { TwoDirections("Feed per Revolution", "Diametral Stock Removal"); }
 	}
 
 	public class ModuleFacing : ModuleBase
