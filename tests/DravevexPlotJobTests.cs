@@ -364,6 +364,45 @@ namespace IxmeLia.Tests
         }
 
         /// <summary>
+        /// Milling lobes: plot 69 draws the lobes of the cut direction turned by 90 degrees, plot 28
+        /// the torque limit (11 kW reached at 6000 rpm: 11 kW x 60 / (Ks ae fz N 6000)) and the flute
+        /// length, and the Y=X symmetry answer gives Y the X relative FRF.
+        /// </summary>
+        [Fact]
+        public void MillingLobesTurnTheAlternateOrientationShowLimitsAndApplySymmetry()
+        {
+            var Tick = CloseDialogs(f => { if (f.Text.Contains("Y-Direction")) f.DialogResult = DialogResult.OK; });
+            DRAVEVEX F = Start(MeasuredFile());
+            try
+            {
+                var Plot = Get<IxmeLiaPlot>(F, "MaxPlot1");
+                var Cut = Get<CutParams>(F, "Cut");
+                Cut.WidthOfCut = 0.01; Cut.ChipLoad = 1e-4; Cut.CutType = 1; Cut.CutDirection = 90;
+                var Tool = Get<ToolParams>(F, "Tool");
+                Tool.Flutes = 3; Tool.CutDiameter = 0.02; Tool.CutLength = 0.03;
+                Get<MaterialParams>(F, "Material").Ks = 1e9;
+                var Machine = Get<MachineParams>(F, "Machine");
+                Machine.Power = 11000; Machine.TorqueMax = 55; Machine.MaxSpeed = 15000;
+                F.ShowNewMaxPlot(28);
+                var Turned = Plot.S[50].YData;
+                Assert.Equal(11000 * 60.0 / (3000 * 6000), Plot.S[56].YData[4000], 6);
+                Assert.Equal(0.03, Plot.S[59].YData[4000]);
+                Assert.Contains(56, Plot.G[0].Ser);
+                Assert.Contains(59, Plot.G[0].Ser);
+
+                Cut.CutDirection = 0;
+                F.ShowNewMaxPlot(69);
+                Assert.Equal(Turned, Plot.S[50].YData);
+
+                Get<StabilityParams>(F, "Stability").RelFRF[1] = 0;
+                F.ShowNewMaxPlot(28);
+                Assert.Equal(Plot.S[24].YData, Plot.S[26].YData);
+                Assert.Contains(Plot.S[26].YData, y => y != 0);
+            }
+            finally { Tick.Stop(); F.Dispose(); }
+        }
+
+        /// <summary>
         /// Modal tab in English units: Add at 800 Hz on plot 12's imaginary pane reads the peak in
         /// m/N, so the file's mode (k 2.5e7 N/m, zeta 0.03) comes back as 1.5e7 N/m at 5 %.
         /// </summary>

@@ -141,6 +141,9 @@ namespace IxmeLia
 		public static bool CalcRelFRF(int Ch, DravevexPreferenceParams Prefs, DravevexParams P, DravevexChannel[] Channels,
 			CutParams Cut, StabilityParams Stability, double FreqRes, MaxPlotSeries[] S, int Offset, MaxPlotSeries Real, MaxPlotSeries Imag)
 		{
+			// Symmetric 1 gives Y the X relative FRF, 2 gives X the Y one.
+			if (Ch == 1 && Stability.Symmetric == 1) Ch = 0;
+			else if (Ch == 0 && Stability.Symmetric == 2) Ch = 1;
 			MaxPlotSeries SR = S[Offset + Ch * 2];
 			MaxPlotSeries SI = S[Offset + Ch * 2 + 1];
 			if (P.MachineType == 3)
@@ -438,7 +441,9 @@ namespace IxmeLia
 		/// Regenerative-chatter stability lobes of the cut at LobePoints spindle speeds from 0 to
 		/// MaxSpeed (rpm): the limiting depth of cut (m) into S[Offset+50], the chatter frequency
 		/// (Hz) into S[Offset+51], the power (W) at the limit into S[Offset+52] and the metal
-		/// removal rate (m^3/s) into S[Offset+54] (53 and 55 repeat the chatter frequency). The
+		/// removal rate (m^3/s) into S[Offset+54] (53 and 55 repeat the chatter frequency); at
+		/// offset 0 the axial feedrate (depth x speed x flutes) into S[95] and, for milling, the
+		/// process limits. Plots 69-71 turn the cut by 90 degrees (the alternate orientation). The
 		/// oriented FRF comes from the relative FRFs, or from Modes when they are given. Show3D,
 		/// when given, gets the lobes of the width (or direction) sweep. Returns false when the
 		/// FRF has no negative real part or the cut has no teeth engaged.
@@ -449,16 +454,26 @@ namespace IxmeLia
 		{
 			if (MaxSpeed < 10) MaxSpeed = 10000;
 			double Step = MaxSpeed / (LobePoints - 1);
+			if (NewPlot >= 69 && NewPlot <= 71)
+			{
+				// Plots 69-71: the alternate orientation, the cut direction plus 90 degrees.
+				CutParams Alternate = new CutParams();
+				Alternate.Copy(Cut);
+				Alternate.CutDirection += 90;
+				Cut = Alternate;
+			}
 			double[] Depth, Chatter;
 			if (!LimitCurve(S, Offset, Cut, Tool, Material, FreqRes, Modes, Step, out Depth, out Chatter)) return false;
 
 			int N = Math.Max(1, Tool.Flutes);
 			double[] Power = new double[LobePoints];
 			double[] MRR = new double[LobePoints];
+			double[] Feed = new double[LobePoints];
 			for (int i = 0; i < LobePoints; i++)
 			{
 				MRR[i] = Depth[i] * Cut.WidthOfCut * Cut.ChipLoad * N * (i * Step) / 60.0;
 				Power[i] = MRR[i] * Material.Ks;
+				Feed[i] = Depth[i] * (i * Step) * N;
 			}
 			SetLobeSeries(S[Offset + 50], Depth, Step);
 			SetLobeSeries(S[Offset + 51], Chatter, Step);
@@ -466,6 +481,11 @@ namespace IxmeLia
 			SetLobeSeries(S[Offset + 53], (double[])Chatter.Clone(), Step);
 			SetLobeSeries(S[Offset + 54], MRR, Step);
 			SetLobeSeries(S[Offset + 55], (double[])Chatter.Clone(), Step);
+			if (Offset == 0 && P != null)
+			{
+				SetLobeSeries(S[95], Feed, Step);
+				if (P.MachineType == 0 || P.MachineType == 3) ProcessLimits(P, Machine, Holder, Tool, Cut, Material, Step, S);
+			}
 
 			if (Show3D != null)
 			{
@@ -903,14 +923,40 @@ namespace IxmeLia
 			LimitSeries(S, 65, Machine.MaxMoment / (FperDepth * Lever), Tool, Cut, Material, SSstep);
 		}
 
-		static void LimitSeries(MaxPlotSeries[] S, int First, double Depth, ToolParams Tool, CutParams Cut, MaterialParams Material, double SSstep)
+		/// <summary>
+		/// Milling's process limits over the lobe speeds (step SSstep), each a depth with its power
+		/// and removal rate: the depth whose cutting torque Ks b ae fz N / (2 pi) reaches the
+		/// machine's (Machine.CalculateTorque: power, torque and torque curve) into S[56] to 58,
+		/// the flute length into 59 to 61, the interface limit into 65 to 67, and the speed limit
+		/// into 62 to 64, a vertical line from zero to the top of the lobes at the lower of the
+		/// tool's SpeedMax and the holder's MaxRPM. A limit without its inputs stays empty.
+		/// </summary>
+		static void ProcessLimits(DravevexParams P, MachineParams Machine, HolderParams Holder, ToolParams Tool, CutParams Cut,
+			MaterialParams Material, double SSstep, MaxPlotSeries[] S)
+		{
+			for (int k = 56; k <= 64; k++) S[k].YData = null;
+			double Force = Material.Ks * Cut.WidthOfCut * Cut.ChipLoad * Math.Max(1, Tool.Flutes);
+			if (Force > 0 && (Machine.Power > 0 || Machine.TorqueMax > 0 || Machine.TorqueSpeed != null))
+				LimitSeries(S, 56, 2 * Math.PI / Force, Tool, Cut, Material, SSstep, Machine);
+			if (Tool.CutLength > 0) AddFluteLengthSeries(P, Tool, Cut, Material, SSstep, S);
+			AddInterfaceLimitSeries(P, Machine, Holder, Tool, Cut, Material, SSstep, S);
+			double Speed = (Tool.SpeedMax > 0 && (Holder.MaxRPM <= 0 || Tool.SpeedMax < Holder.MaxRPM)) ? Tool.SpeedMax : Holder.MaxRPM;
+			if (Speed > 0)
+				for (int k = 0; k < 3; k++)
+					SetPoints(S[62 + k], new System.Collections.Generic.List<double> { Speed, Speed },
+						new System.Collections.Generic.List<double> { 0, System.Linq.Enumerable.Max(S[50 + 2 * k].YData) });
+		}
+
+		/// <summary>Depth (m) into S[First], power and removal rate into the next two; with Torque, Depth per N m of its torque.</summary>
+		static void LimitSeries(MaxPlotSeries[] S, int First, double Depth, ToolParams Tool, CutParams Cut, MaterialParams Material, double SSstep,
+			MachineParams Torque = null)
 		{
 			int N = Math.Max(1, Tool.Flutes);
 			double[] D = new double[LobePoints], W = new double[LobePoints], Q = new double[LobePoints];
 			for (int i = 0; i < LobePoints; i++)
 			{
-				D[i] = Depth;
-				Q[i] = Depth * Cut.WidthOfCut * Cut.ChipLoad * N * (i * SSstep) / 60.0;
+				D[i] = (Torque == null) ? Depth : Depth * Torque.CalculateTorque(i * SSstep);
+				Q[i] = D[i] * Cut.WidthOfCut * Cut.ChipLoad * N * (i * SSstep) / 60.0;
 				W[i] = Q[i] * Material.Ks;
 			}
 			SetLobeSeries(S[First], D, SSstep);
