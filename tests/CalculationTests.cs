@@ -94,7 +94,7 @@ namespace IxmeLia.Tests
         [Fact]
         public void StabilityLimitOfOneModeIsTheClosedFormMinimumDepth()
         {
-            MaxPlotSeries[] S = new MaxPlotSeries[60];
+            MaxPlotSeries[] S = new MaxPlotSeries[100];
             for (int i = 0; i < S.Length; i++) S[i] = new MaxPlotSeries();
             double[] re, im;
             DravevexCalculations.CalcFittedFRF(DravevexData.FRF_SIZE, 0.5, OneMode(), out re, out im);
@@ -110,7 +110,7 @@ namespace IxmeLia.Tests
             MaterialParams material = new MaterialParams();
             material.Ks = 2e9;
 
-            Assert.True(DravevexCalculations.CalcStability(null, new DravevexParams(), S, 0, cut, tool, null, new MachineParams(), material, null, 0.5, null, null, 28, 20000));
+            Assert.True(DravevexCalculations.CalcStability(null, new DravevexParams(), S, 0, cut, tool, new HolderParams(), new MachineParams(), material, null, 0.5, null, null, 28, 20000));
             double a, b, c, d;
             DravevexCalculations.CalcOrientationFactor(null, cut, tool, 0, out a, out b, out c, out d);
             // Slotting with two teeth: one tooth in the cut on average. Min Re G = -1/(4 k zeta (1+zeta)).
@@ -123,14 +123,14 @@ namespace IxmeLia.Tests
         {
             Func<int, double, int, double[]> Lobes = (machine, start, flutes) =>
             {
-                MaxPlotSeries[] S = Enumerable.Range(0, 60).Select(i => new MaxPlotSeries()).ToArray();
+                MaxPlotSeries[] S = Enumerable.Range(0, 100).Select(i => new MaxPlotSeries()).ToArray();
                 double[] re, im;
                 DravevexCalculations.CalcFittedFRF(DravevexData.FRF_SIZE, 0.5, OneMode(), out re, out im);
                 S[24].YData = re;
                 S[25].YData = im;
                 CutParams cut = new CutParams { CutType = 1, WidthOfCut = 0.005, PlungeStartAngle = start, PlungeEndAngle = 0 };
                 Assert.True(DravevexCalculations.CalcStability(null, new DravevexParams { MachineType = machine }, S, 0, cut, new ToolParams { Flutes = flutes, CutDiameter = 0.01 },
-                    null, new MachineParams(), new MaterialParams { Ks = 2e9 }, null, 0.5, null, null, 28, 20000));
+                    new HolderParams(), new MachineParams(), new MaterialParams { Ks = 2e9 }, null, 0.5, null, null, 28, 20000));
                 return S[50].YData;
             };
             // Plunge milling (6) lobes from its engaged angles; turning (1) is one edge whatever the flutes.

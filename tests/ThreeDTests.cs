@@ -43,7 +43,7 @@ namespace IxmeLia.Tests
         public void LobingSurfaceGetsTheLobesOfEachSweptWidth()
         {
             // One 500 Hz mode; a 10 mm two-flute cutter down milling, the width swept in two steps.
-            MaxPlotSeries[] S = new MaxPlotSeries[60];
+            MaxPlotSeries[] S = new MaxPlotSeries[100];
             for (int i = 0; i < S.Length; i++) S[i] = new MaxPlotSeries();
             ModeShape[] m = { new ModeShape { Frequency = 500, Stiffness = 2e7, Damping = 0.03 } };
             double[] re, im;
@@ -54,7 +54,7 @@ namespace IxmeLia.Tests
             CutParams cut = new CutParams { CutType = 2, WidthOfCut = 0.01, WidthSweepEnable = 1, WidthSweepSteps = 2 };
             using (var form = new IxmeLiaLobing3D())
             {
-                Assert.True(DravevexCalculations.CalcStability(null, new DravevexParams(), S, 0, cut, tool, null, new MachineParams(), new MaterialParams { Ks = 2e9 }, null, 0.5, form, null, 28, 20000));
+                Assert.True(DravevexCalculations.CalcStability(null, new DravevexParams(), S, 0, cut, tool, new HolderParams(), new MachineParams(), new MaterialParams { Ks = 2e9 }, null, 0.5, form, null, 28, 20000));
                 float[] half = Enumerable.Range(0, 10001).Select(i => form.LobeData[0, i]).ToArray();
                 float[] full = Enumerable.Range(0, 10001).Select(i => form.LobeData[1, i]).ToArray();
                 // The full width is the cut's own limit; half the width cuts deeper.

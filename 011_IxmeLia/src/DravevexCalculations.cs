@@ -481,7 +481,7 @@ namespace IxmeLia
 			SetLobeSeries(S[Offset + 53], (double[])Chatter.Clone(), Step);
 			SetLobeSeries(S[Offset + 54], MRR, Step);
 			SetLobeSeries(S[Offset + 55], (double[])Chatter.Clone(), Step);
-			if (Offset == 0 && P != null)
+			if (Offset == 0)
 			{
 				SetLobeSeries(S[95], Feed, Step);
 				if (P.MachineType == 0 || P.MachineType == 3) ProcessLimits(P, Machine, Holder, Tool, Cut, Material, Step, S);
