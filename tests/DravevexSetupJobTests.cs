@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using Timer = System.Windows.Forms.Timer;
+using Complex = System.Numerics.Complex;
 
 namespace IxmeLia.Tests
 {
@@ -67,6 +68,11 @@ namespace IxmeLia.Tests
 		T Field<T>(string Name)
 		{
 			return (T)typeof(DRAVEVEX).GetField(Name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(D);
+		}
+
+		void Set(string Name, object Value)
+		{
+			typeof(DRAVEVEX).GetField(Name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(D, Value);
 		}
 
 		static void Press(object Form, string Handler)
@@ -154,6 +160,92 @@ namespace IxmeLia.Tests
 			Assert.True(Field<int>("Hit") >= 2);
 			Assert.Equal(0, D.MaxPlot1.S[100].LineType);			// good hits, not flagged
 			Click("bnDravevexOK_Click", D.MaxPlot1.bnDravevexOK);
+		}
+
+		/// <summary>A device that hands Measure its records: volts of the force (0) and the response (1).</summary>
+		class OwnRecords : DaqBase
+		{
+			public double[][] R;
+			public override void GetChannelData(int Channel, out double[] Result) { Result = (double[])R[Channel].Clone(); }
+		}
+
+		/// <summary>
+		/// A 200 N, 0.2 ms tap (2.25 mV/N) on an 800 Hz mode (2 % damping, k 1.5e7 N/m) seen by a
+		/// 100 mV/g accelerometer, as the DT9837B fills a record: 0.02 s of offset lead, then 0.005 s
+		/// before the tap, 65536 samples at 100 kHz.
+		/// </summary>
+		static double[][] Tap()
+		{
+			double[][] R = { new double[67536], new double[67536] };
+			double w = 2 * Math.PI * 800, m = 1.5e7 / (w * w), x = 0, v = 0, h = 1e-6;
+			Func<double, double> F = t => t >= 0.005 && t < 0.0052 ? 200 * Math.Sin(Math.PI * (t - 0.005) / 0.0002) : 0;
+			Func<double, double, double, double> A = (t, X, V) => (F(t) - 0.04 * w * m * V - 1.5e7 * X) / m;
+			for (int i = 0; i < 65536; i++)
+			{
+				R[0][2000 + i] = F(i * 1e-5) * 0.00225;
+				R[1][2000 + i] = A(i * 1e-5, x, v) * 0.1 / 9.81;
+				for (double t = i * 1e-5, n = 0; n < 10; n++, t += h)		// Runge-Kutta steps to the next sample
+				{
+					double a1 = A(t, x, v), a2 = A(t + h / 2, x + h / 2 * v, v + h / 2 * a1);
+					double a3 = A(t + h / 2, x + h / 2 * (v + h / 2 * a1), v + h / 2 * a2), a4 = A(t + h, x + h * (v + h / 2 * a2), v + h * a3);
+					x += h * (v + h / 6 * (a1 + a2 + a3));
+					v += h / 6 * (a1 + 2 * a2 + 2 * a3 + a4);
+				}
+			}
+			return R;
+		}
+
+		/// <summary>One hit of channel X from the records R, through the timer's path as the device finishes.</summary>
+		void Feed(double[][] R)
+		{
+			Call("ChangeDAC", 5);			// the DT9837B's constants
+			Set("NewDAQ", new OwnRecords { R = R, Sampling = 2 });
+			Set("Sampling", 3);
+			Call("timer1_Tick", null, EventArgs.Empty);
+		}
+
+		/// <summary>Reject of the only hit leaves the FRF and coherence at zero, as a measurement starts.</summary>
+		[Fact]
+		public void RejectOfTheOnlyHitZeroesTheFrf()
+		{
+			Start();
+			Feed(Tap());
+			DravevexData Data = Field<DravevexData>("Data");
+			Assert.NotEqual(0, Data.ComplexG[0, 2 * 524]);				// 800 Hz
+			Click("bnDravevexReject_Click", null);
+			for (int j = 0; j < Data.Coherence.GetLength(1); j++)
+				Assert.True(Data.ComplexG[0, 2 * j] == 0 && Data.ComplexG[0, 2 * j + 1] == 0 && Data.Coherence[0, j] == 0);
+		}
+
+		/// <summary>
+		/// At every bandwidth the H1 of the decimated hit is within 1 % of the H1 of the same records
+		/// undecimated, from 10 % to 80 % of the band (40000 Hz over the decimation factor).
+		/// </summary>
+		[Fact]
+		public void DecimatedFrfAgreesWithTheUndecimatedOne()
+		{
+			Start();
+			double[][] R = Tap();
+			DravevexData Data = Field<DravevexData>("Data");
+			for (int b = 0; b < 9; b++)
+			{
+				Field<DravevexParams>("P").Bandwidth = b;
+				Set("Hit", 0);
+				Feed(R);
+				for (int p = 1; p <= 8; p++)
+				{
+					int k = (int)Math.Round(p * 4000.0 / D.DECFACTOR[b] / Data.FreqRes);
+					Complex S = 0, Q = 0;
+					for (int i = 0; i < 65536; i++)
+					{
+						Complex e = Complex.FromPolarCoordinates(1, -2 * Math.PI * k * Data.FreqRes * i * 1e-5);
+						S += R[0][2000 + i] * e;
+						Q += R[1][2000 + i] * e;
+					}
+					Complex H = new Complex(Data.ComplexG[0, 2 * k], Data.ComplexG[0, 2 * k + 1]);
+					Assert.True((H - Q / S).Magnitude < 0.01 * (Q / S).Magnitude, D.DECFACTOR[b] + ": " + H + " at bin " + k + ", " + Q / S + " undecimated");
+				}
+			}
 		}
 
 		[Fact]

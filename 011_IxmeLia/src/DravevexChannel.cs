@@ -11,7 +11,7 @@ namespace IxmeLia
 	public class DravevexChannel
 	{
 		public int Enable;					// 1: the channel is measured
-		public int Integration;				// 0: accelerance; each step integrates the response once more
+		public int Integration;				// response: 0 displacement (receptance), 1 velocity (mobility, integrated once), 2 acceleration (accelerance, twice)
 		public double Trigger;				// mV
 		public double PreTrigTime;			// s
 		public double SignalAcq;			// acquisition time, s

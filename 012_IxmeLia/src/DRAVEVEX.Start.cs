@@ -178,7 +178,15 @@ namespace IxmeLia
 					Shown++;
 				}
 			}
-			if (Good == 0) return;
+			if (Good == 0)
+			{
+				// no good hit left: the FRF and coherence are zero, as a measurement starts
+				for (i = 0; i < Data.ComplexG.GetLength(1); i++)
+					Data.ComplexG[Chan, i] = 0;
+				for (i = 0; i < Data.Coherence.GetLength(1); i++)
+					Data.Coherence[Chan, i] = 0;
+				return;
+			}
 
 			Data.FreqRes = SAMPFREQ / DECFACTOR[P.Bandwidth] / FFT_SIZE;
 			double Volts = Ch[Chan].StimSensor.CalFactor / Ch[Chan].RespSensor.CalFactor;

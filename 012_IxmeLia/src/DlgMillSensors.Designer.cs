@@ -220,7 +220,7 @@ namespace IxmeLia
             this.lbIntegration.Name = "lbIntegration";
             this.lbIntegration.Size = new System.Drawing.Size(180, 24);
             this.lbIntegration.TabIndex = 17;
-            this.lbIntegration.Text = "Response Shown As";
+            this.lbIntegration.Text = "Response Measured As";
             this.lbIntegration.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // cbIntegration
@@ -228,9 +228,9 @@ namespace IxmeLia
             this.cbIntegration.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbIntegration.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cbIntegration.Items.AddRange(new object[] {
-            "Accelerance",
-            "Mobility",
-            "Receptance"});
+            "Displacement (Receptance)",
+            "Velocity (Mobility)",
+            "Acceleration (Accelerance)"});
             this.cbIntegration.Location = new System.Drawing.Point(210, 286);
             this.cbIntegration.Name = "cbIntegration";
             this.cbIntegration.Size = new System.Drawing.Size(200, 24);

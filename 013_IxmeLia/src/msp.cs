@@ -190,16 +190,19 @@ namespace IxmeLia
         //*********************************
         // Decimation
         //*********************************
-        // Low-pass filters the first Size samples (Butterworth of the given order, run forwards
-        // and backwards so the hit does not move) below 80% of the new Nyquist frequency, then
-        // keeps every Factor-th sample at the front of Data. The rest up to Size is zeroed.
+        // Low-pass filters the first Size samples below 80% of the new Nyquist frequency, then
+        // keeps every Factor-th sample at the front of Data. The rest up to Size is zeroed. The
+        // Butterworth is of order 12 * Order (24 for the 2 that DRAVEVEX passes), so what folds
+        // into the band stays small, and runs forwards only: a backward pass would spread the hit
+        // before the record's start, where it is cut. The hit moves later by about six new
+        // samples, the same in every channel.
         public static void Decimate(double[] Data, int Size, int Factor, int Order, ProgressBar Bar) {
             if (Data == null || Factor <= 1) {return;}
             Size = Math.Min(Size, Data.Length);
             double[] t = new double[Size];
             Array.Copy(Data, t, Size);
             if (Bar != null) {Bar.Value = Bar.Minimum;}
-            Butterworth(t, 1.0, 0.4 / Factor, Math.Max(1, Order), false, true);
+            Butterworth(t, 1.0, 0.4 / Factor, 12 * Math.Max(1, Order), false, false);
             if (Bar != null) {Bar.Value = (Bar.Minimum + Bar.Maximum) / 2;}
             int n = (Size + Factor - 1) / Factor;
             for (int i = 0; i < n; i++) {
