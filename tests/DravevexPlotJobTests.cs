@@ -365,7 +365,8 @@ namespace IxmeLia.Tests
 
         /// <summary>
         /// Modal tab in English units: Add at 800 Hz on plot 12's imaginary pane reads the peak in
-        /// m/N, so the file's mode (k 2.5e7 N/m, zeta 0.03) comes back as 1.5e7 N/m at 5 %.
+        /// m/N, so the file's mode (k 2.5e7 N/m, zeta 0.03) comes back as 1.5e7 N/m at 5 %, with
+        /// the quality of that fit shown; Refine All Modes then brings it back to the file's mode.
         /// </summary>
         [Fact]
         public void ModalAddInEnglishUnitsReadsThePeakInMetresPerNewton()
@@ -383,6 +384,12 @@ namespace IxmeLia.Tests
                 Call(Plot, "bnModalAdd_Click", Plot.bnModalAdd, EventArgs.Empty);
                 Assert.InRange(Get<ModalParams>(F, "Modes").XModes[0].Stiffness, 1.48e7, 1.52e7);
                 Assert.StartsWith("1.5E+07", Plot.lbModes.Items[0].ToString().Substring(10).Trim());  // under the stiffness header
+                Func<double> Quality = () => double.Parse(Get<Label>(Plot, "lbModalQuality").Text.Substring(17).TrimEnd('%'));  // after "Quality of Fit:\r\n"
+                Assert.InRange(Quality(), 80, 87);
+                Call(F, "bnModalReFit_Click", Plot.bnModalReFit, EventArgs.Empty);
+                Assert.InRange(Get<ModalParams>(F, "Modes").XModes[0].Stiffness, 2.4e7, 2.6e7);
+                Assert.InRange(Get<ModalParams>(F, "Modes").XModes[0].Damping, 0.029, 0.031);
+                Assert.InRange(Quality(), 99, 100);
             }
             finally { Tick.Stop(); F.Dispose(); }
         }

@@ -1379,8 +1379,9 @@ namespace IxmeLia
 
         /// <summary>
         /// Lists the modes under the header's columns (frequency, stiffness, damping in percent, mass
-        /// and peak flexibility 1/(2 k zeta)); a disabled mode is marked with *. Also shows the count
-        /// and the static stiffness of the enabled modes in series.
+        /// and peak flexibility 1/(2 k zeta)); a disabled mode is marked with *. Also shows the count,
+        /// the static stiffness of the enabled modes in series and the quality of fit against the
+        /// shown FRF (pane 0's first series is its real part, the next series its imaginary part).
         /// </summary>
         private void UpdateModes()
         {
@@ -1399,6 +1400,9 @@ namespace IxmeLia
             if (sel < lbModes.Items.Count) lbModes.SelectedIndex = sel;
             lbModalCount.Text = "Modes: " + count.ToString();
             lbModalStatic.Text = "Estimated Static Stiffness:  " + (flex > 0 ? PrintBestFormat(1.0 / flex) + " N/m" : "-");
+            int r = G == null ? -1 : G[0].Ser[0];
+            double err = r < 0 || r + 1 >= S.Length ? 1 : ModalParams.QualityOfFit(ref Modes, S[r].YData, S[r + 1].YData, S[r].XScale, ModalFreqMin, ModalFreqMax);
+            lbModalQuality.Text = "Quality of Fit:\r\n" + ((1.0 - err) * 100.0).ToString("F2") + "%";
         }
 
         private void ModesChanged()
@@ -1421,6 +1425,7 @@ namespace IxmeLia
             double peak = Math.Abs(P.CursorYValue / S[P.CursorSeriesNumber()].YScale);
             M.Stiffness = peak > 0 ? 1.0 / (2.0 * Damping * peak) : 1.0e7;
             M.Enabled = 1;
+            M.AutoCalculate = 1;
             M.UpperBound = M.Frequency * 1.1;
             M.LowerBound = M.Frequency * 0.9;
             return M;
