@@ -58,6 +58,15 @@ namespace IxmeLia.Tests
             return plot;
         }
 
+        /// <summary>The plot's first pane, ranged to its series.</summary>
+        static IxmeLiaPlotPane Ranged(IxmeLiaPlot plot)
+        {
+            RangeStruct r;
+            plot.GraphComputeRange(0, out r);
+            plot.GraphSetRange(0, 0, r);
+            return plot.G[0];
+        }
+
         /// <summary>The pane painted through its own paint handler, into a bitmap of its size.</summary>
         static Bitmap Painted(IxmeLiaPlotPane pane)
         {
@@ -102,10 +111,7 @@ namespace IxmeLia.Tests
         public void CursorReadsTheValueUnderTheMouse()
         {
             var plot = PlotOfSquares();
-            RangeStruct r;
-            plot.GraphComputeRange(0, out r);
-            plot.GraphSetRange(0, 0, r);
-            var pane = plot.G[0];
+            var pane = Ranged(plot);
             Painted(pane).Dispose();
             int px = (int)System.Math.Round(pane.XToPixel(30));
             pane.GraphBox_MouseDown(pane.GraphBox, new MouseEventArgs(MouseButtons.Left, 1, px, pane.PlotBox.Top + 5, 0));
@@ -118,10 +124,7 @@ namespace IxmeLia.Tests
         public void DataMarkerAndUncertaintyLooksDrawAsThePreferencesStoreThem()
         {
             var plot = PlotOfSquares();
-            RangeStruct r;
-            plot.GraphComputeRange(0, out r);
-            plot.GraphSetRange(0, 0, r);
-            var pane = plot.G[0];
+            var pane = Ranged(plot);
             foreach (int look in new[] { 7, 100, 101, 102 })
             {
                 plot.SetSeriesLook(3, look, Color.Blue, 1, Color.Black);
@@ -160,11 +163,8 @@ namespace IxmeLia.Tests
             plot.SetSeriesData(4, null, new double[50], 0, 0, 1, 1);
             plot.GraphAddSeries(0, 3, true, 0);
             plot.GraphAddSeries(1, 4, true, 0);
-            RangeStruct r;
-            plot.GraphComputeRange(0, out r);
-            plot.GraphSetRange(0, 0, r);
+            var pane = Ranged(plot);
             plot.LinkXAxes = 1;
-            var pane = plot.G[0];
             Painted(pane).Dispose();
             int x1 = (int)pane.XToPixel(10), x2 = (int)pane.XToPixel(20);
             pane.GraphBox_MouseDown(pane.GraphBox, new MouseEventArgs(MouseButtons.Left, 1, x1, pane.PlotBox.Top + 10, 0));
