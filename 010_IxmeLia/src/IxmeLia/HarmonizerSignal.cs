@@ -277,13 +277,14 @@ namespace IxmeLia {
 	/// (PDSpeedFactor times the current speed) is given. 0 when no speed fits.
 	/// </summary>
 	public int RecommendedSpeed(double ChatterFreq) {
-		int N,Best;
+		int N,Best,Lobes;
 		double s;
 
 		if (ChatterFreq <= 0 || Tool[Num].Flutes <= 0 || MP[Num].TunedSpeed <= 0) return 0;
 		Best = 0;
-		if (60.0*ChatterFreq/(MP[Num].TunedSpeed*Tool[Num].Flutes) <= Math.Max(1,CP[Num].MaxLobe))
-		for (N=1;N<=Math.Max(1,CP[Num].MaxLobe);N++) {
+		Lobes = Math.Max(1,CP[Num].MaxLobe);
+		if (60.0*ChatterFreq/(MP[Num].TunedSpeed*Tool[Num].Flutes) > Lobes) Lobes = 0;	/* beyond the highest lobe: no lobe speed */
+		for (N=1;N<=Lobes;N++) {
 			s = 60.0*ChatterFreq/(Tool[Num].Flutes*N)*CP[Num].LobeSizeMax;
 			if (MP[Num].MaxSpeed > 0 && s > MP[Num].MaxSpeed) continue;
 			if (s < MP[Num].MinSpeed) break;
