@@ -254,6 +254,18 @@ namespace IxmeLia.Tests
                 Call(F, "menuRcsaCurveFit_Click", Get<ToolStripMenuItem>(F, "menuRcsaCurveFitX"), EventArgs.Empty);
                 var Fit = Seen.OfType<DlgRcsaCurveFit>().Single();
                 Assert.True(Fit.HasData(Fit.ixmeLiaPlot1.S[0].YData));
+                // Curve Fit Y: modes that fit the file's Y FRF (halved, hence twice as stiff) read above 99 % in both views
+                var Y = Get<ModalParams>(F, "Modes").YModes[0];
+                Y.Stiffness *= 2;
+                Get<ModalParams>(F, "ArtifactDirect").YModes = new[] { Y };
+                Call(F, "menuRcsaCurveFit_Click", Get<ToolStripMenuItem>(F, "menuRcsaCurveFitY"), EventArgs.Empty);
+                Fit = Seen.OfType<DlgRcsaCurveFit>().Last();
+                foreach (bool Mag in new[] { false, true })
+                {
+                    Fit.ixmeLiaPlot1.rbModalMag.Checked = Mag;
+                    Fit.RcsaCurveFitChangePlot(null, null);
+                    Assert.InRange(double.Parse(Get<Label>(Fit.ixmeLiaPlot1, "lbModalQuality").Text.Substring(17).TrimEnd('%')), 99, 100);
+                }
 
                 Call(F, "menuRCSA_Click", null, EventArgs.Empty);
                 Assert.Single(Seen.OfType<DlgRCSA>());

@@ -107,6 +107,11 @@ namespace IxmeLia
         /// The modal frequency range defaults to 0 to 10000, because ModalFreqMin is left at 0.
         /// </summary>
         public double ModalFreqMax = 10000;
+        /// <summary>
+        /// The series holding the real part of the FRF the modes are fitted to (the next series holds
+        /// its imaginary part); -1 takes pane 0's first series.
+        /// </summary>
+        public int ModalSeries = -1;
 
         // Lobes
         public double LobeToolDiameter = 1.0;
@@ -1381,7 +1386,7 @@ namespace IxmeLia
         /// Lists the modes under the header's columns (frequency, stiffness, damping in percent, mass
         /// and peak flexibility 1/(2 k zeta)); a disabled mode is marked with *. Also shows the count,
         /// the static stiffness of the enabled modes in series and the quality of fit against the
-        /// shown FRF (pane 0's first series is its real part, the next series its imaginary part).
+        /// FRF whose real part is ModalSeries (or pane 0's first series), its imaginary part the next.
         /// </summary>
         private void UpdateModes()
         {
@@ -1400,7 +1405,7 @@ namespace IxmeLia
             if (sel < lbModes.Items.Count) lbModes.SelectedIndex = sel;
             lbModalCount.Text = "Modes: " + count.ToString();
             lbModalStatic.Text = "Estimated Static Stiffness:  " + (flex > 0 ? PrintBestFormat(1.0 / flex) + " N/m" : "-");
-            int r = G == null ? -1 : G[0].Ser[0];
+            int r = ModalSeries >= 0 ? ModalSeries : G == null ? -1 : G[0].Ser[0];
             double err = r < 0 || r + 1 >= S.Length ? 1 : ModalParams.QualityOfFit(ref Modes, S[r].YData, S[r + 1].YData, S[r].XScale, ModalFreqMin, ModalFreqMax);
             lbModalQuality.Text = "Quality of Fit:\r\n" + ((1.0 - err) * 100.0).ToString("F2") + "%";
         }

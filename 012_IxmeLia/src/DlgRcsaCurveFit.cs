@@ -68,6 +68,7 @@ namespace IxmeLia
             RangeStruct r, rr;
 
             ixmeLiaPlot1.MetricUnits = Prefs.MetricUnits;
+            ixmeLiaPlot1.ModalSeries = Direction * 2;
             if (ixmeLiaPlot1.rbModalMag.Checked)
             {
                 PlotD = Direction;
