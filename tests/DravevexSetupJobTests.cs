@@ -471,6 +471,10 @@ namespace IxmeLia.Tests
 			Assert.Equal(Wiz.InsertCard, State());
 			Press(W, "bnPrev_Click");
 			Assert.Equal(Wiz.InsertCard, State());
+			while (!Wiz.MeasureY.Equals(State())) Press(W, "bnNext_Click");
+			Field<DravevexChannel[]>("Ch")[1].Enable = 1;
+			Press(W, "bnAction_Click");
+			Assert.Equal(1, Field<DravevexParams>("P").ActiveChannel);		// Y, as the main window's Measure Y
 			for (int i = 0; i < 40; i++) Press(W, "bnNext_Click");
 			Assert.Equal(Wiz.Complete, State());
 			Click("menuWizardDisable_Click", null);

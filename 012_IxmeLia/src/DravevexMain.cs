@@ -200,7 +200,9 @@ namespace IxmeLia
 			{
 				// The lobing data is prepared through plot 28 before the 3D dialog opens. The
 				// dialog is disposed after it closes and a new instance is made for the next use.
+				NeedToCalcLobes = true;		// so each new instance gets the lobes
 				ShowNewMaxPlot(28);
+				Show3D.WriteToBoxes();
 				Show3D.ShowDialog();
 				Show3D.Dispose();
 				Show3D = new IxmeLiaLobing3D();
@@ -677,6 +679,7 @@ namespace IxmeLia
 				// The copy happens after the DAQ check, because the check compares old Prefs with
 				// the edited values.
 				Prefs.Copy(d.Pp);
+				NeedToCalcLobes = true; NeedToCalcRentero = true;	// computed again from the new preferences
 				MaxPlot1.tabControl1.Width = Prefs.RHPWidth;
 			}
 			d.Dispose();			// with the message boxes it owns (Mono's finalizer fails on them)

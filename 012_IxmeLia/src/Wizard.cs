@@ -252,7 +252,7 @@ namespace IxmeLia
             {
                 if (this.DRAVEVEX.Ch[1].Enable == 1)
                 {
-                    this.DRAVEVEX.P.ActiveChannel = 0;
+                    this.DRAVEVEX.P.ActiveChannel = 1;
                     this.DRAVEVEX.menuMeasure_Click(null, null);
                 }
                 else
