@@ -288,6 +288,23 @@ namespace IxmeLia.Tests
                 Assert.Equal((float)S68[2000], Result.ComplexG[0, 4000]);
                 Call(F, "menuRcsaMatlab_Click", null, EventArgs.Empty);
                 Assert.Contains("Artifact_fn =             [800.00 ];", Seen.OfType<DlgTextBox>().Single().textBox1.Text);
+                // with the program's defaults, the tool alone on a rigid wall (artifact and holder
+                // ignored) peaks at its Euler-Bernoulli frequency: 708.4 Hz for a 100 x 10 mm rod;
+                // a tip mass gives the same peak on the 100 x 20 mm rod of one element or of five
+                F.RigidToWall = 1;
+                St.ReceptanceArtifact = St.ReceptanceHolder[0] = "Ignore";
+                Func<string, double> Peak = Model =>
+                {
+                    System.IO.File.WriteAllText(Rod, Model + "[Material] 7800 2e11 0.3 128 128 128 Steel\r\n");
+                    Call(F, "menuRcsaCalculate_Click", null, EventArgs.Empty);
+                    var S = Get<IxmeLiaPlot>(F, "MaxPlot1").S;
+                    var M = S[68].YData.Select((y, i) => y * y + S[69].YData[i] * S[69].YData[i]).ToList();
+                    return S[68].XValue(M.IndexOf(M.Max()));
+                };
+                Assert.InRange(Peak("[Node] 1 0\r\n[Node] 2 0.1\r\n[Beam] 1 2 0 0.01 Steel\r\n"), 708.4 * 0.97, 708.4 * 1.03);
+                double Five = Peak(string.Concat(Enumerable.Range(1, 5).Select(n => "[Node] " + n + " " + (n - 1) * 0.02 + "\r\n[Beam] " + n + " " + (n + 1) + " 0 0.02 Steel\r\n")) + "[Node] 6 0.1\r\n[Mass] 6 6 0 0.03 0.02 Steel\r\n");
+                Assert.InRange(Peak("[Node] 1 0\r\n[Node] 2 0.1\r\n[Beam] 1 2 0 0.02 Steel\r\n[Mass] 2 2 0 0.03 0.02 Steel\r\n"), Five * 0.97, Five * 1.03);
+                F.RigidToWall = 0;
 
                 // the surfaces sweep the spindle speed
                 Get<IxmeLiaPlotTabRentero>(F, "RenteroTab").rbSpeeds.Checked = true;

@@ -81,7 +81,7 @@ namespace IxmeLia
 			ReceptanceArtifact = "";
 			ReceptanceKTF = new double[Connections];
 			ReceptanceCTF = new double[Connections];
-			WeakSpring = 0.0;
+			WeakSpring = 0.1;
 
 			DebugLength = 10000;
 			DebugOD = 10000;

@@ -22,7 +22,7 @@ namespace IxmeLia
 		/// </summary>
 		public static void ConvertNewToOldModel(SpaModel New, SpaData Old)
 		{
-			int	i;
+			int	i, Masses = 0;
 			SpaBeam Beam;
 			SpaConeBeam ConBeam;
 			bool	KeepElement;
@@ -64,6 +64,11 @@ namespace IxmeLia
 
 			foreach(SpaElement Element in New.Elements)
 			{
+				// Masses keep their entries in Old and take the nodes of New's masses, in the same order.
+				if(Element.GetType().Name == "SpaMass")
+				{	Old.Mass[Masses].Node1 = Element.Node1+1;
+					Old.Mass[Masses++].Node2 = Element.Node2+1;
+				}
 				if(Element.GetType().Name == "SpaBeam")
 				{	Beam = (SpaBeam)Element;
 
@@ -319,7 +324,7 @@ namespace IxmeLia
                 }
                 New = new SpaModel();
                 // Each model makes a round trip old → new → old so that FixLtoD can be applied.
-                // The round trip also clamps and trims nodes, and drops masses, springs and
+                // The round trip also clamps and trims nodes, and drops springs and
                 // bearings read from the file.
                 SpaCalculations.ConvertOldToNewModel(LegacyArtifact, New);
                 New.FixLtoD();
@@ -341,7 +346,7 @@ namespace IxmeLia
                     if (HolderNum == 0 && Result != 0)
                     {
                         if (Log != null)
-                            Log.Append("  Error Reading Holder Model: " + Stability.ReceptanceHolder[4] + "\r\n");
+                            Log.Append("  Error Reading Holder Model: " + Stability.ReceptanceHolder[0] + "\r\n");
                         return -1;
                     }
                     else if (Result == 0)
