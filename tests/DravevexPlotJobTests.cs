@@ -104,6 +104,12 @@ namespace IxmeLia.Tests
             return O.GetType().GetMethod(Name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(O, Args);
         }
 
+        // The modal tab's Quality of Fit in percent (its label reads "Quality of Fit:\r\n" and the value).
+        static double Quality(IxmeLiaPlot Plot)
+        {
+            return double.Parse(Get<Label>(Plot, "lbModalQuality").Text.Substring(17).TrimEnd('%'));
+        }
+
         // The series shown in the plot's panes that hold finite, non-zero values.
         static int SeriesDrawn(IxmeLiaPlot Plot)
         {
@@ -264,7 +270,7 @@ namespace IxmeLia.Tests
                 {
                     Fit.ixmeLiaPlot1.rbModalMag.Checked = Mag;
                     Fit.RcsaCurveFitChangePlot(null, null);
-                    Assert.InRange(double.Parse(Get<Label>(Fit.ixmeLiaPlot1, "lbModalQuality").Text.Substring(17).TrimEnd('%')), 99, 100);
+                    Assert.InRange(Quality(Fit.ixmeLiaPlot1), 99, 100);
                 }
 
                 Call(F, "menuRCSA_Click", null, EventArgs.Empty);
@@ -452,12 +458,11 @@ namespace IxmeLia.Tests
                 Call(Plot, "bnModalAdd_Click", Plot.bnModalAdd, EventArgs.Empty);
                 Assert.InRange(Get<ModalParams>(F, "Modes").XModes[0].Stiffness, 1.48e7, 1.52e7);
                 Assert.StartsWith("1.5E+07", Plot.lbModes.Items[0].ToString().Substring(10).Trim());  // under the stiffness header
-                Func<double> Quality = () => double.Parse(Get<Label>(Plot, "lbModalQuality").Text.Substring(17).TrimEnd('%'));  // after "Quality of Fit:\r\n"
-                Assert.InRange(Quality(), 80, 87);
+                Assert.InRange(Quality(Plot), 80, 87);
                 Call(F, "bnModalReFit_Click", Plot.bnModalReFit, EventArgs.Empty);
                 Assert.InRange(Get<ModalParams>(F, "Modes").XModes[0].Stiffness, 2.4e7, 2.6e7);
                 Assert.InRange(Get<ModalParams>(F, "Modes").XModes[0].Damping, 0.029, 0.031);
-                Assert.InRange(Quality(), 99, 100);
+                Assert.InRange(Quality(Plot), 99, 100);
             }
             finally { Tick.Stop(); F.Dispose(); }
         }
