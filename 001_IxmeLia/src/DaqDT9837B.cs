@@ -442,8 +442,8 @@ namespace IxmeLia
                 {
                     NChannels++;
                 }
-                // Placeholder offset. For channels 0 and 1 the callback replaces it with a block
-                // mean before the trigger search starts at block 3.
+                // Placeholder offset. For channels 0 and 1 and the trigger source the callback
+                // replaces it with a block mean before the trigger search starts at block 3.
                 DCOffset[i] = 1000;
             }
 
@@ -460,6 +460,16 @@ namespace IxmeLia
             Sampling=1;
 
             return 0;
+		}
+
+		private int TrigRow()
+		{
+			int row = 0;
+			for (int c = 0; c < TrigSource; c++)
+			{
+				if (ChanEnable[c] == true) { row++; }
+			}
+			return row;
 		}
 
 		public void DacCallback(object sender, BufferDoneEventArgs bufferDoneData)
@@ -626,7 +636,7 @@ namespace IxmeLia
                                 {
                                     for (i = 0; i < e; i++)
                                     {
-                                        double dataValue= Data[TrigSource, ((i + (BlockSize * BlockNumber)) % Samples)];
+                                        double dataValue= Data[TrigRow(), ((i + (BlockSize * BlockNumber)) % Samples)];
                                         if ((dataValue > TrigLevel+DCOffset[TrigSource]) ||
                                             (dataValue >= (0.9*RangeMax[ChanRange[TrigSource]])))
                                         {
@@ -651,7 +661,7 @@ namespace IxmeLia
                                     }
                                     // This is the mean of the current block. Here e equals
                                     // BlockSize, because the cut only applies after a trigger.
-                                    // Only channels 0 and 1 get an offset.
+                                    // Channels 0 and 1 and the trigger source get an offset.
                                     DCOffset[0] = dacSum / (BlockSize);
 
                                     if (NChannels >= 2)
@@ -663,6 +673,12 @@ namespace IxmeLia
                                         }
                                         DCOffset[1] = dacSum / (BlockSize);
                                     }
+                                    dacSum = 0;
+                                    for (j = 0; j < e; j++)
+                                    {
+                                        dacSum = dacSum + Data[TrigRow(), ((j + (BlockSize * BlockNumber)) % Samples)];
+                                    }
+                                    DCOffset[TrigSource] = dacSum / (BlockSize);
                                     if (DacOffsetEvent != null) DacOffsetEvent(null, null);
                                 }
                             }
