@@ -332,16 +332,18 @@ namespace IxmeLia {
             // BlockSize scans, so 11025 scans need 176400 bytes.
             byte[] AsyncData = new byte[BlockSize * 16];
             j = 0;
-            for (i = 0; i < 4; i++) { if (ChanEnable[i]) { j++; } }
+            int[] Chans = new int[4];
+            for (i = 0; i < 4; i++) { if (ChanEnable[i]) { Chans[j] = i; j++; } }
             // Without a trigger, capture counts from ring index 0.
             if (TrigUsed == 0) { TriggerFound = 1; TriggerOffset = 0; }
             var httpWebRequest = (HttpWebRequest)asyncResult.AsyncState;
-            using (var response = (HttpWebResponse)httpWebRequest.GetResponse()) {
+            using (var response = (HttpWebResponse)httpWebRequest.EndGetResponse(asyncResult)) {
                 using (var reader = new BinaryReader(response.GetResponseStream())) {
-                    // The loop ends when KistlerStop nulls KistlerRead or when the capture
-                    // completes.
+                    // The loop ends when KistlerStop nulls KistlerRead, when the stream ends, or
+                    // when the capture completes.
                     while ((KistlerRead != null) && (Abort == 0)) {
                         AsyncData = reader.ReadBytes(BlockSize * 16);
+                        if ((AsyncData == null) || (AsyncData.Length == 0)) { break; }
                         // A short or empty read is dropped without advancing BlockNumber, so ring
                         // positions stay aligned to whole blocks.
                         if ((AsyncData != null) && (AsyncData.Length == BlockSize * 16)) {
@@ -356,22 +358,22 @@ namespace IxmeLia {
                             for (i = 0; i < Literations; i++) {
                                 // The column index wraps modulo Samples, so Data is a ring buffer
                                 // that keeps being overwritten until the trigger fires. Row r of
-                                // Data takes the r-th float of every scan.
-                                Data[0, (i + BlockSize * BlockNumber) % Samples] = BitConverter.ToSingle(AsyncData, i * 16);
+                                // Data takes the float of the r-th enabled channel of every scan.
+                                Data[0, (i + BlockSize * BlockNumber) % Samples] = BitConverter.ToSingle(AsyncData, i * 16 + 4 * Chans[0]);
                             }
                             if (j > 1) {
                                 for (i = 0; i < Literations; i++) {
-                                    Data[1, (i + BlockSize * BlockNumber) % Samples] = BitConverter.ToSingle(AsyncData, i * 16 + 4);
+                                    Data[1, (i + BlockSize * BlockNumber) % Samples] = BitConverter.ToSingle(AsyncData, i * 16 + 4 * Chans[1]);
                                 }
                             }
                             if (j > 2) {
                                 for (i = 0; i < Literations; i++) {
-                                    Data[2, (i + BlockSize * BlockNumber) % Samples] = BitConverter.ToSingle(AsyncData, i * 16 + 8);
+                                    Data[2, (i + BlockSize * BlockNumber) % Samples] = BitConverter.ToSingle(AsyncData, i * 16 + 4 * Chans[2]);
                                 }
                             }
                             if (j > 3) {
                                 for (i = 0; i < Literations; i++) {
-                                    Data[3, (i + BlockSize * BlockNumber) % Samples] = BitConverter.ToSingle(AsyncData, i * 16 + 12);
+                                    Data[3, (i + BlockSize * BlockNumber) % Samples] = BitConverter.ToSingle(AsyncData, i * 16 + 4 * Chans[3]);
                                 }
                             }
 
@@ -381,7 +383,7 @@ namespace IxmeLia {
                                 // than the placeholder 1000 set in Start.
                                 if (TriggerFound == 0 && BlockNumber > 2) { //Dont look corrupted data
                                     for (i = 0; i < Literations; i++) {
-                                        ptemp = Data[TrigSource, (i + BlockSize * BlockNumber) % Samples];
+                                        ptemp = BitConverter.ToSingle(AsyncData, i * 16 + 4 * TrigSource);
                                         // The trigger fires on a sample above the level plus the
                                         // running baseline, or at 90% of the full scale of the
                                         // channel's range.
@@ -406,13 +408,27 @@ namespace IxmeLia {
                                     // This divides by BlockSize, not Literations. Before the
                                     // trigger they are equal, because the clamp above only applies
                                     // once TriggerFound is 1.
-                                    DCOffset[0] = val / BlockSize;
+                                    DCOffset[Chans[0]] = val / BlockSize;
                                     if (j >= 2) {
                                         val = 0;
                                         for (i = 0; i < Literations; i++) {
                                             val += Data[1, (i + BlockSize * BlockNumber) % Samples];
                                         }
-                                        DCOffset[1] = val / BlockSize;
+                                        DCOffset[Chans[1]] = val / BlockSize;
+                                    }
+                                    if (j >= 3) {
+                                        val = 0;
+                                        for (i = 0; i < Literations; i++) {
+                                            val += Data[2, (i + BlockSize * BlockNumber) % Samples];
+                                        }
+                                        DCOffset[Chans[2]] = val / BlockSize;
+                                    }
+                                    if (j >= 4) {
+                                        val = 0;
+                                        for (i = 0; i < Literations; i++) {
+                                            val += Data[3, (i + BlockSize * BlockNumber) % Samples];
+                                        }
+                                        DCOffset[Chans[3]] = val / BlockSize;
                                     }
                                     if (DacOffsetEvent != null) { 
                                         EventHandler Handler = new EventHandler(DacOffsetEvent);
