@@ -296,11 +296,11 @@ namespace IxmeLia
                 CfgType = SEND_TO_C;
             for (i=0; i<4; i++) {
                 if ((OldAgnd[i] == NO) && ChanAgnd[i])
-                    CfgType = SEND_TO_B;
+                    CfgType = Math.Max(CfgType, SEND_TO_B);
                 if ((OldAgnd[i] == YES) && !ChanAgnd[i])
-                    CfgType = SEND_TO_B;
+                    CfgType = Math.Max(CfgType, SEND_TO_B);
                 if (OldHighPass[i] != ChanSensor[i].HighPass)
-                    CfgType = SEND_TO_B;
+                    CfgType = Math.Max(CfgType, SEND_TO_B);
                 if (OldIcp[i] != ChanSensor[i].ICP)
                     CfgType = SEND_TO_C;
             }
@@ -523,14 +523,14 @@ namespace IxmeLia
                     AnaInTask.Triggers.StartTrigger.ConfigureNone();
                     long PreSamples = TrigPreSamples;
                     if (PreSamples < 2) PreSamples = 2; // API Requirement
-                    // The reference trigger is set once, while the first enabled channel is added,
-                    // and fires on PFI1.
-                    if ((TrigUsed == TTL_TRIG) && (NumberOfChannels == 0)) {
+                    // The start trigger is set again after each ConfigureNone above, and fires on
+                    // PFI1.
+                    if (TrigUsed == TTL_TRIG) {
                         if (TrigSlope == TRIG_SLOPE_RISING) {
-                            AnaInTask.Triggers.ReferenceTrigger.ConfigureDigitalEdgeTrigger("PFI1",DigitalEdgeReferenceTriggerEdge.Rising,PreSamples);
+                            AnaInTask.Triggers.StartTrigger.ConfigureDigitalEdgeTrigger("PFI1",DigitalEdgeStartTriggerEdge.Rising);
                         }
                         else {
-                            AnaInTask.Triggers.ReferenceTrigger.ConfigureDigitalEdgeTrigger("PFI1",DigitalEdgeReferenceTriggerEdge.Falling,PreSamples);
+                            AnaInTask.Triggers.StartTrigger.ConfigureDigitalEdgeTrigger("PFI1",DigitalEdgeStartTriggerEdge.Falling);
                         }
                     }
                     NumberOfChannels++;

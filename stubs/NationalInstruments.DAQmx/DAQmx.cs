@@ -18,7 +18,7 @@ namespace NationalInstruments.DAQmx
     public enum SampleQuantityMode { ContinuousSamples, FiniteSamples }
     public enum SampleClockActiveEdge { Rising, Falling }
     public enum TaskAction { Verify, Abort }
-    public enum DigitalEdgeReferenceTriggerEdge { Rising, Falling }
+    public enum DigitalEdgeStartTriggerEdge { Rising, Falling }
 
     public class DaqException : Exception
     {
@@ -100,12 +100,14 @@ namespace NationalInstruments.DAQmx
         public void ConfigureSampleClock(string Source, double Rate, SampleClockActiveEdge Edge, SampleQuantityMode Mode, int SamplesPerChannel) { this.Rate = Rate; }
     }
 
-    public class StartTrigger { public void ConfigureNone() { } }
-    public class ReferenceTrigger { public void ConfigureDigitalEdgeTrigger(string Source, DigitalEdgeReferenceTriggerEdge Edge, long PretriggerSamples) { } }
+    public class StartTrigger
+    {
+        public void ConfigureNone() { }
+        public void ConfigureDigitalEdgeTrigger(string Source, DigitalEdgeStartTriggerEdge Edge) { }
+    }
     public class Triggers
     {
         public StartTrigger StartTrigger = new StartTrigger();
-        public ReferenceTrigger ReferenceTrigger = new ReferenceTrigger();
     }
 
     public class DaqStream
