@@ -178,28 +178,31 @@ namespace AssemblyViewer
                     }
                 }
                 T1 = tbTool.Text;
-                if (T1.Length > 0) { SC = StringComparison.CurrentCultureIgnoreCase; }
+                SC = StringComparison.CurrentCultureIgnoreCase;
                 if (ckCase4.Checked) { SC = StringComparison.CurrentCulture; }
-                switch (Contains[3])
+                if (T1.Length > 0)
                 {
-                    case 0:
-                        if (A[I].Tool.IndexOf(T1, SC) < 0)
-                        {
-                            A[I].Show = 0;
-                        }
-                        break;
-                    case 1:
-                        if (!A[I].Tool.StartsWith(T1, SC))
-                        {
-                            A[I].Show = 0;
-                        }
-                        break;
-                    case 2:
-                        if (!(A[I].Tool.EndsWith(T1, SC)))
-                        {
-                            A[I].Show = 0;
-                        }
-                        break;
+                    switch (Contains[3])
+                    {
+                        case 0:
+                            if (A[I].Tool.IndexOf(T1, SC) < 0)
+                            {
+                                A[I].Show = 0;
+                            }
+                            break;
+                        case 1:
+                            if (!A[I].Tool.StartsWith(T1, SC))
+                            {
+                                A[I].Show = 0;
+                            }
+                            break;
+                        case 2:
+                            if (!(A[I].Tool.EndsWith(T1, SC)))
+                            {
+                                A[I].Show = 0;
+                            }
+                            break;
+                    }
                 }
                 T1 = tbMaterial.Text;
                 SC = StringComparison.CurrentCultureIgnoreCase;
@@ -686,7 +689,7 @@ namespace AssemblyViewer
                                 switch (ItemNode.Name)
                                 {
                                     case "Directory":
-                                        DataDirectory = ItemNode.InnerXml;
+                                        DataDirectory = ItemNode.InnerText;
                                         break;
                                     case "IncludeSubDirectories":
                                         ckSubFolders.Checked = Convert.ToBoolean(Convert.ToInt32(ItemNode.InnerXml));
