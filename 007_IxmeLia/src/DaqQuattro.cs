@@ -334,6 +334,8 @@ public class DaqQuattro : DaqBase
     sc2_setRunMode(1);
 
     Err = sc2_init();
+    if(Err != 0)
+      return -1;
 
     // BlockNumber and the trigger state must be reset before starting, because every block is
     // placed at BlockSize*BlockNumber.
@@ -342,6 +344,8 @@ public class DaqQuattro : DaqBase
     LatestFrame = 0;
     MissedFrame = 0;
     Err = sc2_start();
+    if(Err != 0)
+      return -1;
 
     // A Windows Forms timer ticks on the UI thread, so no tick can run before Start returns and
     // Sampling is 1.
