@@ -289,6 +289,7 @@ namespace IxmeLia {
             ChannelNumber = 0;
 
             // Stores channel setup parameters
+            if (AnaInTask != null) AnaInTask.Dispose();
             AnaInTask = new Task();
             try {
                 for (i = 0; i < 4; i++) {
@@ -426,7 +427,7 @@ namespace IxmeLia {
         /// trigger, updates the offsets, then either finishes or queues the next read.
         /// </summary>
         private void DacCallback(IAsyncResult ar) {
-            int i, Finished, Iter, ErrorCode, ChanCount;
+            int i, Finished, Iter, ErrorCode, ChanCount, TrigRow;
             double[,] ReadResult;
             double DCBlockOffset;
             Finished = 0; ErrorCode = 0;
@@ -485,11 +486,13 @@ namespace IxmeLia {
                             // Checks for a triggering event.
                             if (TrigUsed == 0) { TriggerFound = 1; TriggerOffset = 0; }
                             if (TrigUsed == 1) {
+                                TrigRow = 0;
+                                for (i = 0; i < TrigSource; i++) if (ChanEnable[i] == true) TrigRow++;
                                 // The first three blocks are skipped so that DCOffset holds
                                 // measured values before crossings are tested.
                                 if (TriggerFound == 0 && BlockNumber > 2) {
                                     for (i = 0; i < Iter; i++) {
-                                        DCBlockOffset = Data[TrigSource, (i + BlockSize * (long)BlockNumber) % (long)Samples];
+                                        DCBlockOffset = Data[TrigRow, (i + BlockSize * (long)BlockNumber) % (long)Samples];
                                         // A sample fires the trigger if it exceeds the offset plus
                                         // TrigLevel, or if it reaches 90% of the channel's
                                         // full-scale voltage.
@@ -506,7 +509,8 @@ namespace IxmeLia {
                                 }
                                 if (TriggerFound == 0) {
                                     // Until the trigger fires, each block's mean becomes the new
-                                    // DC reference. Only rows 0 and 1 are averaged.
+                                    // DC reference. Rows 0 and 1 are averaged, and the trigger
+                                    // channel's row is averaged into its own offset.
                                     DCBlockOffset = 0;
                                     for (i = 0; i < Iter; i++) 
                                         DCBlockOffset += Data[0, (i + BlockSize * (long)BlockNumber) % (long)Samples];
@@ -516,6 +520,9 @@ namespace IxmeLia {
                                         for (i = 0; i < Iter; i++) DCBlockOffset += Data[1, (i + BlockSize * (long)BlockNumber) % (long)Samples];
                                         DCOffset[1] = DCBlockOffset / BlockSize;
                                     }
+                                    DCBlockOffset = 0;
+                                    for (i = 0; i < Iter; i++) DCBlockOffset += Data[TrigRow, (i + BlockSize * (long)BlockNumber) % (long)Samples];
+                                    DCOffset[TrigSource] = DCBlockOffset / BlockSize;
                                     if (DacOffsetEvent != null) DacOffsetEvent(null, null);
                                 }
                             }
@@ -557,6 +564,13 @@ namespace IxmeLia {
                     // shown, and the loop is not re-armed.
                     if (ex.Error != -200088)
                         MessageBox.Show(ex.Message);
+                    RunningTask = null;
+                    if (AnaInTask != null) {
+                        AnaInTask.Dispose();
+                        AnaInTask = null;
+                    }
+                    Sampling = 2;
+                    if (DacCompleteEvent != null) DacCompleteEvent(this, null);
                 }
             }
         }
