@@ -562,7 +562,7 @@ namespace IxmeLia
                             // 8-bit PCM is unsigned and centred near 128. Subtracting 127 and
                             // scaling by 256 moves it into the 16-bit range: 127 becomes 0 and 0
                             // becomes -32512.
-                            SP[Num].SoundDataA[i] = (short)((((double)Sample2[i]) - 127.0) * 256.0);
+                            SP[Num].SoundDataA[i] = (short)Math.Min((((double)Sample2[i]) - 127.0) * 256.0, 32767.0);
                         }
                         GoAhead = 1;
                     }
@@ -649,6 +649,8 @@ namespace IxmeLia
 
             // Text fields are fixed-length records. The two unnamed 101-char reads are skipped so
             // the stream stays aligned.
+            try
+            {
             HP.Description = LegacyFileIO.ReadFixedLengthString(reader,101);
             Tool[0].Name = LegacyFileIO.ReadFixedLengthString(reader,101);
             Holder[0].Name = "Default";
@@ -856,6 +858,13 @@ namespace IxmeLia
             }
 
             reader.Close();
+            }
+            catch(EndOfStreamException)
+            {
+                reader.Close();
+                ErrorMessage("FILE OPEN ERROR: The file [" + dlg.FileName + "] could not be opened.");
+                return;
+            }
 
             ErrorMessage("");
             CalculateAllAlarms();
@@ -979,7 +988,7 @@ namespace IxmeLia
             dlg.InitialDirectory = CurrentDirectory;
             if(dlg.ShowDialog() == DialogResult.OK)
             {
-                BinaryWriter writer = new BinaryWriter(File.OpenWrite(dlg.FileName));
+                BinaryWriter writer = new BinaryWriter(File.Create(dlg.FileName));
                 // BinaryWriter uses UTF-8 by default, so each ASCII char here is written as one
                 // byte, which forms the four-byte chunk tags.
                 writer.Write('R');
