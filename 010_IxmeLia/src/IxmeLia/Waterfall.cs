@@ -912,6 +912,9 @@ namespace IxmeLia
 			waterfall3D1.Invalidate();
 			pictureVertScale.Invalidate();
 			pictureHorzScale.Invalidate();
+			// The 3D vertices are rebuilt once the final Max, Min and time range are known.
+			if(AutoScale==1 && GraphType==2)
+				UpdateControls(0);
 		}
 
 		private void Waterfall_Load(object sender, System.EventArgs e)
