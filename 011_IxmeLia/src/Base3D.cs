@@ -39,7 +39,11 @@ namespace IxmeLia
 		}
 		//---------------------------------------------------------------------
 		protected override void Dispose(bool disposing) {
-			if (disposing) {  if (components != null) {  components.Dispose();  }  }
+			if (disposing) {
+				if (components != null) {  components.Dispose();  }
+				if (device != null) {  device.Dispose();  device = null;  }
+				if (MainFont != null) {  MainFont.Dispose();  MainFont = null;  }
+			}
 			base.Dispose(disposing);
 		}
 		//---------------------------------------------------------------------
