@@ -54,6 +54,7 @@ namespace IxmeLia
             loggedFilePath = Source.loggedFilePath;
             fVal = Source.fVal;
             iVal = Source.iVal;
+            logDurationUnits = Source.logDurationUnits;
             startLogNum = Source.startLogNum;
             endLogNum = Source.endLogNum;
             loggingDuration = Source.loggingDuration;
