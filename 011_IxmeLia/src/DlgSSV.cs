@@ -80,6 +80,11 @@ namespace IxmeLia
             // Hz, 2 flutes, 8000 rpm gives a tooth-passing rate of 266.67 Hz, a ratio of 3.75 and
             // k = 3.
             int k = (int)((60.0 * w_c) / (flutes * spindleSpeed * 2.0 * Math.PI));
+            if (k == 0)
+            {
+                MessageBox.Show("Chatter Frequency Below Tooth Passing Frequency");
+                return;
+            }
 
             // This is the fractional part of that ratio divided by k: 0.75 / 3 = 0.25, which is
             // 25%.
