@@ -1005,7 +1005,7 @@ namespace IxmeLia
                             chan = 0;
                             while (chan < j)
                             {
-                                int rangeIndex = setups[index].range[chan];
+                                int rangeIndex = setups[index].range[enabledVals[chan]];
                                 // A range code outside the table rejects the file instead of
                                 // indexing out of bounds.
                                 if (rangeIndex < 0 || rangeIndex >= ranges.Length || rangeIndex >= offsets.Length)
