@@ -246,18 +246,18 @@ namespace IxmeLia
 								switch (n.Name)
 								{
 								case "Description":
-									// InnerXml returns the escaped markup, so a description
-									// written as "A & B" comes back as "A &amp; B".
-									Description = n.InnerXml;
+									// InnerText returns the unescaped text, so a description
+									// written as "A & B" comes back as "A & B".
+									Description = n.InnerText;
 									break;
 								case "Customer":
-									Customer = n.InnerXml;
+									Customer = n.InnerText;
 									break;
 								case "CustomerNo":
-									CustomerNo = n.InnerXml;
+									CustomerNo = n.InnerText;
 									break;
 								case "EMail":
-									EMail = n.InnerXml;
+									EMail = n.InnerText;
 									break;
 								case "RecordLooping":
 									// Integers go through Convert.ToInt32 under the current
@@ -273,7 +273,7 @@ namespace IxmeLia
 
 									break;
 								case "QuickFileName":
-									QuickFileName = n.InnerXml;
+									QuickFileName = n.InnerText;
 									break;
 								case "QuickSaveOn":
 									QuickSaveOn = Convert.ToInt32(n.InnerXml);
@@ -336,43 +336,43 @@ namespace IxmeLia
 									DisplayHarmonics = Convert.ToInt32(n.InnerXml);
 									break;
 								case "MachMake":
-									MachMake = n.InnerXml;
+									MachMake = n.InnerText;
 									break;
 								case "MachCustNo":
-									MachCustNo = n.InnerXml;
+									MachCustNo = n.InnerText;
 									break;
 								case "MachSerial":
-									MachSerial = n.InnerXml;
+									MachSerial = n.InnerText;
 									break;
 								case "HolderMake":
-									HolderMake = n.InnerXml;
+									HolderMake = n.InnerText;
 									break;
 								case "ToolMake":
-									ToolMake = n.InnerXml;
+									ToolMake = n.InnerText;
 									break;
 								case "ToolCustNo":
-									ToolCustNo = n.InnerXml;
+									ToolCustNo = n.InnerText;
 									break;
 								case "ToolPocket":
-									ToolPocket = n.InnerXml;
+									ToolPocket = n.InnerText;
 									break;
 								case "MaterialMake":
-									MaterialMake = n.InnerXml;
+									MaterialMake = n.InnerText;
 									break;
 								case "DravevexOverlay":
-									DravevexOverlay = n.InnerXml;
+									DravevexOverlay = n.InnerText;
 									break;
 								case "CompareFile0":
-									CompareFile[0] = n.InnerXml;
+									CompareFile[0] = n.InnerText;
 									break;
 								case "CompareFile1":
-									CompareFile[1] = n.InnerXml;
+									CompareFile[1] = n.InnerText;
 									break;
 								case "CompareFile2":
-									CompareFile[2] = n.InnerXml;
+									CompareFile[2] = n.InnerText;
 									break;
 								case "CompareFile3":
-									CompareFile[3] = n.InnerXml;
+									CompareFile[3] = n.InnerText;
 									break;
 								}
 						  }
