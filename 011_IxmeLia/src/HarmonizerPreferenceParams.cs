@@ -349,76 +349,76 @@ namespace IxmeLia
 							DaqChannels = System.Convert.ToInt32(node.InnerXml);
 							break;
 						case "FirstName":
-							FirstName = node.InnerXml;
+							FirstName = node.InnerText;
 							break;
 						case "LastName":
-							LastName = node.InnerXml;
+							LastName = node.InnerText;
 							break;
 						case "Company":
-							Company = node.InnerXml;
+							Company = node.InnerText;
 							break;
 						case "CompanyWeb":
-							CompanyWeb = node.InnerXml;
+							CompanyWeb = node.InnerText;
 							break;
 						case "CompanyAddress1":
-							CompanyAddress1 = node.InnerXml;
+							CompanyAddress1 = node.InnerText;
 							break;
 						case "CompanyAddress2":
-							CompanyAddress2 = node.InnerXml;
+							CompanyAddress2 = node.InnerText;
 							break;
 						case "CompanyZip":
-							CompanyZip = node.InnerXml;
+							CompanyZip = node.InnerText;
 							break;
 						case "CompanyCity":
-							CompanyCity = node.InnerXml;
+							CompanyCity = node.InnerText;
 							break;
 						case "CompanyState":
-							CompanyState = node.InnerXml;
+							CompanyState = node.InnerText;
 							break;
 						case "CompanyCountry":
-							CompanyCountry = node.InnerXml;
+							CompanyCountry = node.InnerText;
 							break;
 						case "EMail":
-							EMail = node.InnerXml;
+							EMail = node.InnerText;
 							break;
 						case "Password":
-							Password = node.InnerXml;
+							Password = node.InnerText;
 							break;
 						case "DataDirectory":
-							DataDirectory = node.InnerXml;
+							DataDirectory = node.InnerText;
 							break;
 						case "SetupFilename":
-							SetupFilename = node.InnerXml;
+							SetupFilename = node.InnerText;
 							break;
 						case "MaterialFilename":
-							MaterialFilename = node.InnerXml;
+							MaterialFilename = node.InnerText;
 							break;
 						case "MachineFilename":
-							MachineFilename = node.InnerXml;
+							MachineFilename = node.InnerText;
 							break;
 						case "HolderFilename":
-							HolderFilename = node.InnerXml;
+							HolderFilename = node.InnerText;
 							break;
 						case "ToolFilename":
-							ToolFilename = node.InnerXml;
+							ToolFilename = node.InnerText;
 							break;
 						case "SensorFilename":
-							SensorFilename = node.InnerXml;
+							SensorFilename = node.InnerText;
 							break;
 						case "RecentFile1":
-							RecentFile[0] = node.InnerXml;
+							RecentFile[0] = node.InnerText;
 							break;
 						case "RecentFile2":
-							RecentFile[1] = node.InnerXml;
+							RecentFile[1] = node.InnerText;
 							break;
 						case "RecentFile3":
-							RecentFile[2] = node.InnerXml;
+							RecentFile[2] = node.InnerText;
 							break;
 						case "RecentFile4":
-							RecentFile[3] = node.InnerXml;
+							RecentFile[3] = node.InnerText;
 							break;
 						case "RecentFile5":
-							RecentFile[4] = node.InnerXml;
+							RecentFile[4] = node.InnerText;
 							break;
 						case "ProxyEnable":
 							ProxyEnable = System.Convert.ToInt32(node.InnerXml);
@@ -427,28 +427,28 @@ namespace IxmeLia
 							ProxyPort = System.Convert.ToInt32(node.InnerXml);
 							break;
 						case "ProxyServer":
-							ProxyServer = node.InnerXml;
+							ProxyServer = node.InnerText;
 							break;
 						case "ProxyUser":
-							ProxyUser = node.InnerXml;
+							ProxyUser = node.InnerText;
 							break;
 						case "ProxyPassword":
-							ProxyPassword = node.InnerXml;
+							ProxyPassword = node.InnerText;
 							break;
 						case "ProxyDomain":
-							ProxyDomain = node.InnerXml;
+							ProxyDomain = node.InnerText;
 							break;
 						case "FtpSite":
-							FtpSite = node.InnerXml;
+							FtpSite = node.InnerText;
 							break;
 						case "FtpFolder":
-							FtpFolder = node.InnerXml;
+							FtpFolder = node.InnerText;
 							break;
 						case "TmacLogFile":
-							TmacLogFile = node.InnerXml;
+							TmacLogFile = node.InnerText;
 							break;
 						case "TmacRegulationFile":
-							TmacRegulationFile = node.InnerXml;
+							TmacRegulationFile = node.InnerText;
 							break;
 						case "TmacUpdatePeriod":
 							TmacUpdatePeriod = System.Convert.ToInt32(node.InnerXml);
