@@ -147,6 +147,7 @@ namespace IxmeLia {
         private void cbHolderMake_SelectionChangeCommitted(object sender, EventArgs e) {
             Get();
             HolderComboBoxUpdate();
+            SetHolderButtons();
         }
 
 
@@ -154,6 +155,7 @@ namespace IxmeLia {
         private void cbHolderMake_Leave(object sender, EventArgs e) {
             Get();
             HolderComboBoxUpdate();
+            SetHolderButtons();
         }
 
 
