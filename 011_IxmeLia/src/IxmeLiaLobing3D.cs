@@ -197,7 +197,7 @@ namespace IxmeLia {
             device.Transform.World = Matrix.Translation(0, 0, 10f) * device.Transform.World;
             device.Transform.World = Matrix.RotationY((float)(-Math.PI / 2)) * device.Transform.World;
 
-            CustomVertex.TransformedColored[] v2 = new CustomVertex.TransformedColored[10001];
+            CustomVertex.PositionNormalColored[] v2 = new CustomVertex.PositionNormalColored[10001];
             // Eleven lines each way, 2 units apart, cover the 20 by 20 floor from -10 to +10.
             for (a = 0; a <= 10; a++) {
                 v2[0].X = -10 + a*2;
@@ -206,8 +206,8 @@ namespace IxmeLia {
                 v2[1].Y = 0;
                 v2[0].Z = -10;
                 v2[1].Z = 10;
-                v2[0].Rhw = 0;
-                v2[1].Rhw = 0;
+                v2[0].Color = System.Drawing.Color.Black.ToArgb();
+                v2[1].Color = System.Drawing.Color.Black.ToArgb();
                 device.DrawUserPrimitives(PrimitiveType.LineList, 1, v2);
 
                 v2[0].X = -10;
@@ -227,6 +227,7 @@ namespace IxmeLia {
                     base3D1.Color(0xFF, (int)((Lobes - b) * 255.0/Lobes), 25, (int)(b * 255.0/Lobes));
                     for (a = 0; a < Length; a++) {
                         v2[a].X = -10 + a * 0.002f;
+                        v2[a].Color = System.Drawing.Color.FromArgb(0xFF, (int)((Lobes - b) * 255.0/Lobes), 25, (int)(b * 255.0/Lobes)).ToArgb();
                         // Lobe 0 sits at Y = +10 and each later lobe steps down by 20 / Lobes.
                         // With Lobes = 4 that gives 10, 5, 0 and -5, matching the label step
                         // below.
