@@ -19,10 +19,10 @@ namespace IxmeLia
 		public double Stiffness;
 		public double Damping;
 		/// <summary>
-		/// Damping is the ratio; this converts to c = zeta*2*m*(pi*f), uses the derived Mass, and
+		/// Damping is the ratio; this converts to c = zeta*2*m*(2*pi*f), uses the derived Mass, and
 		/// divides by zero when Frequency or Stiffness is zero.
 		/// </summary>
-		public double DampingValue {get{return(Damping*(2.0*Mass*(Math.PI*Frequency)));}set{Damping=(value/(2.0*Mass*(Math.PI*Frequency)));}}
+		public double DampingValue {get{return(Damping*(2.0*Mass*(2.0*Math.PI*Frequency)));}set{Damping=(value/(2.0*Mass*(2.0*Math.PI*Frequency)));}}
 		public int Enabled;
 		public int RotatingFrame;
 		public double UpperBound;
