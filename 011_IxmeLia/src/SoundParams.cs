@@ -83,9 +83,9 @@ namespace IxmeLia
 			w.WriteElementString("SoundScalingB",SoundScaling[1].ToString("F6"));
 			w.WriteElementString("SoundScalingC",SoundScaling[2].ToString("F6"));
 			w.WriteElementString("SoundScalingD",SoundScaling[3].ToString("F6"));
-			// Only the time of day is stored, in the current culture's long time format, so
-			// reading it back gives today's date with that time.
-			w.WriteElementString("Time",Time.ToLongTimeString());
+			// The date and time are stored in sortable form, so reading it back gives the
+			// recording's date and time.
+			w.WriteElementString("Time",Time.ToString("s"));
 			if(SoundDataA != null)
 			{
 				// Samples are stored low byte first, two bytes each, then Base64 encoded; for
