@@ -331,6 +331,8 @@ namespace IxmeLia
                         return -2;
                     }
 
+                    try
+                    {
                     // Read the header text, and see that it matches the old style
                     // SpinScope data files.
                     Setup.headerText = LegacyFileIO.ReadFixedLengthString(br, 26);
@@ -533,6 +535,13 @@ namespace IxmeLia
                         Thread.CurrentThread.CurrentCulture = PrevFormat;
                         br.Close();
                         return -3;
+                    }
+                    }
+                    catch
+                    {
+                        br.Close();
+                        Thread.CurrentThread.CurrentCulture = PrevFormat;
+                        throw;
                     }
                 }
                 catch (Exception e)
