@@ -156,8 +156,7 @@ namespace IxmeLia
         {
             // Element names must match the cases in FileRead, or the values will not be read back.
             w.WriteStartElement("", "SpindleCondition", "");
-            // FileRead parses this with Convert.ToInt32, so only whole-number speeds read back;
-            // text with a fractional part makes the read fail.
+            // FileRead parses this with Convert.ToDouble, so fractional speeds read back.
             w.WriteElementString("SpindleSpeed", SpindleSpeed.ToString());        //rotational speed of the spindle in RPM
             w.WriteElementString("BearingName", BearingName);        //identifier for bearing
             // F6 keeps six decimals. The text uses the current culture's decimal separator.
@@ -193,9 +192,9 @@ namespace IxmeLia
                     switch (ChildNode.Name)
                     {
                         case "SpindleSpeed":
-                            // A non-integer value throws here and the read returns -1, but the
+                            // A non-numeric value throws here and the read returns -1, but the
                             // fields already assigned keep their new values.
-                            SpindleSpeed = Convert.ToInt32(ChildNode.InnerXml);
+                            SpindleSpeed = Convert.ToDouble(ChildNode.InnerXml);
                             break;
                         case "BearingName":
                             BearingName = ChildNode.InnerXml;
