@@ -190,7 +190,7 @@ namespace IxmeLia
 
             try
             { 
-                device.Clear(ClearFlags.Target | ClearFlags.ZBuffer, Color.LightSkyBlue, 1000, 0);
+                device.Clear(ClearFlags.Target | ClearFlags.ZBuffer, Color.LightSkyBlue, 1.0f, 0);
                 device.BeginScene();
                 device.RenderState.Ambient = Color.FromArgb(0x00000000);
                 // The reset handler turns lighting off, so it is turned back on for every frame.
@@ -232,7 +232,7 @@ namespace IxmeLia
                 device.EndScene();
                 device.Present();
                 }
-            catch{}//the device was probably reset, before trying to render the painted scene (this happens when this tab is processing a background event while hidden, where painting is scheduled, i.e. timedraw
+            catch{ try { device.EndScene(); } catch {} }//the device was probably reset, before trying to render the painted scene (this happens when this tab is processing a background event while hidden, where painting is scheduled, i.e. timedraw
         }
 	}
 }
