@@ -110,7 +110,7 @@ namespace IxmeLia
             ReadFromCell("M94", ref DescriptionAdd, worksheetPlot, ref ShowError);
             if (DescriptionAdd.Length > 0)
                 Material.Name = Material.Name + " ; " + DescriptionAdd;
-            ReadFromCell("E94", ref Material.Name, worksheetPlot, ref ShowError);
+            ReadFromCell("E94", ref DescriptionAdd, worksheetPlot, ref ShowError);
             if (DescriptionAdd.Length > 0)
                 Material.Name = Material.Name + " ; " + DescriptionAdd;
             ReadFromCell("E100", ref Machine.MachType, worksheetPlot, ref ShowError);
@@ -177,9 +177,13 @@ namespace IxmeLia
                 // rates are stored as negative numbers, so the sign is flipped when deriving a
                 // positive chip load.
                 ReadFromCell("E156", ref P.CurrentFeedrate, 0.00042333333333333334, worksheetPlot, ref ShowError);
+                P.CurrentFeedrate = -Math.Abs(P.CurrentFeedrate);
                 // Example: a feed of -0.04 m/s with 4 flutes at 6000 rpm gives a chip load of 0.04
-                // * 60 / (4 * 6000) = 0.0001 m. A zero speed or flute count divides by zero here.
-                P.CurrentChipload = -(P.CurrentFeedrate * 60) / (Tool.Flutes * P.CurrentSpeed);
+                // * 60 / (4 * 6000) = 0.0001 m. A zero speed or flute count leaves the chip load at 0.
+                if ((P.CurrentSpeed > 0) && (Tool.Flutes > 0))
+                    P.CurrentChipload = -(P.CurrentFeedrate * 60) / (Tool.Flutes * P.CurrentSpeed);
+                else
+                    P.CurrentChipload = 0.0;
             }
             else
             {
@@ -288,7 +292,7 @@ namespace IxmeLia
         }
 
         /// <summary>
-        /// Reads a cell through a text cast and converts it, then scales it into internal units. On
+        /// Reads a cell and converts it to a number, then scales it into internal units. On
         /// failure Value is left as it was, so the caller's earlier value or default survives.
         /// </summary>
         public void ReadFromCell(string CellName, ref double Value, double ScaleFactor, Excel.Worksheet WS, ref int ShowError)
@@ -296,8 +300,7 @@ namespace IxmeLia
             try
             {
                 Excel.Range xlRange = WS.get_Range(CellName, Type.Missing);
-                string TestString = (string)(xlRange.Value2);
-                double TestValue = Convert.ToDouble(TestString);
+                double TestValue = Convert.ToDouble(xlRange.Value2);
                 Value = TestValue * ScaleFactor;
             }
             catch
@@ -319,8 +322,7 @@ namespace IxmeLia
             try
             {
                 Excel.Range xlRange = WS.get_Range(CellName, Type.Missing);
-                string TestString = (string)(xlRange.Value2);
-                double TestValue = Convert.ToDouble(TestString);
+                double TestValue = Convert.ToDouble(xlRange.Value2);
                 Value = (int)(TestValue * ScaleFactor);
             }
             catch
@@ -416,13 +418,13 @@ namespace IxmeLia
                     if ((CurrentPlot == 69) || (CurrentPlot == 70) || (CurrentPlot == 71))
                         Cut.WidthOfCut = MaxPlot1.G[0].CursorYValue / MachiningParametersScaleFactor(CurrentPlot, Cut.SpindleSpeed, Cut.WidthOfCut);
                     else
-                        Cut.ChipLoad = MaxPlot1.G[0].CursorYValue / MachiningParametersScaleFactor(CurrentPlot, Cut.SpindleSpeed, Cut.WidthOfCut);
+                        Cut.ChipLoad = MaxPlot1.G[0].CursorYValue / MachiningParametersScaleFactor(CurrentPlot, Cut.SpindleSpeed, Cut.WidthOfCut) / (double)Tool.Flutes;
                     break;
                 case 6:// SideMilling
                     if ((CurrentPlot == 69) || (CurrentPlot == 70) || (CurrentPlot == 71))
                         Cut.PlungeStepover = MaxPlot1.G[0].CursorYValue / MachiningParametersScaleFactor(CurrentPlot, Cut.SpindleSpeed, Cut.WidthOfCut);
                     else
-                        Cut.ChipLoad =  MaxPlot1.G[0].CursorYValue / MachiningParametersScaleFactor(CurrentPlot, Cut.SpindleSpeed, Cut.WidthOfCut);
+                        Cut.ChipLoad =  MaxPlot1.G[0].CursorYValue / MachiningParametersScaleFactor(CurrentPlot, Cut.SpindleSpeed, Cut.WidthOfCut) / (double)Tool.Flutes;
                     break;
                 case 8:// FaceMilling
                     if ((CurrentPlot == 69) || (CurrentPlot == 70) || (CurrentPlot == 71))
@@ -459,9 +461,9 @@ namespace IxmeLia
             {
                 case 2:// Mill Slot
                     if ((CurrentPlot == 69) || (CurrentPlot == 70) || (CurrentPlot == 71))
-                        P.CurrentWidth = MaxPlot1.G[0].CursorYValue / MachiningParametersScaleFactor(CurrentPlot, Cut.SpindleSpeed, Cut.WidthOfCut);
+                        P.CurrentWidth = MaxPlot1.G[0].CursorYValue / MachiningParametersScaleFactor(CurrentPlot, P.CurrentSpeed, P.CurrentWidth);
                     else
-                        P.CurrentChipload = MaxPlot1.G[0].CursorYValue / MachiningParametersScaleFactor(CurrentPlot, Cut.SpindleSpeed, Cut.WidthOfCut);
+                        P.CurrentChipload = MaxPlot1.G[0].CursorYValue / MachiningParametersScaleFactor(CurrentPlot, P.CurrentSpeed, P.CurrentWidth) / (double)Tool.Flutes;
                     // The feed is re-derived only when the speed and flute count are positive, and
                     // it is forced negative to match the sign convention used on import.
                     if ((P.CurrentSpeed > 0) && (Tool.Flutes > 0))
@@ -471,9 +473,9 @@ namespace IxmeLia
                     break;
                 case 6:// SideMilling
                     if ((CurrentPlot == 69) || (CurrentPlot == 70) || (CurrentPlot == 71))
-                        P.CurrentPlungeStepover = MaxPlot1.G[0].CursorYValue / MachiningParametersScaleFactor(CurrentPlot, Cut.SpindleSpeed, Cut.WidthOfCut);
+                        P.CurrentPlungeStepover = MaxPlot1.G[0].CursorYValue / MachiningParametersScaleFactor(CurrentPlot, P.CurrentSpeed, P.CurrentWidth);
                     else
-                        P.CurrentChipload =  MaxPlot1.G[0].CursorYValue / MachiningParametersScaleFactor(CurrentPlot, Cut.SpindleSpeed, Cut.WidthOfCut);
+                        P.CurrentChipload =  MaxPlot1.G[0].CursorYValue / MachiningParametersScaleFactor(CurrentPlot, P.CurrentSpeed, P.CurrentWidth) / (double)Tool.Flutes;
                     if ((P.CurrentSpeed > 0) && (Tool.Flutes > 0))
                         P.CurrentFeedrate = -Math.Abs(P.CurrentChipload * Tool.Flutes * P.CurrentSpeed / 60.0);
                     else
