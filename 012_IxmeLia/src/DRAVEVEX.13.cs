@@ -501,7 +501,7 @@ namespace IxmeLia
             {
                 // Frequency point jj is jj times FreqRes. With a resolution of 0.5, point 10 is
                 // 5.000.
-                sb.Append(((jj) * Data.FreqRes).ToString("F3") + " ");
+                sb.Append(((jj) * Data.FreqRes).ToString("F3", System.Globalization.CultureInfo.InvariantCulture) + " ");
             }
             sb.Append("];\r\n");
             SW.WriteLine(sb);
@@ -520,7 +520,7 @@ namespace IxmeLia
                     sb.Append("Real" + String.Format("{0:D}", ii + 1) + " = [");
                     for (jj = 0; jj < FRF_SIZE; jj++)
                     {
-                        sb.Append(MaxPlot1.S[ii * 2 + Offset].YData[jj].ToString("F12") + " ");
+                        sb.Append(MaxPlot1.S[ii * 2 + Offset].YData[jj].ToString("F12", System.Globalization.CultureInfo.InvariantCulture) + " ");
                     }
                     sb.Append("];\r\n");
                     SW.WriteLine(sb);
@@ -531,7 +531,7 @@ namespace IxmeLia
                     sb.Append("Imag" + String.Format("{0:D}", ii + 1) + " = [");
                     for (jj = 0; jj < FRF_SIZE; jj++)
                     {
-                        sb.Append(MaxPlot1.S[ii * 2 + 1 + Offset].YData[jj].ToString("F12") + " ");
+                        sb.Append(MaxPlot1.S[ii * 2 + 1 + Offset].YData[jj].ToString("F12", System.Globalization.CultureInfo.InvariantCulture) + " ");
                     }
                     sb.Append("];\r\n");
                     SW.WriteLine(sb);
@@ -660,7 +660,7 @@ namespace IxmeLia
 
 
 
-                    SW.WriteLine("         5     13109         1   0.0000E000 {0,12:E4}   0.0000E000", Data.FreqRes);
+                    SW.WriteLine(String.Format(System.Globalization.CultureInfo.InvariantCulture, "         5     13109         1   0.0000E000 {0,12:E4}   0.0000E000", Data.FreqRes));
 
                     // 9   ABSCISSA AXIS VALUES - FLANGE:  FPNTS ARE WRITTEN FIRST AND 
                     // LASTPNTS ARE IGNORED. ABSCISSA POSITIONS FOR EACH 
@@ -682,7 +682,7 @@ namespace IxmeLia
                     {
                         // ComplexG interleaves the real and imaginary parts, so point ii reads
                         // indices 2*ii and 2*ii+1.
-                        S += String.Format(" {0,12:E4} {1,12:E4}", Data.ComplexG[jj, ii * 2] * CalCoeff, Data.ComplexG[jj, (ii * 2) + 1] * CalCoeff);
+                        S += String.Format(System.Globalization.CultureInfo.InvariantCulture, " {0,12:E4} {1,12:E4}", Data.ComplexG[jj, ii * 2] * CalCoeff, Data.ComplexG[jj, (ii * 2) + 1] * CalCoeff);
                         // Three complex pairs, which is six numbers, are written per line.
                         if (ii % 3 == 2)
                         {
@@ -730,7 +730,7 @@ namespace IxmeLia
                     // 6        ABSCISSA INCREMENT FLANGE: 0.0=EVENLY SPACED TABLE
                     // 7        ORD MIN.  NOT USED
                     // 8        Z AXIS VALUE
-                    SW.WriteLine("         2     13109         1   0.0000E000 {0,12:E4}   0.0000E000", Data.FreqRes);
+                    SW.WriteLine(String.Format(System.Globalization.CultureInfo.InvariantCulture, "         2     13109         1   0.0000E000 {0,12:E4}   0.0000E000", Data.FreqRes));
                     // 9   ABSCISSA AXIS VALUES - FLANGE:  FPNTS ARE WRITTEN FIRST AND 
                     // LASTPNTS ARE IGNORED. ABSCISSA POSITIONS FOR EACH 
                     // DATA POINT FLANGE: :
@@ -744,7 +744,7 @@ namespace IxmeLia
                     S = "";
                     for (ii = 0; ii < 13109; ii++)
                     {
-                        S += String.Format(" {0,12:E4}", Data.Coherence[jj, ii]);
+                        S += String.Format(System.Globalization.CultureInfo.InvariantCulture, " {0,12:E4}", Data.Coherence[jj, ii]);
                         // Six real values are written per line, and any remainder is flushed after
                         // the loop.
                         if (ii % 6 == 5)
