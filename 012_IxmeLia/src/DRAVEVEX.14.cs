@@ -22,7 +22,7 @@ namespace IxmeLia
       int nFRF = 0;
       int nImp = 0;
       int nBlock1, nBlock2;
-      double[][] impactTime = new double[6][];
+      double[][] impactTime = new double[7][];
       int funcType = -1, ordType = -1;
       int arrLen = -1;
       double tInc = -1;
@@ -161,6 +161,7 @@ namespace IxmeLia
           if (rdline.Length != 80)
           {
             buffer.Append("WARNING: Record 6 was not 80 characters long.\r\n");
+            rdline = rdline.PadRight(80);
           }
         }
 
@@ -223,8 +224,7 @@ namespace IxmeLia
           {
           }
           buffer.Append("Load Case Identification Number = " + lcidNum.ToString() + "\r\n");
-          // Substring throws when record 6 is shorter than 66 characters, and only a warning was
-          // logged for that length.
+          // Record 6 was padded to 80 characters when shorter, so these fixed fields can be cut.
           buffer.Append("Response Entity Name = " + rdline.Substring(31, 10) + "\r\n");
           int respNode = -1;
           try
@@ -853,8 +853,8 @@ namespace IxmeLia
 
         if (invalid == 0 && funcType == 1 && ordType == 2)
         {
-          // nFRF counts time series here; impactTime holds six, so a seventh time record indexes
-          // past the array.
+          // nFRF counts time series here; impactTime holds seven (the impact and six responses), so
+          // an eighth time record indexes past the array.
           impactTime[nFRF] = new double[arrLen];
 
           buffer.Append("\r\nRECORD 12\r\n");
@@ -1165,12 +1165,16 @@ namespace IxmeLia
 
       // Analyze HTML
       int n1 = srcText.IndexOf("<title");
-      // When no "<title" exists, IndexOf from -1 throws; this step has no catch.
-      n1 = srcText.IndexOf('>', n1);
-      n1 = n1 + 1;
-      int n2 = srcText.IndexOf('<', n1);
+      string ReadLine = "";
+      // The title is read only when a "<title" tag exists.
+      if (n1 >= 0)
+      {
+        n1 = srcText.IndexOf('>', n1);
+        n1 = n1 + 1;
+        int n2 = srcText.IndexOf('<', n1);
 
-      string ReadLine = srcText.Substring(n1, n2 - n1);
+        ReadLine = srcText.Substring(n1, n2 - n1);
+      }
 
 
       // Get Data from HTML Import
