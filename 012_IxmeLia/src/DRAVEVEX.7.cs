@@ -2156,7 +2156,7 @@ namespace IxmeLia
 					}
 				}
 				MaxPlot1.S[axis * 2].YScale = YScale1;
-				MaxPlot1.S[axis * 2 + 1].YScale = 1.0;
+				MaxPlot1.S[axis * 2 + 1].YScale = YScale2;
 				if((axis == 0) || (axis == 1)) {
 					MaxPlot1.GraphComputeRange(0, out Range1, P.AutoScaleToolMin, P.AutoScaleToolMax);
 					MaxPlot1.GraphComputeRange(1, out Range2, P.AutoScaleToolMin, P.AutoScaleToolMax);
