@@ -479,7 +479,7 @@ namespace IxmeLia
 				OutFile.WriteLine(String.Format("Cutting Edges: {0:D}",Tool.Flutes)) ;
 				// The width is scaled by 39.37 to give inches, so 0.01 is written as 0.394 in.
 				OutFile.WriteLine(String.Format("Radial Depth of Cut (Ae): {0:F3} in",Cut.WidthOfCut*39.37007874015748)) ;
-				OutFile.WriteLine(String.Format("Material Cutting Stiffness: {0:F4} psi",Material.Ks*145.0378)) ;
+				OutFile.WriteLine(String.Format("Material Cutting Stiffness: {0:F4} psi",Material.Ks*0.001*0.001*145.0378)) ;
 				OutFile.WriteLine(String.Format("Process Damping Wavelength: {0:F4} in",Material.PDlambda*39.37007874015748)) ;
 				}
 
