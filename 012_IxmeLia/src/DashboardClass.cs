@@ -271,7 +271,11 @@ namespace IxmeLia
       rdrMySQL.Read();
 
       if (rdrMySQL.HasRows == false)
+      {
+        rdrMySQL.Close();
+        cnMySQL.Close();
         return -1;
+      }
 
       // Unboxing with (double) succeeds only when the column comes back as a double. Otherwise the
       // empty catch keeps 0.
@@ -286,6 +290,7 @@ namespace IxmeLia
 
 
       rdrMySQL.Close();
+      cnMySQL.Close();
 
       return 0;
     }
@@ -312,7 +317,11 @@ namespace IxmeLia
       rdrMySQL.Read();
 
       if (rdrMySQL.HasRows == false)
+      {
+        rdrMySQL.Close();
+        cnMySQL.Close();
         return -1;
+      }
 
       try { SpindleMin = (int)rdrMySQL.GetValue(0); }
       catch { }
@@ -335,6 +344,7 @@ namespace IxmeLia
 
 
       rdrMySQL.Close();
+      cnMySQL.Close();
       return 0;
     }
 
@@ -730,6 +740,7 @@ namespace IxmeLia
       }
 
       rdrMySQL.Close();
+      cnMySQL.Close();
 
     }
 
@@ -801,6 +812,7 @@ namespace IxmeLia
       Tool.NoseRadius=d;
 
       rdrMySQL.Close();
+      cnMySQL.Close();
     }
 
     /// <summary>
@@ -870,6 +882,7 @@ namespace IxmeLia
       catch { }
 
       rdrMySQL.Close();
+      cnMySQL.Close();
 
     }
 
@@ -978,6 +991,7 @@ namespace IxmeLia
       GetSqlValue(rdrMySQL, 3, out Material.SurfaceSpeed);
 
       rdrMySQL.Close();
+      cnMySQL.Close();
     }
 
     /// <summary>
