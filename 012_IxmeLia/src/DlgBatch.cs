@@ -318,6 +318,7 @@ namespace IxmeLia
                 if (o == 0)
                 {
                     doc = new XmlDocument();
+                    stat = 0;
                     try
                     {
                         // XML that fails to load is skipped silently. The catch only keeps stat
@@ -412,6 +413,8 @@ namespace IxmeLia
                             if (nodes.Count != 0)
                                 Stability.FileRead(nodes[0]);
 
+                            for (j = 0; j < 55; j++)
+                                Plot[j] = new PlotRangeStruct();
                             nodes = doc.GetElementsByTagName("PlotRanges");
                             if (nodes.Count != 0)
                             {
@@ -489,8 +492,15 @@ namespace IxmeLia
                     // The argument order must match the parameter list built in
                     // DynamicCodeFromString, one for one. The int returned by the snippet is
                     // ignored.
-                    m[0].Invoke(o1, new object[] { P, Machine, Tool, Holder, Adapters, Material, Cut, Data, Stability, Modes, ArtifactDirect, ArtifactCross, Ch, Plot, CurrentP, CurrentMachine, CurrentTool, CurrentHolder, CurrentAdapters, CurrentMaterial, CurrentCut, CurrentData, CurrentStability, CurrentModes, CurrentArtifactDirect, CurrentArtifactCross, CurrentCh, CurrentPlot, MachineDB, MaterialDB, ToolDB, HolderDB, SensorDB });
-                    o = 2;
+                    try
+                    {
+                        m[0].Invoke(o1, new object[] { P, Machine, Tool, Holder, Adapters, Material, Cut, Data, Stability, Modes, ArtifactDirect, ArtifactCross, Ch, Plot, CurrentP, CurrentMachine, CurrentTool, CurrentHolder, CurrentAdapters, CurrentMaterial, CurrentCut, CurrentData, CurrentStability, CurrentModes, CurrentArtifactDirect, CurrentArtifactCross, CurrentCh, CurrentPlot, MachineDB, MaterialDB, ToolDB, HolderDB, SensorDB });
+                        o = 2;
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show((ex.InnerException != null ? ex.InnerException.Message : ex.Message) + "\r\n" + s, "Error running Batch Code");
+                    }
                 }
 
                 if (o == 2)
