@@ -65,16 +65,16 @@ namespace IxmeLia
                 // A file in the current file's folder is stored as a bare name. A file in a
                 // subfolder has that folder replaced by ".", e.g. C:\Data\sub\a.dravevex becomes
                 // .\sub\a.dravevex. Any other file keeps its full path. When CurrentFilename is null,
-                // StartsWith throws and the catch leaves the full path.
+                // the full path is kept.
                 try
                 {
                     if (finfo.DirectoryName == Path.GetDirectoryName(CurrentFilename))
                     {
                         P.CompareFile[index] = finfo.Name;
                     }
-                    else if (finfo.DirectoryName.StartsWith(Path.GetDirectoryName(CurrentFilename)))
+                    else if (finfo.DirectoryName.StartsWith(Path.GetDirectoryName(CurrentFilename) + Path.DirectorySeparatorChar))
                     {
-                        P.CompareFile[index] = finfo.FullName.Replace(Path.GetDirectoryName(CurrentFilename),".");
+                        P.CompareFile[index] = "." + finfo.FullName.Substring(Path.GetDirectoryName(CurrentFilename).Length);
                     }
                 }
                 catch {}
