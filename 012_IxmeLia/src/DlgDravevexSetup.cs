@@ -345,6 +345,7 @@ namespace IxmeLia
 
                     DlgMillMeasure P5 = new DlgMillMeasure();
                     P5.DravevexP.Copy(DravevexP);
+                    P5.SP.Copy(SP);
                     for (i = 0; i < 6; i++)
                     {
                         P5.Channel[i].Copy(Channel[i]);
