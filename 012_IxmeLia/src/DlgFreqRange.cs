@@ -372,8 +372,9 @@ namespace IxmeLia
                 for (int i = 0; i < 6; i++)
                 {
                     int FreqLow, FreqHigh;
-                    // Coh must hold six series with data here, and the results overwrite any
+                    // Series without data are skipped, and the results overwrite any
                     // manual limits.
+                    if ((Coh == null) || (Coh.Length <= i) || (Coh[i].YData == null) || (Coh[i].YData.Length <= 1)) { continue; }
                     DravevexCalculations.CalculateValidFreqRange(Prefs.LobeFitSetRange, Coh[i].YData, Bandwidth / 13109.0, out FreqLow, out FreqHigh);
                     SP.FreqMax[i] = FreqHigh;
                     SP.FreqMin[i] = FreqLow;
