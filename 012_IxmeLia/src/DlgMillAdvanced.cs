@@ -187,9 +187,9 @@ namespace IxmeLia
 			}
 			else
 			{
-				// The factor is about 0.7376, the inverse of the 1.3558 used in Get, so a stored
-				// 1.3558 shows as 1.000000.
-				tbWeakSpring.Text = String.Format("{0:F6}", SP.WeakSpring * 0.224809 * 3.280839895013124);
+				// The factor is about 0.06852, the inverse of the 14.594 used in Get, so a stored
+				// 14.594 shows as 1.000000.
+				tbWeakSpring.Text = String.Format("{0:F6}", SP.WeakSpring * 0.224809 * 0.3048);
 			}
 		}
 
@@ -208,7 +208,7 @@ namespace IxmeLia
 			SP.ReceptanceMethod = cbMethod.SelectedIndex;
 			// 0.0254 and 0.001 invert Set's inch and mm factors, in unit combo order.
 			UserInput.TextBox(ref SP.TapSeparation, tbTapSeparation, 1e+100, -1e+100, cbUnitsTapSeparation, 0.0254, 0.001);
-			UserInput.TextBox(ref SP.WeakSpring, tbWeakSpring, 1e+100, -1e+100, cbUnitsWeakSpring, 1.3558176051670527, 1.0);
+			UserInput.TextBox(ref SP.WeakSpring, tbWeakSpring, 1e+100, -1e+100, cbUnitsWeakSpring, 14.593902937206364, 1.0);
 		}
 
 		private void cbMeasurement_SelectionChangeCommitted(object sender, System.EventArgs e)
