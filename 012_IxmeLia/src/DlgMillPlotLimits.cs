@@ -505,6 +505,21 @@ namespace IxmeLia
                 num = 55;
             }
 
+            if (L == 20)
+            {
+                num = 69;
+            }
+
+            if (L == 21)
+            {
+                num = 71;
+            }
+
+            if (L == 22)
+            {
+                num = 70;
+            }
+
             if (num == -1)
             {
                 return;
@@ -535,6 +550,21 @@ namespace IxmeLia
             if (L == 19)
             {
                 num = 55;
+            }
+
+            if (L == 20)
+            {
+                num = 69;
+            }
+
+            if (L == 21)
+            {
+                num = 71;
+            }
+
+            if (L == 22)
+            {
+                num = 70;
             }
 
             if (num == -1)
