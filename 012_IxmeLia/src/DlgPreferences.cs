@@ -1715,11 +1715,11 @@ namespace IxmeLia
 			if (SourceFile != null &&
 				(SourceFile.EndsWith("\\Dravevex") || SourceFile.EndsWith("\\MillMax")))
 			{
-				// Both suffix checks run in turn. For example, "X\MillMax\Dravevex" loses 4 characters
+				// Both suffix checks run in turn. For example, "X\MillMax\Dravevex" loses 9 characters
 				// to "X\MillMax", then 8 more to "X". The default file is then read from
 				// "X\InitialSettings\DefaultSetup.dravevex".
 				if (SourceFile.EndsWith("\\Dravevex")) SourceFile =
-					SourceFile.Substring(0, SourceFile.Length - 4);
+					SourceFile.Substring(0, SourceFile.Length - 9);
 
 				if (SourceFile.EndsWith("\\MillMax")) SourceFile =
 					SourceFile.Substring(0, SourceFile.Length - 8);
