@@ -258,8 +258,8 @@ namespace IxmeLia
             // when checking the range.
             if (d == 2) d = 0;
             if (d == 3) d = 1;
-            FMin = Stability.FreqMin[0];
-            FMax = Stability.FreqMax[0];
+            FMin = Stability.FreqMin[d];
+            FMax = Stability.FreqMax[d];
             // The coherence check runs only when the preference lies in (0, 1]. Otherwise FMin and
             // FMax stay at the stability range.
             if (Prefs.RcsaFitSetRange > 0 && Prefs.RcsaFitSetRange <= 1.0)
