@@ -249,8 +249,8 @@ namespace IxmeLia
             {
                 MaxPlot1.S[s + g * 25].XOffset = 0;
                 MaxPlot1.S[s + g * 25].YOffset = 0;
-                MaxPlot1.S[s + g * 25].XScale = 1;
-                MaxPlot1.S[s + g * 25].YScale = 1;
+                MaxPlot1.S[s + g * 25].XScale = Data.S[Plt.SeriesNumber[g, s]].XScale;
+                MaxPlot1.S[s + g * 25].YScale = Data.S[Plt.SeriesNumber[g, s]].YScale;
                 MaxPlot1.S[s + g * 25].LineType = 0;
                 MaxPlot1.S[s + g * 25].LineColor = Color.Blue;
                 MaxPlot1.S[s + g * 25].LineThickness = 1;
