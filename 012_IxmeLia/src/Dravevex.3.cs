@@ -438,6 +438,8 @@ namespace IxmeLia
 					Modified = 0;			// File has just been loaded.. no modifications
 					ModifiedData = 0;
 
+					if (Legacy == 1 && SetupOnly == 0) this.FileName = FileName;
+
 					return(0);
 				}
 				System.Threading.Thread.CurrentThread.CurrentCulture = t2;		// Restore the original culture
@@ -540,6 +542,7 @@ namespace IxmeLia
 						newFileName = FilePath.Substring(0, FilePath.Length - 4) + "[" + i + "].dravevex";
 					}
 					FilePath = newFileName;
+					FileName = newFileName;
 				}
 			}
 			FileSave(FilePath, 0, 0, 0);
