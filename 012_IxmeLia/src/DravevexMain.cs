@@ -467,9 +467,9 @@ namespace IxmeLia
 							// This is a used alternate series, get its alternate series plot
 							i = MaxPlot1.G[g].Ser[n];
 			
-							// The bound includes Length itself, so i equal to PlotSeries.Length
-							// passes this test.
-							if (i >= 0  && i <= Prefs.PlotSeries.Length ) 
+							// The bound excludes Length itself, so only indexes inside
+							// PlotSeries pass this test.
+							if (i >= 0  && i < Prefs.PlotSeries.Length ) 
 							{
 								int j = i;
 								// While a compare plot is shown, channels share one style per
@@ -570,7 +570,7 @@ namespace IxmeLia
 						if (MaxPlot1.G[g].Ser[j] >= 0 && MaxPlot1.G[0].Ser[j] < 200) 
 						{
 							i = MaxPlot1.G[g].Ser[j];
-							if (i >= 0  && i <= Prefs.PlotSeries.Length ) 
+							if (i >= 0  && i < Prefs.PlotSeries.Length ) 
 							{
 								int l;
 								l = i;
