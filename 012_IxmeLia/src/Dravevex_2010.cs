@@ -559,7 +559,7 @@ namespace IxmeLia
 	//--------------------------------------------------------------
             Modes.XModes = new ModeShape [32];  //  size of mode array
 
-    		for(i=0; i<6; i++) Modes.XModes[i] = new ModeShape();
+    		for(i=0; i<32; i++) Modes.XModes[i] = new ModeShape();
 
 			Modes.XModes[0].Frequency =         754.00;
 			Modes.XModes[0].Stiffness =     119200000.00;
