@@ -274,18 +274,19 @@ namespace IxmeLia
                             CP[i].FileRead(Nodes[0], i);
                         }
 
-                        Descriptions[Pos] = Prm.Description;
-                        Type[Pos] = Prm.MachineType;
-
-                        ChEna[Pos] = "";
+                        string Ch = "";
                         // Character i of ChEna is channel i+1: '+' when Enable is 1, '-'
                         // otherwise.
-                        if (CP[0].Enable == 1) ChEna[Pos] += "+"; else ChEna[Pos] += "-";
-                        if (CP[1].Enable == 1) ChEna[Pos] += "+"; else ChEna[Pos] += "-";
-                        if (CP[2].Enable == 1) ChEna[Pos] += "+"; else ChEna[Pos] += "-";
-                        if (CP[3].Enable == 1) ChEna[Pos] += "+"; else ChEna[Pos] += "-";
-                        if (CP[4].Enable == 1) ChEna[Pos] += "+"; else ChEna[Pos] += "-";
-                        if (CP[5].Enable == 1) ChEna[Pos] += "+"; else ChEna[Pos] += "-";
+                        if (CP[0].Enable == 1) Ch += "+"; else Ch += "-";
+                        if (CP[1].Enable == 1) Ch += "+"; else Ch += "-";
+                        if (CP[2].Enable == 1) Ch += "+"; else Ch += "-";
+                        if (CP[3].Enable == 1) Ch += "+"; else Ch += "-";
+                        if (CP[4].Enable == 1) Ch += "+"; else Ch += "-";
+                        if (CP[5].Enable == 1) Ch += "+"; else Ch += "-";
+                        ChEna[Pos] = Ch;
+
+                        Type[Pos] = Prm.MachineType;
+                        Descriptions[Pos] = Prm.Description;
 
                         MachineParams MP = new MachineParams();
                         Nodes = Doc.GetElementsByTagName("MachineParameters");
