@@ -624,7 +624,7 @@ public class GraphClass {
 		    if (FFTStart < 0) {
 			 FFTStart = 0;
 		    }
-		    if (FFTStart + FFTLength - 1 > Parent.Data[FFTSeries].YData.Length) {
+		    if (FFTStart + FFTLength - 1 >= Parent.Data[FFTSeries].YData.Length) {
 			 FFTStart = Parent.Data[FFTSeries].YData.Length - FFTLength;
 		    }
 		    Parent.OnFFTMoved (this, new HFFTMovedEventArgs (0, FFTStart));
