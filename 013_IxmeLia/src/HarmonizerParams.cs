@@ -232,13 +232,13 @@ namespace IxmeLia
 						switch ( n.Name )
 						{
 							case "Description":
-								Description = n.InnerXml;
+								Description = n.InnerText;
 								break;
 							case "Customer":
-								Customer = n.InnerXml;
+								Customer = n.InnerText;
 								break;
 							case "CustomerNo":
-								CustomerNo = n.InnerXml;
+								CustomerNo = n.InnerText;
 								break;
 							
 							case "RecordLooping":
@@ -252,7 +252,7 @@ namespace IxmeLia
 								break;
 							
 							case "QuickFileName":
-								QuickFileName = n.InnerXml;
+								QuickFileName = n.InnerText;
 								break;
 							case "QuickSaveOn":
 								QuickSaveOn = Convert.ToInt32(n.InnerXml);
@@ -316,27 +316,27 @@ namespace IxmeLia
 								break;
 
 							case "MachMake":
-								MachMake = n.InnerXml;
+								MachMake = n.InnerText;
 								break;
 							case "MachCustNo":
-								MachCustNo = n.InnerXml;
+								MachCustNo = n.InnerText;
 								break;
 							case "MachSerial":
-								MachSerial = n.InnerXml;
+								MachSerial = n.InnerText;
 								break;
 
 							case "HolderMake":
-								HolderMake = n.InnerXml;
+								HolderMake = n.InnerText;
 								break;
 
 							case "ToolMake":
-								ToolMake = n.InnerXml;
+								ToolMake = n.InnerText;
 								break;
 							case "ToolCustNo":
-								ToolCustNo = n.InnerXml;
+								ToolCustNo = n.InnerText;
 								break;
 							case "ToolPocket":
-								ToolPocket = n.InnerXml;
+								ToolPocket = n.InnerText;
 								break;
 						}
 					}
