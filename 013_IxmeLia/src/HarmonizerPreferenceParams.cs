@@ -278,78 +278,78 @@ namespace IxmeLia
 							SensorRange = Convert.ToInt32(n.InnerXml);
 							break;
 						case "FirstName":
-							// Strings are read through InnerXml, so characters that the writer
-							// escaped, such as &, come back still in their escaped form.
-							FirstName = n.InnerXml;
+							// Strings are read through InnerText, so characters that the writer
+							// escaped, such as &, come back in their original form.
+							FirstName = n.InnerText;
 							break;
 						case "LastName":
-							LastName = n.InnerXml;
+							LastName = n.InnerText;
 							break;
 						case "Company":
-							Company = n.InnerXml;
+							Company = n.InnerText;
 							break;
 						case "CompanyWeb":
-							CompanyWeb = n.InnerXml;
+							CompanyWeb = n.InnerText;
 							break;
 						case "CompanyAddress1":
-							CompanyAddress1 = n.InnerXml;
+							CompanyAddress1 = n.InnerText;
 							break;
 						case "CompanyAddress2":
-							CompanyAddress2 = n.InnerXml;
+							CompanyAddress2 = n.InnerText;
 							break;
 						case "CompanyZip":
-							CompanyZip = n.InnerXml;
+							CompanyZip = n.InnerText;
 							break;
 						case "CompanyCity":
-							CompanyCity = n.InnerXml;
+							CompanyCity = n.InnerText;
 							break;
 						case "CompanyState":
-							CompanyState = n.InnerXml;
+							CompanyState = n.InnerText;
 							break;
 						case "CompanyCountry":
-							CompanyCountry = n.InnerXml;
+							CompanyCountry = n.InnerText;
 							break;
 						case "EMail":
-							EMail = n.InnerXml;
+							EMail = n.InnerText;
 							break;
 						case "Password":
-							Password = n.InnerXml;
+							Password = n.InnerText;
 							break;
 						case "DataDirectory":
-							DataDirectory = n.InnerXml;
+							DataDirectory = n.InnerText;
 							break;
 						case "SetupFilename":
-							SetupFilename = n.InnerXml;
+							SetupFilename = n.InnerText;
 							break;
 						case "MaterialFilename":
-							MaterialFilename = n.InnerXml;
+							MaterialFilename = n.InnerText;
 							break;
 						case "MachineFilename":
-							MachineFilename = n.InnerXml;
+							MachineFilename = n.InnerText;
 							break;
 						case "HolderFilename":
-							HolderFilename = n.InnerXml;
+							HolderFilename = n.InnerText;
 							break;
 						case "ToolFilename":
-							ToolFilename = n.InnerXml;
+							ToolFilename = n.InnerText;
 							break;
 						case "SensorFilename":
-							SensorFilename = n.InnerXml;
+							SensorFilename = n.InnerText;
 							break;
 						case "RecentFile1":
-							RecentFile[0] = n.InnerXml;
+							RecentFile[0] = n.InnerText;
 							break;
 						case "RecentFile2":
-							RecentFile[1] = n.InnerXml;
+							RecentFile[1] = n.InnerText;
 							break;
 						case "RecentFile3":
-							RecentFile[2] = n.InnerXml;
+							RecentFile[2] = n.InnerText;
 							break;
 						case "RecentFile4":
-							RecentFile[3] = n.InnerXml;
+							RecentFile[3] = n.InnerText;
 							break;
 						case "RecentFile5":
-							RecentFile[4] = n.InnerXml;
+							RecentFile[4] = n.InnerText;
 							break;
 						case "ProxyEnable":
 							ProxyEnable = Convert.ToInt32(n.InnerXml);
@@ -358,22 +358,22 @@ namespace IxmeLia
 							ProxyPort = Convert.ToInt32(n.InnerXml);
 							break;
 						case "ProxyServer":
-							ProxyServer = n.InnerXml;
+							ProxyServer = n.InnerText;
 							break;
 						case "ProxyUser":
-							ProxyUser = n.InnerXml;
+							ProxyUser = n.InnerText;
 							break;
 						case "ProxyPassword":
-							ProxyPassword = n.InnerXml;
+							ProxyPassword = n.InnerText;
 							break;
 						case "ProxyDomain":
-							ProxyDomain = n.InnerXml;
+							ProxyDomain = n.InnerText;
 							break;
 						case "FtpSite":
-							FtpSite = n.InnerXml;
+							FtpSite = n.InnerText;
 							break;
 						case "FtpFolder":
-							FtpFolder = n.InnerXml;
+							FtpFolder = n.InnerText;
 							break;
 					}
 				}
