@@ -7,9 +7,8 @@ namespace IxmeLia
     public class LegacyFileIO
     {
         /// <summary>
-        /// Writes exactly Len chars, cutting Text short or padding with zeros. BinaryWriter encodes
-        /// each char with its own encoding (UTF-8 by default), so a non-ASCII char adds more than
-        /// one byte.
+        /// Writes exactly Len bytes, cutting Text short or padding with zeros. Each char is written
+        /// as its low byte, so one char always takes one byte.
         /// </summary>
         public static void WriteFixedLengthString(BinaryWriter bw, string Text, int Len)
         {
@@ -21,9 +20,9 @@ namespace IxmeLia
             for (i = 0; i < Len; i++)
             {
                 if (i < C.Length)
-                    bw.Write(C[i]);
+                    bw.Write((byte)C[i]);
                 else
-                    bw.Write(zero);
+                    bw.Write((byte)zero);
             }
         }
 
