@@ -84,11 +84,14 @@ namespace IxmeLia {
             {
                 for (count = 0; count < (int)XData.Length; count++)
                 {
-                    // Stops at the first point whose scaled X is below Value. If no point is below
-                    // it, the result stays 0.
-                    if (XValue(count) < Value)
+                    // Keeps the last point whose scaled X is on or below Value and stops at the first
+                    // point above it. If no point is on or below it, the result stays 0.
+                    if (XValue(count) <= Value)
                     {
                         temp = count;
+                    }
+                    else
+                    {
                         count = XData.Length; // terminate
                     }
                 }
