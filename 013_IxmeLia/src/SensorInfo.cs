@@ -37,7 +37,7 @@ namespace IxmeLia
 			// physical units per volt.
 			if (Sensor.CalUnitNum >= 2)
 			{
-				if (Sensor.CalUnitDen == 1)
+				if (Sensor.CalUnitDen == 0)
 				{
 					UnitsPerVolt *= 1E3;
 				}
