@@ -361,13 +361,14 @@ namespace IxmeLia
         /// BlockSize*BlockNumber in the ring and runs the trigger search. A level trigger is looked
         /// for from the fourth block on, in the row of TrigSource, above TrigLevel plus its DC
         /// offset or at 90% of its range; until it fires each block gives the DC offsets of rows 0
-        /// and 1 and raises DacOffsetEvent. Each triggered block raises DacUpdatedEvent. Returns 1
-        /// when a single run holds Samples samples from TriggerOffset on.
+        /// and 1 and of TrigSource and raises DacOffsetEvent. Each triggered block raises
+        /// DacUpdatedEvent. Returns 1 when a single run holds Samples samples from TriggerOffset on.
         /// </summary>
         protected int StoreBlock(double[,] Block)
         {
             int i, n;
             int Rows = Block.GetLength(0);
+            int TrigRow = DataRow(TrigSource);
             int Width = BlockSize;
             // Once triggered a single run keeps no samples past TriggerOffset + Samples.
             if ((Looping == 0) && (TriggerFound == 1) && ((BlockSize * BlockNumber) + Width > Samples + TriggerOffset))
@@ -385,7 +386,7 @@ namespace IxmeLia
                 if (BlockNumber > 2)
                     for (n = 0; n < Width; n++)
                     {
-                        double Value = Data[TrigSource, (n + (BlockSize * BlockNumber)) % Samples];
+                        double Value = Data[TrigRow, (n + (BlockSize * BlockNumber)) % Samples];
                         if ((Value > TrigLevel + DCOffset[TrigSource]) || (Value >= 0.9 * RangeMax[ChanRange[TrigSource]]))
                         {
                             TriggerFound = 1;
@@ -402,6 +403,10 @@ namespace IxmeLia
                             Sum += Data[i, (n + (BlockSize * BlockNumber)) % Samples];
                         DCOffset[i] = Sum / BlockSize;
                     }
+                    double TrigSum = 0;
+                    for (n = 0; n < Width; n++)
+                        TrigSum += Data[TrigRow, (n + (BlockSize * BlockNumber)) % Samples];
+                    DCOffset[TrigSource] = TrigSum / BlockSize;
                     if (DacOffsetEvent != null)
                         DacOffsetEvent(null, null);
                 }
