@@ -494,6 +494,8 @@ namespace IxmeLia
 			}
             Sampling = NO;
             NumberOfChannels = 0;
+            if (AnaInTask != null)
+                AnaInTask.Dispose();
             AnaInTask= new NationalInstruments.DAQmx.Task();
 			for (i=0; i<ANALOG_IN_CHANNELS; i++) {
 				if (ChanEnable[i]) {
@@ -766,11 +768,16 @@ namespace IxmeLia
                     }
 				}
                 catch (DaqException e) {
-                    // After any DaqException no read is queued and Sampling stays SAMPLING, so
-                    // acquisition halts without DacCompleteEvent. Only error -200088 is kept from
-                    // the user.
+                    // After any DaqException no read is queued, so the run ends as on a bad
+                    // block. Only error -200088 is kept from the user.
                     if (e.Error != -200088)
                         MessageBox.Show(e.Message);
+                    RunningTask = null;
+                    AnaInTask.Dispose();
+                    AnaInTask = null;
+                    Sampling = CALLBACK_DONE;
+                    if (DacCompleteEvent != null)
+                        DacCompleteEvent(this, null);
                 }
 			}
         }
