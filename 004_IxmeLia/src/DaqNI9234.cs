@@ -391,6 +391,8 @@ namespace IxmeLia
             short ChCount = 0;
             short[] ChIndex = new short[4];
             
+            if(AnaInTask!=null)
+                AnaInTask.Dispose();
             AnaInTask=new NationalInstruments.DAQmx.Task();
              
             for (int i=0; i<4; i++) 
@@ -706,10 +708,15 @@ namespace IxmeLia
 
                 catch(DaqException ex)
                     {
-                    // A caught DAQ exception queues no further read and does not raise
-                    // DacCompleteEvent, so Sampling stays 1. Code -200088 is swallowed without a
-                    // message box.
+                    // A caught DAQ exception queues no further read, so the run ends as on a bad
+                    // block. Code -200088 is swallowed without a message box.
                     if (ex.Error != -200088) MessageBox.Show(ex.Message);
+                    RunningTask = null;
+                    AnaInTask.Dispose();
+                    AnaInTask = null;
+                    Sampling = 2;
+                    if (DacCompleteEvent != null)
+                        DacCompleteEvent(this, null);
                     }
                 }    
             }
