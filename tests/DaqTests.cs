@@ -17,9 +17,10 @@ namespace IxmeLia.Tests
         }
 
         /// <summary>
-        /// Connects, sets up channels 0 and 1 as DRAVEVEX does, starts and waits for the run to end.
+        /// Connects, sets up channels 0 and 1 as DRAVEVEX does (or the channels of Enable),
+        /// starts and waits for the run to end.
         /// </summary>
-        static void Acquire(DaqBase Daq, string Device, double Frequency, uint Samples, int TrigUsed, double TrigLevel)
+        static void Acquire(DaqBase Daq, string Device, double Frequency, uint Samples, int TrigUsed, double TrigLevel, bool[] Enable = null, int TrigSource = 0)
         {
             // Mono posts every WinForms synchronization context to the one thread that made the
             // first, which in a parallel test run need not be this one: callbacks that are not
@@ -28,10 +29,9 @@ namespace IxmeLia.Tests
             string Message;
             Assert.Equal(0, Daq.Connect(Device, out Message));
             Assert.True(Daq.IsConnected, Message);
-            Daq.ChanEnable[0] = true;
-            Daq.ChanEnable[1] = true;
-            Daq.ChanEnable[2] = false;
-            Daq.ChanEnable[3] = false;
+            for (int c = 0; c < 4; c++)
+                Daq.ChanEnable[c] = Enable == null ? c < 2 : Enable[c];
+            Daq.TrigSource = TrigSource;
             Daq.Frequency = Frequency;
             Daq.Samples = Samples;
             Daq.Looping = 0;
@@ -50,15 +50,25 @@ namespace IxmeLia.Tests
             }
         }
 
-        [Fact]
-        public void EachDriverRecordsTheSimulatedTapThroughItsStandIn()
+        /// <summary>
+        /// Starts the Kistler coupler's stand-in on a free port; Coupler is its host:port.
+        /// </summary>
+        static KistlerCoupler.CouplerServer StartCoupler(out string Coupler)
         {
             System.Net.Sockets.TcpListener Free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
             Free.Start();
-            string Coupler = "127.0.0.1:" + ((System.Net.IPEndPoint)Free.LocalEndpoint).Port;
+            Coupler = "127.0.0.1:" + ((System.Net.IPEndPoint)Free.LocalEndpoint).Port;
             Free.Stop();
             KistlerCoupler.CouplerServer Server = new KistlerCoupler.CouplerServer("http://" + Coupler + "/");
             Server.Start();
+            return Server;
+        }
+
+        [Fact]
+        public void EachDriverRecordsTheSimulatedTapThroughItsStandIn()
+        {
+            string Coupler;
+            KistlerCoupler.CouplerServer Server = StartCoupler(out Coupler);
             try
             {
                 using (Form Window = new Form())
@@ -83,6 +93,49 @@ namespace IxmeLia.Tests
             {
                 Server.Stop();
             }
+        }
+
+        [Fact]
+        public void LevelTriggerOnChannelOneWithChannelZeroOffFiresAtTheResponse()
+        {
+            string Coupler;
+            KistlerCoupler.CouplerServer Server = StartCoupler(out Coupler);
+            try
+            {
+                using (Form Window = new Form())
+                {
+                    IntPtr Handle = Window.Handle;
+                    DaqBase[] Drivers = { new DaqDT9837B(), new DaqNI4431(), new DaqKistler5165A4(), new DaqArtifact() };
+                    string[] Devices = { "0", "Dev2", Coupler, "COM1" };
+                    for (int i = 0; i < Drivers.Length; i++)
+                    {
+                        Drivers[i].Parent = Window;
+                        // Channel 1 is the first row of Data; channel 2 carries a small sine.
+                        Acquire(Drivers[i], Devices[i], 10000, 4000, 1, 0.5, new bool[] { false, true, true, false }, 1);
+                        Assert.Equal(2, Drivers[i].Sampling);
+                        // The response starts with the tap at sample 11250.
+                        Assert.InRange(Drivers[i].TriggerOffset, 11250 - 100, 11260 - 100);
+                        double[] Response;
+                        Drivers[i].GetChannelData(1, out Response);
+                        Assert.InRange(Max(Response), 0.8, 1.2);
+                        Drivers[i].Disconnect();
+                    }
+                }
+            }
+            finally
+            {
+                Server.Stop();
+            }
+        }
+
+        [Fact]
+        public void QuattroStartFailsWhileTheUnitIsNotConnected()
+        {
+            DaqQuattro Daq = new DaqQuattro();
+            Daq.ChanEnable[0] = true;
+            Assert.Equal(0, Daq.Setup());
+            Assert.Equal(-1, Daq.Start());
+            Assert.Equal(0, Daq.Sampling);
         }
 
         [Fact]
