@@ -60,9 +60,9 @@ namespace IxmeLia
             w.WriteElementString("SoundIndex", SoundIndex.ToString());
             w.WriteElementString("SoundScalingA", SoundScalingA.ToString("F6"));
             w.WriteElementString("SoundScalingB", SoundScalingB.ToString("F6"));
-            // Only the time of day is written, and in the current culture's long-time format, so
-            // the date is lost. On load, Convert.ToDateTime pairs that time with the current date.
-            w.WriteElementString("Time", Time.ToLongTimeString());
+            // The date and time are stored in sortable form, so reading it back gives the
+            // recording's date and time.
+            w.WriteElementString("Time", Time.ToString("s"));
 
             if (SoundDataA != null)
             {
