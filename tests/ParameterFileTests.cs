@@ -25,17 +25,33 @@ namespace IxmeLia.Tests
         [Fact]
         public void HarmonizerParamsXmlRoundTrip()
         {
-            var hp = new HarmonizerParams { Description = "Spindle 2", RecordTime = 3.25, MaterialMake = "Alu", Graph1Max = 12.5 };
+            var hp = new HarmonizerParams { Description = "Spindle 2", Customer = "Smith & Sons", RecordTime = 3.25, MaterialMake = "Alu", Graph1Max = 12.5 };
             hp.CompareFile[2] = "c.hr4";
             var doc = WriteAndRead(hp.FileWrite);
             var back = new HarmonizerParams();
             Assert.Equal(0, back.FileRead(doc, 0));
             Assert.Equal("Spindle 2", back.Description);
+            Assert.Equal("Smith & Sons", back.Customer);
             Assert.Equal(3.25, back.RecordTime);
             Assert.Equal(12.5, back.Graph1Max);
             Assert.Equal("Alu", back.MaterialMake);
             Assert.Equal("c.hr4", back.CompareFile[2]);
             Assert.Equal(-1, new HarmonizerParams().FileRead(doc, 1));
+        }
+
+        [Fact]
+        public void RecordingDateAndFractionalSpindleSpeedReadBack()
+        {
+            var sp = new SoundParams { Time = new System.DateTime(2020, 3, 4, 5, 6, 7) };
+            var spBack = new SoundParams();
+            spBack.FileRead(WriteAndRead(sp.FileWrite), 0);
+            Assert.Equal(sp.Time, spBack.Time);
+
+            var sc = new SpindleConditionClass { SpindleSpeed = 12345.5, FFTCount = 8 };
+            var scBack = new SpindleConditionClass();
+            Assert.Equal(0, scBack.FileRead(WriteAndRead(sc.FileWrite).DocumentElement.FirstChild));
+            Assert.Equal(12345.5, scBack.SpindleSpeed);
+            Assert.Equal(8, scBack.FFTCount);
         }
 
         [Fact]

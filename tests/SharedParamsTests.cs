@@ -113,10 +113,12 @@ namespace IxmeLia.Tests
             var prefs = new HarmonizerPreferenceParams();
             prefs.Sensor[1].Name = "Mic 2";
             prefs.Sensor[1].UnitNum = 3;
+            prefs.Company = "Smith & Sons";
             var prefsDoc = Write(prefs.FileWrite);
             var prefsBack = new HarmonizerPreferenceParams();
             prefsBack.FileRead(prefsDoc.DocumentElement.FirstChild);
             Assert.Equal(3, prefsBack.Sensor[1].Compare(prefs.Sensor[1]));
+            Assert.Equal("Smith & Sons", prefsBack.Company);
         }
 
         [Fact]
