@@ -476,7 +476,7 @@ namespace IxmeLia
                             {
                                 // Setup.range is used as an index into m and b. A value outside
                                 // 0..14 would throw, so the file is rejected with -3 instead.
-                                if ((Setup.range[n] < 0) || (Setup.range[n] >= m.Length))
+                                if ((Setup.range[chanindex[n]] < 0) || (Setup.range[chanindex[n]] >= m.Length))
                                     validData = false;
                             }
                             if (!validData)
@@ -485,15 +485,15 @@ namespace IxmeLia
                                 br.Close();
                                 return -3;
                             }
-                            // n counts the enabled channels already filled and also selects
-                            // Setup.range[n]. index walks all channel slots. The loop ends once j
+                            // n counts the enabled channels already filled, and chanindex[n] selects
+                            // its range. index walks all channel slots. The loop ends once j
                             // enabled channels have been read.
                             for (n = 0, index = 0; n < j; index++)
                             {
                                 // Counts per volt for this channel's range, spread over 4096 steps
                                 // of the 16-bit sample. For range 0: (10 - (-10)) / 4096 = 20 /
                                 // 4096 ≈ 0.00488 per count. For range 9: (5 - 0) / 4096 ≈ 0.00122.
-                                scale = (m[Setup.range[n]] - b[Setup.range[n]]) / 4096.0f;
+                                scale = (m[Setup.range[chanindex[n]]] - b[Setup.range[chanindex[n]]]) / 4096.0f;
 
                                 // Only fill the array if the channel is one of the enabled channels
                                 if (Setup.enable[index] == 1)
