@@ -69,6 +69,20 @@ namespace IxmeLia.Tests
         }
 
         [Fact]
+        public void SensorDatabaseBinaryKeepsANonAsciiName()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "sensors_" + System.Guid.NewGuid() + ".dat");
+            var db = new SensorDatabase { Entries = 1, Sensor = new[] { new SensorStruct { Name = "Kraft µ", CalFactor = 2.5f, CalUnitDen = 1 } } };
+            Assert.True(db.Save(file));
+            var back = new SensorDatabase();
+            Assert.Equal(1, back.Load(file));
+            Assert.Equal("Kraft µ", back.Sensor[0].Name);
+            Assert.Equal(2.5f, back.Sensor[0].CalFactor);
+            Assert.Equal(1, back.Sensor[0].CalUnitDen);
+            File.Delete(file);
+        }
+
+        [Fact]
         public void ToolDatabaseSavesLoadsAndFindsBestMatch()
         {
             string file = Path.Combine(Path.GetTempPath(), "IxmeLiaToolDB_test_" + System.Guid.NewGuid() + ".xml");
