@@ -483,7 +483,7 @@ namespace IxmeLia
                     break;
                 case 8:// FaceMilling
                     if ((CurrentPlot == 69) || (CurrentPlot == 70) || (CurrentPlot == 71))
-                        P.CurrentPlungeStepover = MaxPlot1.G[0].CursorYValue / MachiningParametersScaleFactor(CurrentPlot, Cut.SpindleSpeed, Cut.WidthOfCut);
+                        P.CurrentPlungeStepover = MaxPlot1.G[0].CursorYValue / MachiningParametersScaleFactor(CurrentPlot, P.CurrentSpeed, P.CurrentWidth);
                     else
                         P.CurrentDOC = MaxPlot1.G[0].CursorYValue / MachiningParametersScaleFactor(CurrentPlot, P.CurrentSpeed, P.CurrentWidth);
                     break;
