@@ -97,6 +97,7 @@ namespace IxmeLia.Tests
 			{
 				Click("menuMachine_Click", Field<object>("menuMachine" + Modules[m]));
 				Assert.Equal(m, Field<DravevexParams>("P").MachineType);
+				Field<StabilityParams>("Stability").FreqMax[0] = 1234;
 				Click("menuSetup_Click", Field<object>("menuSetup"));
 				DlgDravevexSetup S = Field<DlgDravevexSetup>("SetupDlg");
 				List<string> Opened = new List<string>();
@@ -114,6 +115,7 @@ namespace IxmeLia.Tests
 				Press(S, "bnOK_Click");
 				Application.DoEvents();
 				Assert.Null(Field<DlgDravevexSetup>("SetupDlg"));
+				Assert.Equal(1234, Field<StabilityParams>("Stability").FreqMax[0]);		// the stored fit range stays
 			}
 			Assert.Contains("MessageBoxForm: Incomplete Form", Seen);
 		}

@@ -105,6 +105,15 @@ namespace IxmeLia.Tests
             Find<TextBox>(rcsa, "tbStickout").Text = "45";
             rcsa.Get();
             Assert.Equal(0.045, rcsa.Tool.Stickout, 9);
+
+            // The weak spring shows and is taken in lbf/ft, 14.594 N/m each.
+            var adv = new DlgMillAdvanced { MetricUnits = 0 };
+            adv.SP.WeakSpring = 14.593902937206364;
+            Open(adv);
+            Assert.Equal("1.000000", Find<TextBox>(adv, "tbWeakSpring").Text);
+            Find<TextBox>(adv, "tbWeakSpring").Text = "2";
+            adv.Get();
+            Assert.Equal(29.1878, adv.SP.WeakSpring, 4);
         }
 
         [Fact]
