@@ -529,6 +529,7 @@ namespace IxmeLia.Tests
         {
             var Seen = new System.Collections.Generic.List<Form>();
             double[] UserSeries = null;
+            double UserScale = 0;		// the preview's frequency step over the program's
             // User Plot: the first series picked is a series of the X-direction tool's FRF
             var Tick = CloseDialogs(f =>
             {
@@ -538,6 +539,7 @@ namespace IxmeLia.Tests
                 Pick.SelectedIndex = 1;
                 Call(f, "cbPlotSeries1_SelectionChangeCommitted", Pick, EventArgs.Empty);
                 UserSeries = Get<IxmeLiaPlot>(f, "MaxPlot1").S[0].YData;
+                UserScale = Get<IxmeLiaPlot>(f, "MaxPlot1").S[0].XScale / ((DlgUserPlot)f).Data.S[1].XScale;
             });
             string Bin = Path.Combine(Temp, Guid.NewGuid().ToString());
             Directory.CreateDirectory(Bin);
@@ -562,6 +564,7 @@ namespace IxmeLia.Tests
                 Assert.Single(Seen.OfType<DlgUpdateIxmeLia>());
                 Call(F, "userPlotToolStripMenuItem_Click", null, EventArgs.Empty);
                 Assert.Contains(UserSeries, y => y != 0);
+                Assert.Equal(1.0, UserScale);
             }
             finally { Tick.Stop(); if (F != null) F.Dispose(); Environment.SetEnvironmentVariable("PATH", Path0); }
         }
