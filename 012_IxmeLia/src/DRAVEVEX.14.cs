@@ -357,9 +357,9 @@ namespace IxmeLia
           double zAxis = -1;
           try
           {
-            tMin = Convert.ToDouble(rdline.Substring(30, 13));
-            tInc = Convert.ToDouble(rdline.Substring(43, 13));
-            zAxis = Convert.ToDouble(rdline.Substring(56, 13));
+            tMin = Convert.ToDouble(rdline.Substring(30, 13), System.Globalization.CultureInfo.InvariantCulture);
+            tInc = Convert.ToDouble(rdline.Substring(43, 13), System.Globalization.CultureInfo.InvariantCulture);
+            zAxis = Convert.ToDouble(rdline.Substring(56, 13), System.Globalization.CultureInfo.InvariantCulture);
           }
           catch
           {
@@ -660,8 +660,8 @@ namespace IxmeLia
                 {
                   // Pair j of line i lands at index i*6 + j*2, the real part first and the
                   // imaginary part after it.
-                  frfData[i * 6 + j * 2] = Convert.ToSingle(rdline.Substring(26 * j, 13));
-                  frfData[i * 6 + j * 2 + 1] = Convert.ToSingle(rdline.Substring(26 * j + 13, 13));
+                  frfData[i * 6 + j * 2] = Convert.ToSingle(rdline.Substring(26 * j, 13), System.Globalization.CultureInfo.InvariantCulture);
+                  frfData[i * 6 + j * 2 + 1] = Convert.ToSingle(rdline.Substring(26 * j + 13, 13), System.Globalization.CultureInfo.InvariantCulture);
                 }
                 catch
                 {
@@ -820,7 +820,7 @@ namespace IxmeLia
               {
                 try
                 {
-                  frfMagn[i * 6 + j] = Convert.ToSingle(rdline.Substring(13 * j, 13));
+                  frfMagn[i * 6 + j] = Convert.ToSingle(rdline.Substring(13 * j, 13), System.Globalization.CultureInfo.InvariantCulture);
                 }
                 catch
                 {
@@ -895,7 +895,7 @@ namespace IxmeLia
               {
                 try
                 {
-                  impactTime[nFRF][i * 6 + j] = Convert.ToSingle(rdline.Substring(13 * j, 13));
+                  impactTime[nFRF][i * 6 + j] = Convert.ToSingle(rdline.Substring(13 * j, 13), System.Globalization.CultureInfo.InvariantCulture);
                 }
                 catch
                 {
