@@ -25,7 +25,7 @@ namespace IxmeLia
 		/// Builds trend points from each enabled comparison file (slots 1 to 19; slot 0 is not read
 		/// here). Point index n counts only enabled slots, so a file that fails to load still takes
 		/// a point. Series written start at 150 and advance per mode; Num 57/68 plot frequency, 58
-		/// stiffness, 59 damping, and 68 also adds a coherence-magnitude series and a second marker
+		/// stiffness, 59 damping, and 68 also adds a measured-magnitude series and a second marker
 		/// series per mode.
 		/// </summary>
 		void TrendPlot(int Num)
@@ -162,8 +162,8 @@ namespace IxmeLia
 							// must stay below MaxPlot1.MAXSERIES; extra modes are silently
 							// dropped.
 							Series = 150;
-							MaxPlotSeries Mag = new MaxPlotSeries();
-							MaxPlotSeries Angle = new MaxPlotSeries();
+							MaxPlotSeries Coh = new MaxPlotSeries();
+							MaxPlotSeries FrfMag = new MaxPlotSeries();
 							for (int D = 0; D < 3; D++)
 							{
 								Direction = "?";
@@ -182,10 +182,10 @@ namespace IxmeLia
 										OX = OldModes.XModes;
 									else
 										OX = null;
-									// Coherence magnitude for the old file's channel in this
-									// direction is left in Mag/Angle. GetMagnitude below reads
-									// Angle, not Mag, for the peak value.
-									DravevexCalculations.CalcCoherence(0, OldCh[0], OldData, Mag, Angle);
+									// Coherence of the old file's channel in this direction goes
+									// to Coh and its FRF magnitude to FrfMag. GetMagnitude below reads
+									// FrfMag for the peak value.
+									DravevexCalculations.CalcCoherence(0, OldCh[0], OldData, Coh, FrfMag);
 								}
 								if (D == 1)
 								{
@@ -198,7 +198,7 @@ namespace IxmeLia
 										OX = OldModes.YModes;
 									else
 										OX = null;
-									DravevexCalculations.CalcCoherence(1, OldCh[1], OldData, Mag, Angle);
+									DravevexCalculations.CalcCoherence(1, OldCh[1], OldData, Coh, FrfMag);
 								}
 								if (D == 2)
 								{
@@ -211,7 +211,7 @@ namespace IxmeLia
 										OX = OldModes.ZModes;
 									else
 										OX = null;
-									DravevexCalculations.CalcCoherence(2, OldCh[2], OldData, Mag, Angle);
+									DravevexCalculations.CalcCoherence(2, OldCh[2], OldData, Coh, FrfMag);
 								}
 								if (MX != null)
 								{
@@ -262,7 +262,7 @@ namespace IxmeLia
 											// the check runs after Series was incremented.
 											if (Series <= 199 && Num == 68)
 											{
-												MaxPlot1.S[Series].YData[n] = GetMagnitude(OX[j].Frequency, Angle);
+												MaxPlot1.S[Series].YData[n] = GetMagnitude(OX[j].Frequency, FrfMag);
 
 												if (TrendPlotsTimeSpaced == 0)
 												{
