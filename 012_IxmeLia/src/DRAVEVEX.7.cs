@@ -2501,8 +2501,8 @@ namespace IxmeLia
 				ModeShape[] Fitted = null;
 				ModeShape[] CompareFitted = null;
 
-				MaxPlotSeries SeriesX = new MaxPlotSeries();
-				MaxPlotSeries SeriesY = new MaxPlotSeries();
+				MaxPlotSeries Coh = new MaxPlotSeries();
+				MaxPlotSeries FrfMag = new MaxPlotSeries();
 
 				// Z modes alone are enough to open three graphs, even when Y is null.
 				if(Modes.YModes != null) axis_count = 2;
@@ -2601,25 +2601,25 @@ namespace IxmeLia
 											// of modes in that direction, so index i refers to the
 											// same mode.
 											if((CompareModes.XModes != null) && (Modes.XModes != null) && (CompareModes.XModes.Length == Modes.XModes.Length)) CompareFitted = CompareModes.XModes;
-											DravevexCalculations.CalcCoherence(0, CompareCh[0], CompareData, SeriesX, SeriesY);
+											DravevexCalculations.CalcCoherence(0, CompareCh[0], CompareData, Coh, FrfMag);
 											break;
 										case 1:
 											if((CompareModes.YModes != null) && (Modes.YModes != null) && (CompareModes.YModes.Length == Modes.YModes.Length)) CompareFitted = CompareModes.YModes;
-											DravevexCalculations.CalcCoherence(1, CompareCh[1], CompareData, SeriesX, SeriesY);
+											DravevexCalculations.CalcCoherence(1, CompareCh[1], CompareData, Coh, FrfMag);
 											break;
 										case 2:
 											if((CompareModes.ZModes != null) && (Modes.ZModes != null) && (CompareModes.ZModes.Length == Modes.ZModes.Length)) CompareFitted = CompareModes.ZModes;
-											DravevexCalculations.CalcCoherence(2, CompareCh[2], CompareData, SeriesX, SeriesY);
+											DravevexCalculations.CalcCoherence(2, CompareCh[2], CompareData, Coh, FrfMag);
 											break;
 									}
 									if(CompareFitted != null) {
 										j++;
-										SeriesY.YScale = 1.0;
+										FrfMag.YScale = 1.0;
 										for(i = 0; i < CompareFitted.Length; i++) {
 											if(NewPlot == 72) {
 												XData[i] = CompareFitted[i].Frequency;
 											} else {
-												XData[i] = GetMagnitude(Fitted[i].Frequency, SeriesY);
+												XData[i] = GetMagnitude(Fitted[i].Frequency, FrfMag);
 												if(Prefs.MetricUnits != 1) {
 													XData[i] = XData[i] * ENGLISH_LENGTH * 4.4482204893932185;
 												}
