@@ -2563,16 +2563,16 @@ namespace IxmeLia
 								if(Prefs.MetricUnits != 1) {
 									// Converts m/N to in/lbf: ENGLISH_LENGTH in per metre times
 									// 4.4482204893932185 N per lbf.
-									HeatData[i] = HeatData[i] * ENGLISH_LENGTH * 4.4482204893932185;
+									HeatData[i] = HeatData[i] * ENGLISH_LENGTH * Units.lbfToN;
 								}
 							} else {
 								XData[i] = GetMagnitude(Fitted[i].Frequency, MaxPlot1.S[(seriesCount * 2) + 13]);
 								if(Prefs.MetricUnits != 1) {
-									XData[i] = XData[i] * ENGLISH_LENGTH * 4.4482204893932185;
+									XData[i] = XData[i] * ENGLISH_LENGTH * Units.lbfToN;
 								}
 								HeatData[i] = GetMagnitude(Fitted[i].Frequency, MaxPlot1.S[(seriesCount * 2) + 13]);
 								if(Prefs.MetricUnits != 1) {
-									HeatData[i] = HeatData[i] * ENGLISH_LENGTH * 4.4482204893932185;
+									HeatData[i] = HeatData[i] * ENGLISH_LENGTH * Units.lbfToN;
 								}
 							}
 							if(HeatData[i] > sizeMax) sizeMax = HeatData[i];
@@ -2621,7 +2621,7 @@ namespace IxmeLia
 											} else {
 												XData[i] = GetMagnitude(Fitted[i].Frequency, FrfMag);
 												if(Prefs.MetricUnits != 1) {
-													XData[i] = XData[i] * ENGLISH_LENGTH * 4.4482204893932185;
+													XData[i] = XData[i] * ENGLISH_LENGTH * Units.lbfToN;
 												}
 											}
 										}
