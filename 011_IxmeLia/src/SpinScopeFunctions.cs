@@ -419,16 +419,16 @@ namespace IxmeLia
                         }
 
                         
-                        ushort boot = br.ReadUInt16();
+                        ushort year = br.ReadUInt16();
                         ushort month = br.ReadUInt16();
                         br.ReadUInt16();
-                        ushort yr = br.ReadUInt16();
+                        ushort day = br.ReadUInt16();
                         ushort hr = br.ReadUInt16();
                         ushort min = br.ReadUInt16();
                         ushort sec = br.ReadUInt16();
                         ushort msec = br.ReadUInt16();
 
-                        Meas.Time = new DateTime(boot, month, yr, hr, min, sec, msec);
+                        Meas.Time = new DateTime(year, month, day, hr, min, sec, msec);
                         // Two by two cursor records, each 4+8+8+4+8+8+4+4 = 48 bytes. Only the
                         // last Int32 of each record is kept.
                         for (i = 0; i < 2; i++)
