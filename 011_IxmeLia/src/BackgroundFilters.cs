@@ -168,9 +168,9 @@ namespace IxmeLia
 		{
 			for (int i = 0; i < 10; i++)
 			{
-				Type[i] = Math.Min(Math.Max(Type[i], (int) 0), (int) 1);
-				Frequency[i] = Math.Min(Math.Max(Frequency[i], (double) 0.0), (double) 1E5);
-				Width[i] = Math.Min(Math.Max(Width[i], (double) 0.0), (double) 1E2);
+				Type[i] = Math.Min(Math.Max(Type[i], 0), 1);
+				Frequency[i] = Math.Min(Math.Max(Frequency[i], 0.0), 1E5);
+				Width[i] = Math.Min(Math.Max(Width[i], 0.0), 1E2);
 			}
 		}
 		

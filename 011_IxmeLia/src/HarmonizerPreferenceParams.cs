@@ -70,7 +70,7 @@ namespace IxmeLia
 			SurfaceSpeed = 0;
 			NetworkDongle = 0;				// Normal case: no network dongle.
 			PlaybackLevel = 100.0;
-			DaqType = (int) 0;
+			DaqType = 0;
 			DaqName = "1"; 
 			DaqChannels = 1;
 			SensorAgnd = new int[4];

@@ -365,9 +365,9 @@ namespace IxmeLia
                         for (i = 0; i < 4; i++)
                             Sens[i].CalFactor = Convert.ToDouble(br.ReadSingle());
                         for (i = 0; i < 4; i++)
-                            Setup.oldUnits[i] = (string)LegacyFileIO.ReadFixedLengthString(br, 26);
+                            Setup.oldUnits[i] = LegacyFileIO.ReadFixedLengthString(br, 26);
                         for (i = 0; i < 4; i++)
-                            Setup.name[i] = (string)LegacyFileIO.ReadFixedLengthString(br, 26);
+                            Setup.name[i] = LegacyFileIO.ReadFixedLengthString(br, 26);
                         Setup.trigMethod = br.ReadInt32();
                         Setup.trigLevel = br.ReadSingle();
                         Setup.trigSlope = br.ReadInt32();
