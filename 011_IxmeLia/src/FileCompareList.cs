@@ -473,7 +473,7 @@ namespace IxmeLia
             {
                 w.WriteElementString("compareEnabled", compareEnabled[j].ToString());
             }
-            for (j = 0; j < (int)filenames.Length; j++)
+            for (j = 0; j < filenames.Length; j++)
             {
                 // A null slot is written as an empty element and reads back as an empty string.
                 w.WriteElementString("filename", filenames[j]);

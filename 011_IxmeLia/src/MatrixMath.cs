@@ -24,8 +24,8 @@ namespace IxmeLia
 			// Computes sqrt(a^2+b^2) scaling by the larger magnitude to avoid overflow; both zero
 			// returns 0.
 			double absa = Math.Abs(a), absb = Math.Abs(b);
-			if(absa > absb) return (double)(absa*Math.Sqrt(1.0+SQR(absb/absa)));
-			else return (double)(absb == 0.0 ? 0.0 : absb*Math.Sqrt(1.0+SQR(absa/absb)));
+			if(absa > absb) return absa*Math.Sqrt(1.0+SQR(absb/absa));
+			else return absb == 0.0 ? 0.0 : absb*Math.Sqrt(1.0+SQR(absa/absb));
 		}
 		//***************************************************************************
 		//Cholesky Factorization
