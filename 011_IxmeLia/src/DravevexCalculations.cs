@@ -17,7 +17,7 @@ namespace IxmeLia
 		/// <summary>Angle of the cutting force from the surface normal, in degrees.</summary>
 		public const double ForceAngle = 73.3;
 		/// <summary>FRF length used when no series gives one (5000 Hz at 0.3814 Hz).</summary>
-		const int DefaultFrfSize = 13109;
+		const int DefaultFrfSize = DravevexData.FRF_SIZE;
 		/// <summary>Points of the stability lobe speed axis, from 0 to the maximum speed.</summary>
 		const int LobePoints = 10001;
 		/// <summary>Highest lobe number searched.</summary>
