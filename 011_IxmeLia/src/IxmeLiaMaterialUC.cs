@@ -280,7 +280,7 @@ namespace IxmeLia
         /// </summary>
         private void bnMaterialAdd_Click(object sender, EventArgs e)
         {
-            int Status, Len, Index;
+            int Status, HadColon, Index;
 
             Status = MaterialDB.Compare(Material, out Index);
             if (Status == 1)
@@ -291,7 +291,7 @@ namespace IxmeLia
                 if (DMR.ShowDialog() == DialogResult.OK)
                 {
                     string temp;
-                    ParseName(DMR.textBox2.Text, out Material.Name, out temp, out Len);
+                    ParseName(DMR.textBox2.Text, out Material.Name, out temp, out HadColon);
                     // Re-runs the check with the new name; cancelling falls through with the old
                     // status.
                     bnMaterialAdd_Click(null, null);
