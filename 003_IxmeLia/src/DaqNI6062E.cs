@@ -807,17 +807,17 @@ namespace IxmeLia
 		}
 		/// <summary>
 		/// Returns Samples values for Channel (0..3). Returns null if Data no longer matches the
-		/// enabled channels or Channel is disabled. epo maps a physical channel to its row in Data.
+		/// enabled channels or Channel is disabled. ChanMap maps a physical channel to its row in Data.
 		/// </summary>
 		public override void GetChannelData(int Channel, out double[] Result) {
 			int i, Error, FirstIndex, LastIndex, Idx;
-            int[] epo = new int[4];
+            int[] ChanMap = new int[4];
             for (Idx=0; Idx<4; Idx++)
-                epo[Idx] = -1;
+                ChanMap[Idx] = -1;
 			Idx = 0;
             for (i=0; i<ANALOG_IN_CHANNELS; i++)
                 if (ChanEnable[i]) {
-                epo[i] = Idx;
+                ChanMap[i] = Idx;
                     Idx++;
                 }
 			Error = 0;
@@ -825,7 +825,7 @@ namespace IxmeLia
             int dim1 = Data.GetLength(1);
 			if (dim0 != Idx) Error = -1;
 			if (dim1 != Samples) Error = -2;
-            if (epo[Channel]<0) Error = -3;
+            if (ChanMap[Channel]<0) Error = -3;
             if (Error == 0) {
 
 					Result = new double[Samples];
@@ -844,7 +844,7 @@ namespace IxmeLia
 					// Result stays 0. With offset -200, the last 200 values are 0.
 					if (FirstIndex < 0) FirstIndex = 0;
 					for (i=0; i<LastIndex-FirstIndex; i++) {
-					Result[i]=Data[epo[Channel],(i+FirstIndex)%Samples];
+					Result[i]=Data[ChanMap[Channel],(i+FirstIndex)%Samples];
 				}
             }
             else {
@@ -860,21 +860,21 @@ namespace IxmeLia
             int i,LastIndex;
             int Error = 0;
             int Idx = 0;
-            int[] epo = new int[4];
+            int[] ChanMap = new int[4];
             double Scale;
             for (i=0; i<4; i++)
-                epo[i] = -1;
+                ChanMap[i] = -1;
 			Idx = 0;
             for (i=0; i<ANALOG_IN_CHANNELS; i++)
                 if (ChanEnable[i]) {
-                    epo[i] = Idx;
+                    ChanMap[i] = Idx;
                     Idx++;
                 }
             int dim0 = Data.GetLength(0);
             int dim1 = Data.GetLength(1);
 			if (dim0 != Idx) Error = -1;
 			if (dim1 != Samples) Error = -2;
-			if (epo[Channel]<0) Error = -3;
+			if (ChanMap[Channel]<0) Error = -3;
 			if (Length>Samples) Error = -4;
             if (Error == 0) {
                 Result = new double[Length];
@@ -890,7 +890,7 @@ namespace IxmeLia
 				Scale = ((double)Length) / ((double)Samples);
 				i = 0;
 				while (i<LastIndex-Start) {
-					Result[(int)(i*Scale)]=Data[epo[Channel],(i+Start)%Samples];
+					Result[(int)(i*Scale)]=Data[ChanMap[Channel],(i+Start)%Samples];
 					i += (int)(1/Scale);
 				}
             }
