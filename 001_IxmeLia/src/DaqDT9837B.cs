@@ -126,12 +126,12 @@ namespace IxmeLia
                 
                 String[] deviceNames;
                 deviceNames = deviceMgr.GetDeviceNames();
-                int dummy;
+                int deviceIndex;
                 try
                 {
                     // Convert.ToInt32 throws on non-numeric or out-of-range text, and a null
                     // string converts to 0.
-                    dummy = Convert.ToInt32(Device);
+                    deviceIndex = Convert.ToInt32(Device);
                 }
                 catch (Exception)
                 {
@@ -139,17 +139,17 @@ namespace IxmeLia
                     return -1;
                 }
 
-                if (dummy < 0)
+                if (deviceIndex < 0)
                 {
                     ConnectMessage = "DT9837B - Invalid entry for device number.";
                     return -1;
                 }
-                if (dummy >= deviceNames.Length)
+                if (deviceIndex >= deviceNames.Length)
                 {
                     ConnectMessage = "DT9837B - Device number specified is too large.";
                     return -1;
                 }
-                Dev = deviceMgr.GetDevice(deviceNames[dummy]);
+                Dev = deviceMgr.GetDevice(deviceNames[deviceIndex]);
 
                 A = (AnalogInputSubsystem)Dev.AnalogInputSubsystem(0);
 
