@@ -140,10 +140,10 @@ namespace IxmeLia
                 QuickFileNumberSet(QuickFileCurrentNumber + 1);
 
                 // Compute the end of the file range.
-                int MaxType = (int)((HP.QuickFileDuration + HP.QuickFileSeconds - 0.001) / HP.QuickFileSeconds);
+                int QuickFileTotal = (int)((HP.QuickFileDuration + HP.QuickFileSeconds - 0.001) / HP.QuickFileSeconds);
 
                 // Determine if we have saved enough files.
-                if(QuickFileCurrentNumber - QuickFileStartNumber >= MaxType)
+                if(QuickFileCurrentNumber - QuickFileStartNumber >= QuickFileTotal)
                 {
                     HP.QuickRecordOn = 0;
                 }
@@ -162,10 +162,10 @@ namespace IxmeLia
             {
                 // i now holds the count of quick files saved in this recording.
                 i = QuickFileCurrentNumber - QuickFileStartNumber;
-                int sum = (int)((HP.QuickFileDuration + HP.QuickFileSeconds - 0.001) / HP.QuickFileSeconds);
+                int QuickFileTotal = (int)((HP.QuickFileDuration + HP.QuickFileSeconds - 0.001) / HP.QuickFileSeconds);
                 if(HP.RecordLooping == 0)
                 {
-                    ErrorMessage("FILE SAVED: The file [" + fname + "] was saved.  File " + i.ToString() + " of " + sum.ToString() + ".");
+                    ErrorMessage("FILE SAVED: The file [" + fname + "] was saved.  File " + i.ToString() + " of " + QuickFileTotal.ToString() + ".");
                 }
                 else
                 {
