@@ -645,7 +645,7 @@ namespace IxmeLia
                 if(cbTorqueUnits.SelectedIndex==0)
                 {
                     // N-m to ft-lbf; 100 N-m shows as 73.756.
-                    tbTorque[i].Text=string.Format("{0:F3}", Machine.TorqueValue[i]*0.737562);
+                    tbTorque[i].Text=string.Format("{0:F3}", Machine.TorqueValue[i]*Units.NmToftlbf);
                 }
                 else
                 {
@@ -654,7 +654,7 @@ namespace IxmeLia
 
                 if(cbPowerUnits.SelectedIndex==0)
                 {
-                    tbPower[i].Text=string.Format("{0:F3}", Power*1.34048);
+                    tbPower[i].Text=string.Format("{0:F3}", Power*Units.kWTohp);
                 }
                 else
                 {
@@ -723,11 +723,11 @@ namespace IxmeLia
                             maxPlotTorque.S[1].YData[i+1]=(2.0*Math.PI)*Machine.TorqueValue[i]*Speed/60000;
                             if(cbTorqueUnits.SelectedIndex==0)
                             {
-                                maxPlotTorque.S[0].YData[i+1]=maxPlotTorque.S[0].YData[i+1]*0.737562;
+                                maxPlotTorque.S[0].YData[i+1]=maxPlotTorque.S[0].YData[i+1]*Units.NmToftlbf;
                             }
                             if(cbPowerUnits.SelectedIndex==0)
                             {
-                                maxPlotTorque.S[1].YData[i+1]=maxPlotTorque.S[1].YData[i+1]*1.34048;
+                                maxPlotTorque.S[1].YData[i+1]=maxPlotTorque.S[1].YData[i+1]*Units.kWTohp;
                             }
                             SMax=Speed;
                         }
@@ -817,7 +817,7 @@ namespace IxmeLia
                     if(cbTorqueUnits.SelectedIndex==0)
                     {
                         // Converts ft-lbf back to N-m, the unit stored in Machine.
-                        Machine.TorqueValue[Index]=Machine.TorqueValue[Index]*1.3558182227392408;
+                        Machine.TorqueValue[Index]=Machine.TorqueValue[Index]*Units.ftlbfToNm;
                     }
                 }
                 catch
@@ -854,7 +854,7 @@ namespace IxmeLia
                     if(cbPowerUnits.SelectedIndex==0)
                     {
                         // hp to kW.
-                        Power=Power/1.34048;
+                        Power=Power/Units.kWTohp;
                     }
                     Speed=Convert.ToDouble(tbSpeed[Index].Text);
                     if(Speed>0)
