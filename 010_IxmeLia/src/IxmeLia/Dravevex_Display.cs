@@ -365,7 +365,7 @@ namespace IxmeLia
                     // WidthOfCut is stored in metres: times 1000 gives mm, times 39.37 gives
                     // inches.
                     if (Prefs.MetricUnits == 1) L1 = "Radial DOC, Ae=" + String.Format("{0:F2}mm", (Cut.WidthOfCut * 1000));
-                    else L1 = "Radial DOC, Ae=" + String.Format("{0:F3}in", (Cut.WidthOfCut * 39.37007874015748));
+                    else L1 = "Radial DOC, Ae=" + String.Format("{0:F3}in", (Cut.WidthOfCut * Units.mToInches));
                 }
 
                 if (Cut.DirectionSweepEnable == 0)
@@ -471,7 +471,7 @@ namespace IxmeLia
 
                         // Marker depths use the same scale as the chatter-limit series 50, so they
                         // must be in the same unit as that series.
-                        if (Prefs.MetricUnits == 1) MaxPlot1.S[81 + ii].YScale = 1000.0; else MaxPlot1.S[81 + ii].YScale = 39.37007874015748;
+                        if (Prefs.MetricUnits == 1) MaxPlot1.S[81 + ii].YScale = 1000.0; else MaxPlot1.S[81 + ii].YScale = Units.mToInches;
                     }
                 }
 
@@ -501,11 +501,11 @@ namespace IxmeLia
                 }
                 else
                 {
-                    MaxPlot1.S[50].YScale = 39.37007874015748;
-                    MaxPlot1.S[56].YScale = 39.37007874015748;
-                    MaxPlot1.S[59].YScale = 39.37007874015748;
-                    MaxPlot1.S[62].YScale = 39.37007874015748;
-                    MaxPlot1.S[65].YScale = 39.37007874015748;
+                    MaxPlot1.S[50].YScale = Units.mToInches;
+                    MaxPlot1.S[56].YScale = Units.mToInches;
+                    MaxPlot1.S[59].YScale = Units.mToInches;
+                    MaxPlot1.S[62].YScale = Units.mToInches;
+                    MaxPlot1.S[65].YScale = Units.mToInches;
 
                     MaxPlot1.S[52].YScale = 0.00134048;
                     MaxPlot1.S[57].YScale = 0.00134048;
@@ -513,11 +513,11 @@ namespace IxmeLia
                     MaxPlot1.S[63].YScale = 0.00134048;
                     MaxPlot1.S[66].YScale = 0.00134048;
 
-                    MaxPlot1.S[54].YScale = Math.Pow(39.37007874015748, 3.0) * 60.0;
-                    MaxPlot1.S[58].YScale = Math.Pow(39.37007874015748, 3.0) * 60.0;
-                    MaxPlot1.S[61].YScale = Math.Pow(39.37007874015748, 3.0) * 60.0;
-                    MaxPlot1.S[64].YScale = Math.Pow(39.37007874015748, 3.0) * 60.0;
-                    MaxPlot1.S[67].YScale = Math.Pow(39.37007874015748, 3.0) * 60.0;
+                    MaxPlot1.S[54].YScale = Math.Pow(Units.mToInches, 3.0) * 60.0;
+                    MaxPlot1.S[58].YScale = Math.Pow(Units.mToInches, 3.0) * 60.0;
+                    MaxPlot1.S[61].YScale = Math.Pow(Units.mToInches, 3.0) * 60.0;
+                    MaxPlot1.S[64].YScale = Math.Pow(Units.mToInches, 3.0) * 60.0;
+                    MaxPlot1.S[67].YScale = Math.Pow(Units.mToInches, 3.0) * 60.0;
                 }
 
                 if (NewPlot == 28)
