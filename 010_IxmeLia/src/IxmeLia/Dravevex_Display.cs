@@ -286,14 +286,14 @@ namespace IxmeLia
                 }
 
 
-                double FirstFreq;
-                double Delta;
-                double MagMaxX;
-                double MagMaxY;
+                double OrientA;
+                double OrientB;
+                double OrientC;
+                double OrientD;
 
-                DravevexCalculations.CalcOrientationFactor(P, Cut, Tool, 0, out FirstFreq, out Delta, out MagMaxX, out MagMaxY);
+                DravevexCalculations.CalcOrientationFactor(P, Cut, Tool, 0, out OrientA, out OrientB, out OrientC, out OrientD);
                 // Depends on the orientation factors computed on the line above.
-                DravevexCalculations.CalcOrientedFRF(Stability, Data.FreqRes, FirstFreq, Delta, MagMaxX, MagMaxY, MaxPlot1.S, 0, MaxPlot1.S[36], MaxPlot1.S[37]);
+                DravevexCalculations.CalcOrientedFRF(Stability, Data.FreqRes, OrientA, OrientB, OrientC, OrientD, MaxPlot1.S, 0, MaxPlot1.S[36], MaxPlot1.S[37]);
             }
 
             if ((NewPlot == 28) || (NewPlot == 29) || (NewPlot == 30))	// only calc stability when showing it
