@@ -146,7 +146,7 @@ namespace IxmeLia {
 		WF.GraphType = 2;
 		if (sender == menuShortDisplay) WF.GraphType = 1;
 		if (sender == menuAverageDisplay) WF.GraphType = 0;
-		WF.FFTLength = (int)Math.Pow(2,(double)CP[Num].FFTSize);
+		WF.FFTLength = (int)Math.Pow(2,CP[Num].FFTSize);
 		WF.StepOver = Math.Max(256,(int)(WF.FFTLength*CP[Num].StepOver));
 		WF.TimeDataA = SP[Num].SoundDataA;
 		WF.TimeDataB = SP[Num].SoundDataB;
@@ -287,7 +287,7 @@ namespace IxmeLia {
 	/// GraphUpdate hands the graph.
 	/// </summary>
 	private void graph1_MarkerMoved(object sender, MarkerMovedEventArgs e) {
-		int nn = (int)Math.Pow(2,(double)CP[Num].FFTSize);
+		int nn = (int)Math.Pow(2,CP[Num].FFTSize);
 		MarkerFrequency = e.MovedPosition*(double)SP[Num].SoundFreq/nn;
 	}
 

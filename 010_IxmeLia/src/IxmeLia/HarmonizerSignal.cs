@@ -16,7 +16,7 @@ namespace IxmeLia {
 	/// blank one when nothing was recorded) and returns that length.
 	/// </summary>
 	public int VerifyFilteredFFTs() {
-		int n = (int)Math.Pow(2,(double)CP[Num].FFTSize);
+		int n = (int)Math.Pow(2,CP[Num].FFTSize);
 		if (FFT_Resonance == null || FFT_Resonance.Length != n) FFT_Resonance = new double[n];
 		if (FFT_Chatter == null || FFT_Chatter.Length != n) FFT_Chatter = new double[n];
 		return n;
@@ -40,7 +40,7 @@ namespace IxmeLia {
 			for (i=0;i<n;i++) FFT_Resonance[i] = 0;
 			return;
 		}
-		scale = Math.Pow(10,(double)(-PP.UnitMultiplier));
+		scale = Math.Pow(10,-PP.UnitMultiplier);
 		dF = (double)SP[Num].SoundFreq/n;
 		Length = SP[Num].SoundDataA.Length;
 		Start = SP[Num].SoundIndex;

@@ -21,12 +21,12 @@ public partial class Harmonizer : Form {
 	double scale;
 	int TempShowC;
 
-	scale = Math.Pow(10,(double)(-PP.UnitMultiplier));
+	scale = Math.Pow(10,-PP.UnitMultiplier);
 
 	// FFTSize holds an exponent, so a value of 12 gives nn = 4096 points. The marker bin is
 	// MarkerFrequency*nn/SoundFreq rounded to the nearest integer: 1000 Hz at 48000 Hz with 4096
 	// points gives bin 85.
-	nn = (int)Math.Pow(2,(double)CP[Num].FFTSize); 
+	nn = (int)Math.Pow(2,CP[Num].FFTSize); 
 	graph1.SetHarmonizerParams(0,MP[Num].TunedSpeed,Tool[Num].Flutes,
 	   CP[Num].RegulationStrategy,CP[Num].SpindleFilterEnable,
 	   (int)(MarkerFrequency*nn/SP[Num].SoundFreq+0.5),-1,HP.DisplayHarmonics,
