@@ -128,7 +128,7 @@ public class HarmonizerTests
             g.HistoryValue(0, 7, out Flag), g.HistoryValue(0, 12, out Flag), g.HistoryValue(0, 13, out Flag) };
         Call(g, "FileOpen", f, 0);
         Assert.Equal(new[] { "9000", "9000", "700", "11000" }, Shown());
-        // A file without them, as the first commit's writers make it.
+        // A file without them, as older writers make it.
         File.WriteAllText(f, System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(f), "<(TunedSpeed|MinSpeed|MaxSpeed)_rpm>.*", ""));
         Call(g, "FileOpen", f, 0);
         Assert.Equal(new[] { "8000", "8000", "500", "12000" }, Shown());
