@@ -430,7 +430,7 @@ namespace IxmeLia.Tests
 			string Folder = "Test_" + Guid.NewGuid().ToString("N");
 			string File = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Folder + ".dravevex");
 			System.IO.File.WriteAllText(File, "<DravevexDataFile/>");
-			string Answer = "";
+			string Reply = "";
 			ListBox Listed = null;
 			DateTime End = DateTime.Now.AddSeconds(20);
 			OnDialog = delegate (Form f)
@@ -438,12 +438,12 @@ namespace IxmeLia.Tests
 				DlgStringQuery Query = f as DlgStringQuery;
 				if (Query != null)
 				{
-					Query.tbAnswer.Text = Answer;
+					Query.tbAnswer.Text = Reply;
 					Query.DialogResult = DialogResult.OK;
 					return true;
 				}
 				DlgFtp Ftp = f as DlgFtp;
-				if (Ftp == null || Answer == "") return false;		// the first time: closed unused
+				if (Ftp == null || Reply == "") return false;		// the first time: closed unused
 				if (Listed == null)
 				{
 					Ftp.FileNames = new string[] { File };
@@ -455,7 +455,7 @@ namespace IxmeLia.Tests
 			// An empty folder name is kept as "default", so the question comes back next time.
 			Click("menuFtp_Click", D.MaxPlot1.bnMain10);
 			Assert.Equal("default", Prefs.FtpFolder);
-			Answer = Folder;
+			Reply = Folder;
 			Click("menuFtp_Click", D.MaxPlot1.bnMain10);
 			Assert.Equal(Folder, Prefs.FtpFolder);
 			Assert.Contains(Folder + ".dravevex", Listed.Items.Cast<string>());
