@@ -584,8 +584,7 @@ public class HarmonizerTests
             if (d == null) return;
             Tick.Stop();
             object Panel = Field<object>(d, "MachinePanel");
-            FieldInfo Map = typeof(IxmeLiaParamPanel).GetField("Mapping", BindingFlags.Instance | BindingFlags.NonPublic);
-            string[,] Mapping = (string[,])Map.GetValue(Panel);
+            string[,] Mapping = (string[,])typeof(IxmeLiaParamPanel).GetField("Mapping", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Panel);
             System.Windows.Forms.Control[] Boxes = (System.Windows.Forms.Control[])typeof(IxmeLiaParamPanel).GetField("Boxes", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Panel);
             for (int i = 0; i < Boxes.Length; i++)
                 if (Mapping[i, 0] == "MaxSpeed")
