@@ -74,7 +74,7 @@ namespace Microsoft.DirectX.DirectSound
             using (NAudio.Wave.WaveFileReader reader = new NAudio.Wave.WaveFileReader(fileName))
             {
                 NAudio.Wave.WaveFormat f = reader.WaveFormat;
-                Format.FormatTag = (WaveFormatTag)(short)f.Encoding;
+                Format.FormatTag = (WaveFormatTag)f.Encoding;
                 Format.Channels = (short)f.Channels;
                 Format.SamplesPerSecond = f.SampleRate;
                 Format.AverageBytesPerSecond = f.AverageBytesPerSecond;
