@@ -10,7 +10,7 @@ namespace IxmeLia.Tests
     [Collection("Forms")]
     public class AssemblyViewerTests
     {
-        // A page as DRAVEVEX.13.cs writes it: script variables, one per line.
+        // A page as DRAVEVEX.Export.cs writes it: script variables, one per line.
         static void WritePage(string path, string name, string machine, string holder, string tool)
         {
             File.WriteAllText(path, "<html><script>\r\nvar Title = 'Dynamic Cutting Calculator (DCC): " + name + "';\r\n"
