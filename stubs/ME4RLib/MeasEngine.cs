@@ -1,5 +1,5 @@
 // Stand-in for the ME4R measurement engine (the COM server behind the ME4RLib interop assembly in
-// 009_ME4RLib, Windows only) and the Photon+ hardware it drives. A managed engine with the members
+// ME4RLib/, Windows only) and the Photon+ hardware it drives. A managed engine with the members
 // DaqPhotonPlus calls: it takes frames of MeasSetup.BlockSize samples of the enabled inputs from
 // SimulatedDevice.TapSignal in real time and raises DataAvailable for each, as the engine does.
 using System;

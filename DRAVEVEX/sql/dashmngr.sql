@@ -34,7 +34,7 @@ CREATE TABLE IF NOT EXISTS dashboards (
 
 -- The configuration upload (DlgMTGP through SqlCmds): users, their machines, holders, tools and
 -- materials (UserID 0: the global database), and configurations of the four. users, holders and
--- configs are shared with 011_IxmeLia/sql/configs.sql: the columns added here join theirs.
+-- configs are shared with IxmeLia/sql/configs.sql: the columns added here join theirs.
 CREATE TABLE IF NOT EXISTS users (
   id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   Username VARCHAR(64) NOT NULL
