@@ -523,8 +523,6 @@ namespace IxmeLia
                     // comes.
                     AnaInTask.Stream.Timeout = -1; // Infinite Timeout 
                     AnaInTask.Triggers.StartTrigger.ConfigureNone();
-                    long PreSamples = TrigPreSamples;
-                    if (PreSamples < 2) PreSamples = 2; // API Requirement
                     // The start trigger is set again after each ConfigureNone above, and fires on
                     // PFI1.
                     if (TrigUsed == TTL_TRIG) {
