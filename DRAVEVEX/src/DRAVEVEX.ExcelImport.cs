@@ -104,8 +104,8 @@ namespace IxmeLia
             if (DescriptionAdd.Length > 0)
                 P.CurrentNotes = P.CurrentNotes + "\r\nAnnual Production: " + DescriptionAdd;
 
-            // Both material cells and their suffix share DescriptionAdd. The order of these reads
-            // decides what ends up in Material.Name.
+            // E96 holds the material's name; M94 and E94, read through DescriptionAdd, are appended
+            // to it in that order.
             ReadFromCell("E96", ref Material.Name, worksheetPlot, ref ShowError);
             ReadFromCell("M94", ref DescriptionAdd, worksheetPlot, ref ShowError);
             if (DescriptionAdd.Length > 0)
