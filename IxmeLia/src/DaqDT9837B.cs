@@ -1022,7 +1022,7 @@ namespace IxmeLia
                     switch (n2.Name)
                     {
                         case "DACDevice":
-                            Device = n2.InnerXml;
+                            Device = n2.InnerText;
                             break;
                         case "DACTrigUsed":
                             // Accepts True or False as well as an integer.

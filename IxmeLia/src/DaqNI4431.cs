@@ -738,7 +738,7 @@ namespace IxmeLia {
             try {
                 while (Child != null) {
                     switch (Child.Name) {
-                        case "DACDevice": Device = Child.InnerXml; break;
+                        case "DACDevice": Device = Child.InnerText; break;
                         case "DACTrigUsed":
                             // Both the older True/False form and the numeric form of TrigUsed are
                             // accepted.

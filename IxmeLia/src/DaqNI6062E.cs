@@ -928,7 +928,7 @@ namespace IxmeLia
                 while (Child != null) {
                     switch (Child.Name) {
                     	case "DACDevice":
-                    		Device = Child.InnerXml;
+                    		Device = Child.InnerText;
 							break;
                         case "DACTrigUsed":
                             // Boolean text maps to 0 and 1. Anything else is parsed as an integer.

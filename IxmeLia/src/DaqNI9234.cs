@@ -904,7 +904,7 @@ namespace IxmeLia
                     switch (Child.Name)
                         {
 
-                        case "DACDevice": Device = Child.InnerXml; break;
+                        case "DACDevice": Device = Child.InnerText; break;
 
                         // TrigUsed is written as an integer, but "True"/"False" are also accepted
                         // and mapped to 1/0.

@@ -829,7 +829,7 @@ namespace IxmeLia
                     switch (N1.Name)
                     {
                         case "DACDevice":
-                            this.Device = N1.InnerXml;
+                            this.Device = N1.InnerText;
                             break;
                         case "DACTrigUsed":
                             // TrigUsed accepts either boolean text or an integer.

@@ -738,7 +738,7 @@ public class DaqQuattro : DaqBase
         switch(Node1.Name)
         {
         case "DACDevice": 
-          Device = Node1.InnerXml;
+          Device = Node1.InnerText;
           break;
 
         case "DACTrigUsed": 

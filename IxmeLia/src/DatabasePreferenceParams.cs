@@ -162,27 +162,27 @@ namespace IxmeLia
                     }
                     else if (node.Name == "MaterialFilename")
                     {
-                        this.MaterialFilename = node.InnerXml;
+                        this.MaterialFilename = node.InnerText;
                         node = node.NextSibling;
                     }
                     else if (node.Name == "SensorFilename")
                     {
-                        this.SensorFilename = node.InnerXml;
+                        this.SensorFilename = node.InnerText;
                         node = node.NextSibling;
                     }
                     else if (node.Name == "MachineFilename")
                     {
-                        this.MachineFilename = node.InnerXml;
+                        this.MachineFilename = node.InnerText;
                         node = node.NextSibling;
                     }
 					else if (node.Name == "HolderFilename")
 					{
-						this.HolderFilename = node.InnerXml;
+						this.HolderFilename = node.InnerText;
 						node = node.NextSibling;
 					}
                     else if (node.Name == "ToolFilename")
                     {
-                        this.ToolFilename = node.InnerXml;
+                        this.ToolFilename = node.InnerText;
                         node = node.NextSibling;
                     }
                     else

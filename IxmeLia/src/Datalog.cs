@@ -111,10 +111,10 @@ namespace IxmeLia
                             samplingInterval = Convert.ToDouble(ChildNode.InnerXml);
                             break;
                         case "filename":
-                            filename = ChildNode.InnerXml;
+                            filename = ChildNode.InnerText;
                             break;
                         case "loggedFilePath":
-                            loggedFilePath = ChildNode.InnerXml;
+                            loggedFilePath = ChildNode.InnerText;
                             break;
                         default:
                             break;

@@ -537,7 +537,7 @@ namespace IxmeLia
                         case "filename":
                             if (iCntr2 < 20)
                             {
-                                filenames[iCntr2] = ChildNode.InnerXml;
+                                filenames[iCntr2] = ChildNode.InnerText;
                                 iCntr2 = iCntr2 + 1;
                             }
                             else

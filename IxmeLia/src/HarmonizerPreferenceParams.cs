@@ -343,7 +343,7 @@ namespace IxmeLia
 							DaqType = System.Convert.ToInt32(node.InnerXml);
 							break;
 						case "DaqNumber":
-							DaqName = node.InnerXml;
+							DaqName = node.InnerText;
 							break;
 						case "DaqChannels":
 							DaqChannels = System.Convert.ToInt32(node.InnerXml);

@@ -197,7 +197,7 @@ namespace IxmeLia
                             SpindleSpeed = Convert.ToDouble(ChildNode.InnerXml);
                             break;
                         case "BearingName":
-                            BearingName = ChildNode.InnerXml;
+                            BearingName = ChildNode.InnerText;
                             break;
                         case "PitchDiameter":
                             // Convert uses the current culture, so the file's decimal separator

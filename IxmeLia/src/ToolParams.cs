@@ -603,7 +603,7 @@ namespace IxmeLia
 					switch (NParam.Name)
 					{
 						case "Name":
-							Name = NParam.InnerXml;
+							Name = NParam.InnerText;
 							break;
 
 						case "Flutes":
@@ -615,7 +615,7 @@ namespace IxmeLia
 							break;
 
 						case "ToolType":
-							ToolType = NParam.InnerXml;
+							ToolType = NParam.InnerText;
 							break;
 
 						case "Length_m":

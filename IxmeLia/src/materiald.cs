@@ -201,10 +201,10 @@ namespace IxmeLia
 					switch (Tnode.Name)
 					{
 						case "Name":
-							Name = Tnode.InnerXml;
+							Name = Tnode.InnerText;
 							break;
 						case "ToolName":
-							ToolName = Tnode.InnerXml;
+							ToolName = Tnode.InnerText;
 							break;
 						case "CuttingStiffness_Nperm2":
 							Ks = Convert.ToDouble(Tnode.InnerXml);
