@@ -87,7 +87,7 @@ namespace IxmeLia.Tests
         {
             string file = Path.Combine(Path.GetTempPath(), "IxmeLiaToolDB_test_" + System.Guid.NewGuid() + ".xml");
             var db = new ToolDatabase { FileName = file };
-            var a = new ToolParams { Name = "Endmill B", Diameter = 0.5 };
+            var a = new ToolParams { Name = "Endmill B", Diameter = 0.5, ToolType = "End & Face Mill" };
             var b = new ToolParams { Name = "Endmill A", Diameter = 0.75 };
             db.Add(a);
             db.Add(b);
@@ -98,6 +98,7 @@ namespace IxmeLia.Tests
             Assert.Equal(0, back.Load(file));
             Assert.Equal(2, back.DB.Length);
             Assert.Equal("Endmill A", back.DB[0].Name);
+            Assert.Equal("End & Face Mill", back.DB[1].ToolType);
             int entry;
             Assert.Equal(3, back.Compare(b, out entry));
             Assert.Equal(0, entry);
