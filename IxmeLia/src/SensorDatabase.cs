@@ -128,9 +128,7 @@ namespace IxmeLia
                 }
                 else
                 {
-                    // OpenWrite does not truncate, so a shorter file than the one already there
-                    // leaves old bytes at the end.
-                    bw = new BinaryWriter(File.OpenWrite(NewFileName));
+                    bw = new BinaryWriter(File.Create(NewFileName));
                 }
             }
             catch
