@@ -416,19 +416,12 @@ namespace IxmeLia {
                                         }
                                         DCOffset[Chans[1]] = val / BlockSize;
                                     }
-                                    if (j >= 3) {
+                                    for (int r = 2; r < j; r++) {
                                         val = 0;
                                         for (i = 0; i < Literations; i++) {
-                                            val += Data[2, (i + BlockSize * BlockNumber) % Samples];
+                                            val += Data[r, (i + BlockSize * BlockNumber) % Samples];
                                         }
-                                        DCOffset[Chans[2]] = val / BlockSize;
-                                    }
-                                    if (j >= 4) {
-                                        val = 0;
-                                        for (i = 0; i < Literations; i++) {
-                                            val += Data[3, (i + BlockSize * BlockNumber) % Samples];
-                                        }
-                                        DCOffset[Chans[3]] = val / BlockSize;
+                                        DCOffset[Chans[r]] = val / BlockSize;
                                     }
                                     if (DacOffsetEvent != null) { 
                                         EventHandler Handler = new EventHandler(DacOffsetEvent);
