@@ -122,14 +122,7 @@ namespace IxmeLia
                     Directory.CreateDirectory(Path.GetDirectoryName(NewFileName));
                 }
 
-                if (!File.Exists(NewFileName))
-                {
-                    bw = new BinaryWriter(File.Create(NewFileName));
-                }
-                else
-                {
-                    bw = new BinaryWriter(File.Create(NewFileName));
-                }
+                bw = new BinaryWriter(File.Create(NewFileName));
             }
             catch
             {
