@@ -157,15 +157,18 @@ namespace IxmeLia.Tests
             Manager.Dispose();
         }
 
-        [Fact]
-        public void ConfigUploadInsertsTheConfigOnceIntoTheLocalDatabase()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]  // the preselected "0 ALL USERS" entry, accepted without picking
+        public void ConfigUploadInsertsTheConfigOnceIntoTheLocalDatabase(bool AllUsers)
         {
             string Server = Environment.GetEnvironmentVariable("IXMELIA_DB_SERVER") ?? "127.0.0.1";
             string Tag = Guid.NewGuid().ToString("N").Substring(0, 8);
             MySqlConnection Cn = new MySqlConnection("SERVER=" + Server + ";DATABASE=dashmngr;UID=root;PASSWORD=;");
             Cn.Open();
             Func<string, object> Sql = Text => new MySqlCommand(Text, Cn).ExecuteScalar();
-            int User = Convert.ToInt32(Sql("INSERT INTO users (Username) VALUES ('tester" + Tag + "'); SELECT LAST_INSERT_ID();"));
+            int Id = Convert.ToInt32(Sql("INSERT INTO users (Username) VALUES ('tester" + Tag + "'); SELECT LAST_INSERT_ID();"));
+            int User = AllUsers ? 0 : Id;
             Sql("INSERT INTO holders (GageLength) VALUES (0.1)");
             long Holder = Convert.ToInt64(Sql("SELECT LAST_INSERT_ID()"));
             Sql("INSERT INTO user_machines (MachineID, UUID, UserID, Nickname) VALUES (11, 'm-" + Tag + "', " + User + ", 'Mill" + Tag + "')");
@@ -180,8 +183,8 @@ namespace IxmeLia.Tests
             DlgConfigUpload Dlg = new DlgConfigUpload { server = Server, db = "dashmngr", user = "root", pass = "" };
             Dlg.Show();
             Application.DoEvents();
-            Assert.Contains(User + " tester" + Tag, Dlg.cbUsers.Items.Cast<object>());
-            Dlg.UserID = User;
+            Assert.Contains(Id + " tester" + Tag, Dlg.cbUsers.Items.Cast<object>());
+            if (!AllUsers) Dlg.UserID = User;
             Find<TextBox>(Dlg, "tbFilename").Text = File;
             for (int Run = 0; Run < 2; Run++)
             {

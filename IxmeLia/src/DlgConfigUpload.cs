@@ -122,7 +122,7 @@ namespace IxmeLia
 
             // GroupID is written into every inserted config.
             GroupID = 0;
-            UserID = -1;
+            UserID = 0;
 
             SqlCmds.GetAllUsers(cnMySQL, out people);
 
@@ -139,8 +139,8 @@ namespace IxmeLia
                 }
             }
 
-            // Setting SelectedIndex from code does not raise SelectionChangeCommitted, so UserID
-            // keeps the -1 set above until the user picks an entry.
+            // Setting SelectedIndex from code does not raise SelectionChangeCommitted, so UserID is
+            // set to 0 above to match this preselected "0 ALL USERS" entry.
             cbUsers.SelectedIndex = 1;
         }
         private void cbUsers_SelectionChangeCommitted(object sender, EventArgs e)
