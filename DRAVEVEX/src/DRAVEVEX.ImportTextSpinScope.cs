@@ -234,6 +234,13 @@ namespace IxmeLia
                             Data.ComplexG[ReceiverChannel, jj * 2 + 0] = 0.0f;
                             Data.ComplexG[ReceiverChannel, jj * 2 + 1] = 0.0f;
                         }
+                        // A point at the previous point's frequency (a first row at 0 Hz) leaves no
+                        // span to interpolate over, and its line takes the point's own value.
+                        else if (InFreq[ii] == XFreq0)
+                        {
+                            Data.ComplexG[ReceiverChannel, jj * 2 + 0] = (float)InReal[ii];
+                            Data.ComplexG[ReceiverChannel, jj * 2 + 1] = (float)InImag[ii];
+                        }
 
                         // Imported text data carries no coherence, so every line that is filled
                         // gets zero coherence.
