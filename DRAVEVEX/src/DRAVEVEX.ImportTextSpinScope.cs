@@ -70,6 +70,7 @@ namespace IxmeLia
             }
             catch
             {
+                MessageBox.Show("Unable to open: " + FilePath, "File Open Error!", MessageBoxButtons.OK);
                 sr = null;
                 eof = true;
             }
@@ -80,8 +81,8 @@ namespace IxmeLia
             if (eof == false)
             {
                 DlgImportText dlg = new DlgImportText();
-                // A cancelled dialog only stops the reading. The dialog's choices are still read
-                // below, and the sensor units are still reset afterwards.
+                // A cancelled dialog stops the reading, so no lines are read and the import ends
+                // below with the channel left as it was.
                 if (dlg.ShowDialog() != DialogResult.OK)
                 {
                     eof = true;
@@ -165,8 +166,7 @@ namespace IxmeLia
             if (sr != null) { sr.Close(); sr.Dispose(); }
 
             // At least three parsed lines are needed before the data replaces the channel's
-            // frequency response. With fewer, ComplexG is left as it was, but the sensor setup
-            // below is still overwritten.
+            // frequency response. With fewer, the import ends and the channel is left as it was.
             if (LineCount > 2)
             {
 
@@ -259,6 +259,10 @@ namespace IxmeLia
 
                 Ch[ReceiverChannel].Integration = 0;
 
+            }
+            else
+            {
+                return;
             }
 
 
