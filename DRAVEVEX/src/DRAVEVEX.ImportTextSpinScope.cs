@@ -440,13 +440,15 @@ namespace IxmeLia
 
                             StimLines = ss_Measurement.ProcessedData[tFrfModule.StimChannel].Length / Math.Max(1, tFrfModule.HitCounter);
 
-                            for (ii = 0; ii < Math.Min(StimTmp.Length, StimLines); ii++)
+                            // Each hit takes the samples of its own record from StimStart on, and the
+                            // rest of the FFT buffer, which holds the previous hit's spectrum, is zeroed.
+                            for (ii = 0; ii < StimTmp.Length; ii++)
                             {
-                                StimTmp[ii] = ss_Measurement.ProcessedData[tFrfModule.StimChannel][ii + (int)Hit * StimLines + StimStart];
+                                StimTmp[ii] = (ii < StimLines - StimStart) ? ss_Measurement.ProcessedData[tFrfModule.StimChannel][ii + (int)Hit * StimLines + StimStart] : 0.0;
                             }
-                            for (ii = 0; ii < Math.Min(StimTmp.Length, StimLines); ii++)
+                            for (ii = 0; ii < StimTmp.Length; ii++)
                             {
-                                RespTmp[ii] = ss_Measurement.ProcessedData[tFrfModule.RespChannels[kk]][ii + (int)Hit * StimLines + StimStart];
+                                RespTmp[ii] = (ii < StimLines - StimStart) ? ss_Measurement.ProcessedData[tFrfModule.RespChannels[kk]][ii + (int)Hit * StimLines + StimStart] : 0.0;
                             }
 
                             msp.FFT(StimTmp, 0, 2);
