@@ -376,9 +376,8 @@ namespace IxmeLia
             //  ---------------------------------
             for (ii = 0; ii < 4; ii++)
             {
-                // Filtering stops at the first channel with no raw data, so channels after a gap
-                // are not filtered.
-                if (ss_Measurement.RawData[ii] == null) break;
+                // A channel with no raw data is skipped; the channels after it are still filtered.
+                if (ss_Measurement.RawData[ii] == null) continue;
 
                 ss_Measurement.ScaledData[ii] = new double[ss_Measurement.RawData[ii].Length];
                 ss_Measurement.ProcessedData[ii] = new double[ss_Measurement.ProcessedData[ii].Length];
@@ -395,9 +394,9 @@ namespace IxmeLia
 
 
             FFT_SIZE = 65536;
-            // Uses 65536 points only if one hit's share of channel 0 holds that many samples, and
-            // falls back to 32768 otherwise.
-            if (FFT_SIZE > ss_Measurement.ProcessedData[0].Length / Math.Max(1, tFrfModule.HitCounter))
+            // Uses 65536 points only if one hit's share of the stimulus channel holds that many
+            // samples, and falls back to 32768 otherwise.
+            if (FFT_SIZE > ss_Measurement.ProcessedData[tFrfModule.StimChannel].Length / Math.Max(1, tFrfModule.HitCounter))
             {
                 FFT_SIZE = 32768;
             }
