@@ -355,7 +355,11 @@ namespace IxmeLia
             fd.Dispose();
 
             testval = SpinScopeFunctions.FileOpen(FilePath, out ss_Setup, out ss_Measurement, out tBalance, out tSpindleCon, out ss_Datalog, out ss_FileCompare, ref ss_Filter, ref ss_Sensor, out tMachine, out tHolder, out tTool, out tMaterial, out tModal, out ss_PlotInfo, out tFrfModule);
-
+            if (testval != 0)
+            {
+                MessageBox.Show("Unable to open: " + FilePath, "File Open Error!", MessageBoxButtons.OK);
+                return;
+            }
 
             // ProcessedData is sized to match each channel's raw data. Channels without raw data
             // stay null, which the FRF loop tests for.
