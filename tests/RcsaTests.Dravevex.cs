@@ -63,5 +63,27 @@ namespace IxmeLia.Tests
                 r[8], r[9], r[10], r[11], r[12], r[13], r[14], r[15]);
             Assert.InRange(sh[0, 0] / (1 / kt + L * L / kr + L * L * L / (3 * EI)), 0.99, 1.015);
         }
+
+        /// <summary>
+        /// LegacyFileWrite then LegacyFileRead: the default damping of 0.15 % and a mode's own
+        /// ratio of 0.5 % read back as written.
+        /// </summary>
+        [Fact]
+        public void SavedDampingReadsBack()
+        {
+            var sd = Legacy(Rod);
+            sd.DefaultDamping = 0.0015;
+            for (int i = 0; i < 200; i++)
+                sd.Damping[i] = 0.0015;
+            sd.Damping[2] = 0.005;
+            string file = System.IO.Path.GetTempFileName();
+            sd.LegacyFileWrite(file);
+            var back = new SpaCalculations.SpaData();
+            Assert.Equal(0, back.LegacyFileRead(file));
+            System.IO.File.Delete(file);
+            Assert.Equal(0.0015, back.DefaultDamping, 10);
+            Assert.Equal(0.0015, back.Damping[0], 10);
+            Assert.Equal(0.005, back.Damping[2], 10);
+        }
     }
 }

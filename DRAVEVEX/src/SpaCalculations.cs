@@ -2818,13 +2818,12 @@ namespace IxmeLia
 				else if(OneLine.StartsWith("[Ratio]"))
 				{	arg = OneLine.Substring(7);
 					try
-					{	Split = arg.Split(sep);
-						// The format is "[Ratio] mode pct" with a single space. The written form
-						// pads the mode number, which yields extra empty fields and fails the
-						// length test of 2.
+					{	Split = arg.Split(sep, StringSplitOptions.RemoveEmptyEntries);
+						// The format is "[Ratio] mode pct%", padded with spaces as written. A '%'
+						// after the percentage is dropped if present.
 						if(Split.Length == 2)
 						{	Mode = Convert.ToInt32(Split[0]);
-							Dmp =  Convert.ToDouble(Split[1]);
+							Dmp =  Convert.ToDouble(Split[1].TrimEnd('%'));
 							if(Mode >= 1 && Mode <= 200)
 								Damping[Mode-1] = Dmp*0.01;
 						}
@@ -2835,11 +2834,11 @@ namespace IxmeLia
 				}
 				else if(OneLine.StartsWith("[DefaultDamping]"))
 				{	arg = OneLine.Substring(16);
-					// The last character is stripped as the '%' sign. For example, " 0.15%"
-					// becomes 0.0015.
+					// A '%' sign after the percentage is dropped if present. For example, "0.15"
+					// (as written) and " 0.15%" both become 0.0015.
 					try
 					{	arg = arg.Trim();
-						arg = arg.Substring(0, arg.Length-1);
+						arg = arg.TrimEnd('%');
 						DefaultDamping =  Convert.ToDouble(arg);
 						DefaultDamping *= 0.01;
 					}
