@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
 using IxmeLia;
 using Xunit;
 
@@ -62,6 +65,33 @@ namespace IxmeLia.Tests
             SpaCalculations.RCCoupleForward(1, sh, sl, sn, sp, r[0], r[1], r[2], r[3], r[4], r[5], r[6], r[7],
                 r[8], r[9], r[10], r[11], r[12], r[13], r[14], r[15]);
             Assert.InRange(sh[0, 0] / (1 / kt + L * L / kr + L * L * L / (3 * EI)), 0.99, 1.015);
+        }
+
+        /// <summary>
+        /// The element-by-element approach on a beam whose material name is not among the
+        /// materials: a message (answered here) and -1, as ConstructMatrices does.
+        /// </summary>
+        [Fact]
+        public void UndefinedBeamMaterialStopsElementByElement()
+        {
+            var sd = Legacy(Rod);
+            sd.Beam[0].MName = "Brass";
+            var r = new double[16][,];
+            for (int i = 0; i < 16; i++)
+                r[i] = new double[2, 1];
+            var seen = new List<string>();
+            var answer = new Timer { Interval = 100 };
+            answer.Tick += delegate
+            {
+                foreach (Form d in Application.OpenForms.Cast<Form>().ToList())
+                    if (d.Modal) { seen.Add(d.Text); d.Close(); }
+            };
+            answer.Start();
+            int ret = SpaCalculations.ReceptanceFromModel(sd, new double[] { 5 }, r[0], r[1], r[2], r[3], r[4], r[5], r[6], r[7],
+                r[8], r[9], r[10], r[11], r[12], r[13], r[14], r[15]);
+            answer.Stop();
+            Assert.Equal(-1, ret);
+            Assert.Contains("Error Constructing Matrices", seen);
         }
 
         /// <summary>

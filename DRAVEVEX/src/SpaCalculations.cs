@@ -1030,7 +1030,7 @@ namespace IxmeLia
 		/// Builds the free-free receptances of a stepped shaft by chaining beam sections between
 		/// consecutive nodes j and j+1. Each section's 4×4 receptance set is coupled end to end
 		/// onto the running totals. It assumes nodes are numbered in order along the shaft and
-		/// always returns 0.
+		/// returns 0, or −1 after a message if a beam's material is not defined.
 		/// </summary>
 		public static int ReceptanceFromModel(SpaData SD, double[] f,
 			double[,] h11, double[,] l11, double[,] n11, double[,] p11,
@@ -1116,8 +1116,14 @@ namespace IxmeLia
                     Diameter = SD.Beam[result_].OD;
 					Thickness = SD.Beam[result_].ID;
 					Length2 = Math.Abs(SD.Node[SD.Beam[result_].Node1].Position - SD.Node[SD.Beam[result_].Node2].Position);
-					// MaterialNumber returns −1 for an unknown name, and indexing Material with it
-					// throws.
+					// A beam whose material is not defined stops the calculation, as in
+					// ConstructMatrices.
+					foreach (int b in new int[] { result_, result })
+						if (MaterialNumber(SD.Beam[b].MName, SD.Materials, SD.Material) < 0)
+						{	MessageBox.Show(String.Format("Material specified for Beam {0:D} is not defined.", b+1),
+								"Error Constructing Matrices", MessageBoxButtons.OK);
+							return(-1);
+						}
 					E  = SD.Material[MaterialNumber(SD.Beam[result_].MName, SD.Materials, SD.Material)].Modulus;
 					Density = SD.Material[MaterialNumber(SD.Beam[result_].MName, SD.Materials, SD.Material)].Density;
 					Ratio = SD.Material[MaterialNumber(SD.Beam[result_].MName, SD.Materials, SD.Material)].Ratio;
