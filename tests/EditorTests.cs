@@ -56,7 +56,7 @@ namespace IxmeLia.Tests
             ToolDatabase DB = new ToolDatabase();
             DB.FileName = F.CreateDBName();
             foreach (var (Name, Dia) in new[] { ("EM 10", 0.010), ("EM 12", 0.012), ("Face 50", 0.050) })
-                DB.Add(new ToolParams { Name = Name, CutterNo = "", CustName = "", Manufacturer = "Acme", CutDiameter = Dia });
+                DB.Add(new ToolParams { Name = Name, CutterNo = "", CustName = "", Manufacturer = "Acme", CutDiameter = Dia, Imbalance = 0.002 });
             DB.Save(false);
             F.Show();
             return F;
@@ -103,6 +103,7 @@ namespace IxmeLia.Tests
             DB.Load(File);
             Assert.Equal(3, DB.DB.Length);
             Assert.Equal(0.0008, DB.DB.Single(t => t.Name == "EM 10").NoseRadius, 9);
+            Assert.Equal(0.002, DB.DB.Single(t => t.Name == "EM 10").Imbalance, 9);		// shown and read back in kg
 
             // Same values, other name: the same-name dialog's Add stores it as a new tool.
             TextBox Name = Find<TextBox>(Panel, "tbName");
