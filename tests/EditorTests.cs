@@ -114,6 +114,14 @@ namespace IxmeLia.Tests
             DB.Load(File);
             Assert.Equal(0.0008, DB.DB.Single(t => t.Name == "EM 10 B").NoseRadius, 9);
             Assert.Equal(4, DB.DB.Length);
+
+            // A maximum speed in surface feet on a tool of no diameter keeps its spindle speed.
+            Panel.Tool.SpeedMax = 20000;
+            Find<TextBox>(Panel, "tbDiameter").Text = "0";
+            Find<ComboBox>(Panel, "cbMaxSpeedUnits").SelectedIndex = 1;
+            Find<TextBox>(Panel, "tbMaxSpeed").Text = "1000";
+            Raise(Nose, "OnLeave");
+            Assert.Equal(20000, Panel.Tool.SpeedMax);
             F.Dispose();
         }
 

@@ -186,6 +186,29 @@ namespace IxmeLia.Tests
             Assert.Equal(0.0035, page.DravevexP.CurrentDOC, 9);
             Assert.Equal(0.0, page.DravevexP.CurrentWidth);
             Assert.Equal(8000, page.DravevexP.CurrentSpeed);
+
+            // A surface speed on a tool of no diameter, or a feed per minute with no speed, leaves
+            // the stored speed and chipload as they were.
+            tool.CutDiameter = 0.0;
+            Find<ComboBox>(page, "cbUnitsSpeed").SelectedIndex = 1;
+            Find<TextBox>(page, "tbSpindleSpeed").Text = "500";
+            page.Get();
+            Assert.Equal(8000, page.DravevexP.CurrentSpeed);
+            Find<ComboBox>(page, "cbUnitsSpeed").SelectedIndex = 0;
+            Find<TextBox>(page, "tbSpindleSpeed").Text = "0";
+            Find<ComboBox>(page, "cbUnitsFeedPerTooth").SelectedIndex = 3;
+            Find<TextBox>(page, "tbFeedPerTooth").Text = "500";
+            page.Get();
+            Assert.Equal(0.0001, page.DravevexP.CurrentChipload);
+
+            // So does the machine page's spindle range in surface metres.
+            var machine = new DlgMillMachine { MetricUnits = 1, TP = tool, MachineDB = new MachineDatabase() };
+            machine.MP.MaxSpeed = 12000;
+            Open(machine);
+            Find<ComboBox>(machine, "cbSpindleUnits").SelectedIndex = 2;
+            Find<TextBox>(machine, "tbSpindleMax").Text = "300";
+            machine.Get();
+            Assert.Equal(12000, machine.MP.MaxSpeed);
         }
 
         [Fact]

@@ -121,29 +121,30 @@ namespace IxmeLia
             switch (cbUnitsSpeed.SelectedIndex)
             {
                 // The result is truncated to whole rpm. For example, 500 SFM on a 0.0127 diameter
-                // gives 500 / (0.0127 × π × 3.2808) = 3819.7, stored as 3819.
-                case 1: try { DravevexP.CurrentSpeed = (int)(Convert.ToDouble(tbSpindleSpeed.Text) / (Tool.CutDiameter * Math.PI * 3.280839895013124)); }
+                // gives 500 / (0.0127 × π × 3.2808) = 3819.7, stored as 3819. A cutting diameter that
+                // is not positive leaves the stored speed unchanged.
+                case 1: try { if (Tool.CutDiameter > 0.0) DravevexP.CurrentSpeed = (int)(Convert.ToDouble(tbSpindleSpeed.Text) / (Tool.CutDiameter * Math.PI * 3.280839895013124)); }
                         catch {; } break;
-                case 2: try { DravevexP.CurrentSpeed = (int)(Convert.ToDouble(tbSpindleSpeed.Text) / (Tool.CutDiameter * Math.PI)); }
+                case 2: try { if (Tool.CutDiameter > 0.0) DravevexP.CurrentSpeed = (int)(Convert.ToDouble(tbSpindleSpeed.Text) / (Tool.CutDiameter * Math.PI)); }
                         catch {; } break;
                 default: try { DravevexP.CurrentSpeed = (int)Convert.ToDouble(tbSpindleSpeed.Text); }
                         catch {; } break;
             }
 
             // Chipload is parsed after speed because the IPM and mm/min cases divide by the
-            // CurrentSpeed just stored. A zero speed makes that a floating-point division, giving
-            // Infinity or NaN instead of throwing.
+            // CurrentSpeed just stored. A speed that is not positive leaves the stored chipload
+            // unchanged.
             switch (cbUnitsFeedPerTooth.SelectedIndex)
             {
                 // Text that fails to parse, including empty text, throws inside the try and leaves
                 // the stored value unchanged.
-                case 0: try { DravevexP.CurrentChipload = Convert.ToDouble(tbFeedPerTooth.Text) * 0.0254 / (Tool.Flutes * DravevexP.CurrentSpeed); }
+                case 0: try { if (DravevexP.CurrentSpeed > 0) DravevexP.CurrentChipload = Convert.ToDouble(tbFeedPerTooth.Text) * 0.0254 / (Tool.Flutes * DravevexP.CurrentSpeed); }
                         catch {; } break;
                 case 1: try { DravevexP.CurrentChipload = Convert.ToDouble(tbFeedPerTooth.Text) * 0.0254; }
                         catch {; } break;
                 case 2: try { DravevexP.CurrentChipload = Convert.ToDouble(tbFeedPerTooth.Text) * 0.0254 / Tool.Flutes; }
                         catch {; } break;
-                case 3: try { DravevexP.CurrentChipload = Convert.ToDouble(tbFeedPerTooth.Text) * 0.001 / (Tool.Flutes * DravevexP.CurrentSpeed); }
+                case 3: try { if (DravevexP.CurrentSpeed > 0) DravevexP.CurrentChipload = Convert.ToDouble(tbFeedPerTooth.Text) * 0.001 / (Tool.Flutes * DravevexP.CurrentSpeed); }
                         catch {; } break;
                 case 4: try { DravevexP.CurrentChipload = Convert.ToDouble(tbFeedPerTooth.Text) * 0.001; }
                         catch {; } break;

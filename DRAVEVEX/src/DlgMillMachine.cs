@@ -274,15 +274,16 @@ namespace IxmeLia
                     try
                     {
                         // This is the inverse of the display conversion in Set, truncated to whole
-                        // rpm. Text that does not parse leaves the old value in place.
-                        MP.MinSpeed = (int)(Convert.ToDouble(tbSpindleMin.Text) / (TP.CutDiameter * Math.PI * 3.280839895013124));
+                        // rpm. Text that does not parse, or a cutting diameter that is not
+                        // positive, leaves the old value in place.
+                        if (TP.CutDiameter > 0.0) MP.MinSpeed = (int)(Convert.ToDouble(tbSpindleMin.Text) / (TP.CutDiameter * Math.PI * 3.280839895013124));
                     }
                     catch
                     {
                     }
                     try
                     {
-                        MP.MaxSpeed = (int)(Convert.ToDouble(tbSpindleMax.Text) / (TP.CutDiameter * Math.PI * 3.280839895013124));
+                        if (TP.CutDiameter > 0.0) MP.MaxSpeed = (int)(Convert.ToDouble(tbSpindleMax.Text) / (TP.CutDiameter * Math.PI * 3.280839895013124));
                     }
                     catch
                     {
@@ -291,14 +292,14 @@ namespace IxmeLia
                 case (2): // SMM
                     try
                     {
-                        MP.MinSpeed = (int)(Convert.ToDouble(tbSpindleMin.Text) / (TP.CutDiameter * Math.PI));
+                        if (TP.CutDiameter > 0.0) MP.MinSpeed = (int)(Convert.ToDouble(tbSpindleMin.Text) / (TP.CutDiameter * Math.PI));
                     }
                     catch
                     {
                     }
                     try
                     {
-                        MP.MaxSpeed = (int)(Convert.ToDouble(tbSpindleMax.Text) / (TP.CutDiameter * Math.PI));
+                        if (TP.CutDiameter > 0.0) MP.MaxSpeed = (int)(Convert.ToDouble(tbSpindleMax.Text) / (TP.CutDiameter * Math.PI));
                     }
                     catch
                     {

@@ -903,21 +903,21 @@ namespace IxmeLia
             ReadNumberWithUnits(ref Tool.HeadLength, tbHeadLength, 0.0254, 0.001, 4, 3, cbHeadLengthUnits.SelectedIndex);
             ReadNumberWithUnits(ref Tool.NoseRadius, tbNoseRadius, 0.0254, 0.001, 4, 3, cbNoseUnits.SelectedIndex);
             // Surface speeds are turned back into spindle speed by dividing by the same factor
-            // used for display, then truncated to int. Text that does not parse leaves SpeedMax
-            // unchanged, because the exception is swallowed.
+            // used for display, then truncated to int. Text that does not parse, or a cutting
+            // diameter that is not positive, leaves SpeedMax unchanged.
             switch (cbMaxSpeedUnits.SelectedIndex)
             {
                 case (1):
                     try
                     {
-                        Tool.SpeedMax = (int)(Convert.ToDouble(tbMaxSpeed.Text) / (Tool.CutDiameter * Math.PI * 3.280839895013124));
+                        if (Tool.CutDiameter > 0.0) Tool.SpeedMax = (int)(Convert.ToDouble(tbMaxSpeed.Text) / (Tool.CutDiameter * Math.PI * 3.280839895013124));
                     }
                     catch { }
                     break;
                 case (2):
                     try
                     {
-                        Tool.SpeedMax = (int)(Convert.ToDouble(tbMaxSpeed.Text) / (Tool.CutDiameter * Math.PI));
+                        if (Tool.CutDiameter > 0.0) Tool.SpeedMax = (int)(Convert.ToDouble(tbMaxSpeed.Text) / (Tool.CutDiameter * Math.PI));
                     }
                     catch { }
                     break;
